@@ -1,0 +1,8 @@
+namespace Babylon.Common_UI
+{
+    public enum ImportExportFileType
+    {
+        Excel,
+        Xliff
+    }
+}

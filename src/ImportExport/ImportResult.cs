@@ -1,0 +1,20 @@
+using DevExpress.XtraEditors.DXErrorProvider;
+
+namespace Babylon.ImportExport
+{
+    #region enums
+
+    public enum ImportResult
+    {
+        None,
+        UnknownProject,
+        ResourceStringNotFound,
+        LocaleNotFound,
+        InvalidResourceStringName,
+        InvalidLocaleName,
+        InvalidOrMissingNames,
+        TranslationPrevented
+    }
+
+    #endregion
+}

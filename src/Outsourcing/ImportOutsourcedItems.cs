@@ -1,0 +1,4 @@
+namespace Babylon.Outsourcing
+{
+    public delegate void TranslationJobImportResultDelegate(TranslationJobImportResultItem item);
+}

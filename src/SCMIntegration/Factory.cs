@@ -1,0 +1,10 @@
+namespace Babylon.SCMIntegration
+{
+    public class Factory
+    {
+        public static ISCMIntegration GetInterface(string solutionFilename, bool enableSCM)
+        {
+            return (new CommandLineInterface(false, Properties.Settings.Default.SCMCreateCommand, Properties.Settings.Default.SCMCheckoutCommand, Properties.Settings.Default.SCMCheckinCommand, solutionFilename, enableSCM));
+        }
+    }
+}

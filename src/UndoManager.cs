@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+
+namespace Babylon
+{
+    public class UndoManager
+    {
+        private const int HistoryMaxSize = 100;
+
+        private List<UndoRedoItem> _history = new List<UndoRedoItem>();
+        // Contains last undo request index
+        private int _undoIndex = 0;
+        private bool _active = true;
+
+        #region Properties
+
+        public bool Active
+        {
+            get { return _active; }
+            set { _active = value; }
+        }
+
+        #endregion
+
+        public void Store(int index, ResourceItem item)
+        {
+            if (index < 0)
+            {
+                throw new ArgumentOutOfRangeException("index");
+            }
+
+            if (item == null)
+            {
+                throw new ArgumentNullException("item");
+            }
+
+            if (!_active)
+            {
+                return;
+            }
+
+            // Clear old history
+            if (_undoIndex > 0)
+            {
+                for (int i = 0; i < _undoIndex; i++)
+                {
+                    _history.RemoveAt(0);
+                }
+                _undoIndex = 0;
+            }
+
+            UndoRedoItem undoRedoItem = new UndoRedoItem();
+            undoRedoItem.Item = (ResourceItem)item.Clone();
+            undoRedoItem.Index = index;
+
+            _history.Insert(0, undoRedoItem);
+
+            if (_history.Count > HistoryMaxSize * 2)
+            {
+                _history.RemoveAt(_history.Count - 1);
+            }
+        }
+
+        public UndoRedoItem Undo()
+        {
+            if (!CanUndo())
+            {
+                throw new Exception("Undo not possible");
+            }
+
+            int nextIndex = _undoIndex + 1;
+            _undoIndex += 2;
+            return _history[nextIndex];
+        }
+
+        public UndoRedoItem Redo()
+        {
+            if (!CanRedo())
+            {
+                throw new Exception("Redo not possible");
+            }
+
+            _undoIndex -= 2;
+            return _history[_undoIndex];
+        }
+
+        public bool CanUndo()
+        {
+            return _history.Count > 0 && _undoIndex < _history.Count;
+        }
+
+        public bool CanRedo()
+        {
+            return _undoIndex > 0;
+        }
+
+        public void Clear()
+        {
+            _history.Clear();
+            _undoIndex = 0;
+        }
+    }
+}
