@@ -137,7 +137,7 @@ namespace Babylon.SCMIntegration
             if (!System.IO.Path.IsPathRooted(cmd))
             {
                 // push scmcmd into solution path
-                cmd = "\"" + System.IO.Path.Combine(System.IO.Path.GetDirectoryName(_solutionFilename), cmd) + "\"";
+                cmd = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(_solutionFilename), cmd);
             }
 
             string arguments = String.Format("\"{0}\" {1} {2}", file.Filename, file.ProjectFilename, operation.ToString());
