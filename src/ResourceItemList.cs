@@ -176,7 +176,7 @@ namespace Babylon
 
             _undoManager.Active = true;
 
-            return undoItem.Item;
+            return this[undoItem.Index];
         }
 
         public ResourceItem Redo(UndoRedoItem redoItem)
@@ -187,7 +187,7 @@ namespace Babylon
 
             _undoManager.Active = true;
 
-            return redoItem.Item;
+            return this[redoItem.Index];
         }
 
         public void ClearUndoHistory()

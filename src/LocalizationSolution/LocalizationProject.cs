@@ -440,7 +440,7 @@ namespace Babylon.LocalizationSolution
 			var sourceLocaleItem = item.GetLocaleItem(sourceLocale);
 			item.SetLocaleText(targetLocale, sourceLocaleItem.Text, false);
 			var targetLocaleItem = item.GetLocaleItem(targetLocale);
-			if (qualityBehaviour == CopyQualitiyStatusBehavior.CopyQualityStatusOnly)
+			if (qualityBehaviour == CopyQualitiyStatusBehavior.CopyQualityStatusFromSource)
 			{
 				targetLocaleItem.QualityStatus = sourceLocaleItem.QualityStatus;
 			}

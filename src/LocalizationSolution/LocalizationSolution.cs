@@ -1086,7 +1086,7 @@ namespace Babylon.LocalizationSolution
                 {
                     if (resultDelegate != null)
                     {
-                         resultItem.Result = ResourcesProvider.ResourceStorageOperationResult.ExceptionRaised;
+                         resultItem.Result = ResourcesProvider.ResourceStorageOperationResult.Error;
                         resultItem.Message = fe.Message;
                         resultItem.StorageLocation = fe.Filename;
 
@@ -1097,7 +1097,7 @@ namespace Babylon.LocalizationSolution
                 {
                     if (resultDelegate != null)
                     {
-                        resultItem.Result = ResourcesProvider.ResourceStorageOperationResult.ExceptionRaised;
+                        resultItem.Result = ResourcesProvider.ResourceStorageOperationResult.Error;
                         resultItem.Message = ex.Message;
                         resultItem.StorageLocation = "";
                        

@@ -137,7 +137,7 @@ namespace Babylon.Outsourcing
                 LocalizationSolutionSerializer.SerializeSolution(selectFileButtonEdit.Text, package);
                 return true;
             }
-            catch (Babylon.Preview.FileAccessException ex)
+            catch (Babylon.FileAccessException ex)
             {
                 XtraMessageBox.Show(string.Format(Resources.txt_ErrorWritingFile, ex.Filename, ex.Message), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;

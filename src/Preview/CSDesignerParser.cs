@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using FileNotFoundException = Babylon.Preview.Exceptions.FileNotFoundException;
+using FileNotFoundException = Babylon.FileNotFoundException;
 using System.Threading;
 using Babylon.Properties;
 
@@ -40,7 +40,7 @@ namespace Babylon.Preview
                 }
                 catch (UnauthorizedAccessException uae)
                 {
-                    throw new Exceptions.FileAccessException(uae.Message, designerFile);
+                    throw new FileAccessException(uae.Message, designerFile);
                 }
                 catch (System.IO.FileNotFoundException fnfe)
                 {
@@ -48,11 +48,11 @@ namespace Babylon.Preview
                 }
                 catch (System.IO.DirectoryNotFoundException dnfe)
                 {
-                    throw new Exceptions.FileNotFoundException(dnfe.Message, designerFile);
+                    throw new FileNotFoundException(dnfe.Message, designerFile);
                 }
                 catch (System.Runtime.Serialization.SerializationException se)
                 {
-                    throw new Exceptions.FileReadException(se.Message, designerFile);
+                    throw new FileReadException(se.Message, designerFile);
                 }
                 SyntaxTree syntaxTree = CSharpSyntaxTree.ParseText(content, null, "", null, _ct);
                 LoadDesignerControls(syntaxTree);

@@ -69,11 +69,11 @@ namespace Babylon.Preview
                 }
                 catch (System.IO.FileNotFoundException ex)
                 {
-                    throw new Babylon.Preview.FileNotFoundException(ex.Message, designerFile);
+                    throw new Babylon.FileNotFoundException(ex.Message, designerFile);
                 }
                 catch (DirectoryNotFoundException ex)
                 {
-                    throw new Babylon.Preview.FileNotFoundException(ex.Message, designerFile);
+                    throw new Babylon.FileNotFoundException(ex.Message, designerFile);
                 }
                 catch (SerializationException ex)
                 {

@@ -302,7 +302,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
                         {
                             if (resultDelegate != null)
                             {
-                                result.Result = ResourceStorageOperationResult.Failure;
+                                result.Result = ResourceStorageOperationResult.Error;
                                 result.Message = ex.Message;
                                 resultDelegate(result);
                             }
@@ -312,7 +312,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
                         {
                             if (resultDelegate != null)
                             {
-                                result.Result = ResourceStorageOperationResult.Failure;
+                                result.Result = ResourceStorageOperationResult.Error;
                                 result.Message = ex.Message;
                                 resultDelegate(result);
                             }
@@ -321,7 +321,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
                         {
                             if (resultDelegate != null)
                             {
-                                result.Result = ResourceStorageOperationResult.Failure;
+                                result.Result = ResourceStorageOperationResult.Error;
                                 result.Message = string.Format(Resources.txt_SCMIntegrationError, ex.Filename, ex.Message);
                                 resultDelegate(result);
                             }
@@ -330,7 +330,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
                         {
                             if (resultDelegate != null)
                             {
-                                result.Result = ResourceStorageOperationResult.Failure;
+                                result.Result = ResourceStorageOperationResult.Error;
                                 result.Message = ex.Message;
                                 resultDelegate(result);
                             }

@@ -462,7 +462,7 @@ namespace Babylon.VSProject
 							// Update the result
 							if (resultDelegate != null)
 							{
-								currentResult.Result = ResourceStorageOperationResult.Failed;
+								currentResult.Result = ResourceStorageOperationResult.Error;
 								currentResult.Message = e.Message;
 
 								resultDelegate(currentResult);
@@ -473,7 +473,7 @@ namespace Babylon.VSProject
 							// Update the result
 							if (resultDelegate != null)
 							{
-								currentResult.Result = ResourceStorageOperationResult.Failed;
+								currentResult.Result = ResourceStorageOperationResult.Error;
 								currentResult.Message = e.Message;
 
 								resultDelegate(currentResult);
@@ -484,7 +484,7 @@ namespace Babylon.VSProject
 							// Update the result
 							if (resultDelegate != null)
 							{
-								currentResult.Result = ResourceStorageOperationResult.Failed;
+								currentResult.Result = ResourceStorageOperationResult.Error;
 								currentResult.Message = String.Format(Resources.txt_SCMIntegrationError, e.Filename, e.Message);
 
 								resultDelegate(currentResult);
@@ -495,7 +495,7 @@ namespace Babylon.VSProject
 							// Update the result
 							if (resultDelegate != null)
 							{
-								currentResult.Result = ResourceStorageOperationResult.Failed;
+								currentResult.Result = ResourceStorageOperationResult.Error;
 								currentResult.Message = e.Message;
 
 								resultDelegate(currentResult);

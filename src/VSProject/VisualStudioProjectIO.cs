@@ -430,7 +430,7 @@ namespace Babylon.VSProject
 			{
 				var fileName = resource.Replace(projectDir, string.Empty);
 				string subDir = null;
-				if (fileName.StartsWith("\\"))
+				if (fileName.StartsWith("\\") || fileName.StartsWith("/"))
 				{
 					fileName = fileName.Substring(1);
 				}
