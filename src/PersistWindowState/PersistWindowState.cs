@@ -300,7 +300,7 @@ namespace Babylon.PersistWindowState
 
 					if (!CustomStates.ContainsKey(validName))
 					{
-						return;
+						continue;
 					}
 
 					using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(CustomStates[validName])))
@@ -335,7 +335,7 @@ namespace Babylon.PersistWindowState
 
 					if (!CustomStates.ContainsKey(validName))
 					{
-						return;
+						continue;
 					}
 
 					(control as SplitContainerControl).SplitterPosition = int.Parse(CustomStates[GetValidName(control.Name)]);
@@ -382,7 +382,7 @@ namespace Babylon.PersistWindowState
 				///
 				else if (control is BarDockControl)
 				{
-					string validName = GetValidName("manager");
+					string validName = GetValidName(control.Name);
 
 					if (CustomStates.ContainsKey(validName))
 					{

@@ -14,6 +14,17 @@ namespace Babylon.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public global::System.Collections.Specialized.StringCollection RecentSolutions {
+            get {
+                return ((global::System.Collections.Specialized.StringCollection)(this["RecentSolutions"]));
+            }
+            set {
+                this["RecentSolutions"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public global::System.Collections.Specialized.StringCollection DefaultResxLocales {
             get {
                 return ((global::System.Collections.Specialized.StringCollection)(this["DefaultResxLocales"]));
