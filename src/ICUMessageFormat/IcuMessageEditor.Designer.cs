@@ -88,8 +88,6 @@ namespace Babylon.ICUMessageFormat
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "lock.png");
-            this.imageList1.Images.SetKeyName(1, "lock_open.png");
             // 
             // simpleButtonReset
             // 

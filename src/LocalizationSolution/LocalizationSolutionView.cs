@@ -145,6 +145,7 @@ namespace Babylon.LocalizationSolution
 			_dockManager.EndUpdate();
 
 			_baseControl.ResetText();
+			SpellCheckingEnabled = _spellCheckingEnabled;
 			Refresh(true);
 
 			RestoreGridLayout();
@@ -171,10 +172,10 @@ namespace Babylon.LocalizationSolution
 				_previewPanel.FloatSize = new System.Drawing.Size(800, 700);
 				_previewPanel.Visibility = DockVisibility.AutoHide;
 				_previewPanel.HideImmediately();
-				_previewPanel.VisibilityChanged += _previewPanel_VisibilityChanged;
 			}
 			else
 				_previewPanel = dp;
+			_previewPanel.VisibilityChanged += _previewPanel_VisibilityChanged;
 
 			_previewPanel.Text = Babylon.Properties.Resources.txt_PreviewPanelCaption;
 			_previewControl = new Babylon.Preview.PreviewControl((localeChanged) => {
@@ -289,11 +290,11 @@ namespace Babylon.LocalizationSolution
 					_fileTreeControl.RebuildTree();
 				}
 
-				_localizationControl.AllowEditingInvariant = _solution.AllowEditingInvariant;
+				_localizationControl.AllowEditingInvariant = _solution.AllowEditingInvariant && !_solution.IsTranslationPackage;
 				_projectInfoControl.DisplayInfo(_solution.GetItemsByProjectAndFilePath(_fileTreeControl.GetSelectedProjectAndFilePath()));
 				SetInfoPanelCaption();
 
-				_resourceItemEditControl.AllowEditingInvariant = _solution.AllowEditingInvariant;
+				_resourceItemEditControl.AllowEditingInvariant = _solution.AllowEditingInvariant && !_solution.IsTranslationPackage;
 
 				_localizationControl.Refresh();
 			}
@@ -412,7 +413,13 @@ namespace Babylon.LocalizationSolution
         public bool SpellCheckingEnabled
         {
             get { return _spellCheckingEnabled; }
-            set { _spellCheckingEnabled = value; }
+            set
+            {
+                _spellCheckingEnabled = value;
+                _localizationControl.SpellCheckingEnabled = value;
+                _resourceItemEditControl.SpellCheckingEnabled = value;
+                _localizationControl.Refresh();
+            }
         }
 
         public ProjectAndFilePath GetSelectedProjectAndResourceName()

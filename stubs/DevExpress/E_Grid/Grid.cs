@@ -129,6 +129,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
     }
 
     public class GridView : BaseView
@@ -181,6 +182,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.ColumnHeaderMouseClick += (s, e) => { if (OptionsCustomization.AllowSort) SortBy(ColumnAt(e.ColumnIndex)); };
             grid.ColumnWidthChanged += (s, e) => { var c = ColumnAt(e.Column.Index); if (c != null) c.Width = e.Column.Width; };
             grid.DataError += (s, e) => e.ThrowException = false;
+            grid.CurrentCellChanged += (s, e) => { if (!reloading) NotifyColumnFocus(); };
         }
 
         GridColumn ColumnAt(int index) => grid != null && index >= 0 && index < grid.Columns.Count ? grid.Columns[index].Tag as GridColumn : null;
@@ -218,6 +220,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.DisplayedCells : DataGridViewAutoSizeRowsMode.None;
             grid.AlternatingRowsDefaultCellStyle.BackColor = OptionsView.EnableAppearanceEvenRow ? Appearance.EvenRow.BackColor : Color.Empty;
+            grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            grid.ShowCellToolTips = OptionsHint.ShowCellHints;
             if (grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Tag).SequenceEqual(shown)) return;
             grid.Columns.Clear();
             foreach (var c in shown)
@@ -372,5 +376,23 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (grid != null) { grid.Columns.Clear(); Reload(); }
         }
+
+        // The focused cell's column (FocusedColumnChanged when it moves to another one) and closing the cell editor.
+        GridColumn focusedColumn;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public GridColumn FocusedColumn
+        {
+            get => ColumnAt(grid?.CurrentCell?.ColumnIndex ?? -1);
+            set { var c = grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Tag == value); if (c != null && IsValid(FocusedRowHandle)) grid.CurrentCell = grid[c.Index, FocusedRowHandle]; }
+        }
+        void NotifyColumnFocus()
+        {
+            var now = FocusedColumn;
+            if (now == null || now == focusedColumn) return;
+            var previous = focusedColumn;
+            focusedColumn = now;
+            FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(previous, now));
+        }
+        public void CloseEditor() => grid?.EndEdit();
     }
 }

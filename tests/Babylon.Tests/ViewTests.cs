@@ -1,0 +1,157 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Babylon.ICUMessageFormat;
+using Babylon.LocalizationSolution;
+using Xunit;
+using LS = Babylon.LocalizationSolution.LocalizationSolution;
+
+namespace Babylon.Tests
+{
+	[Collection("SolutionManager")]
+	public class ViewTests : System.IDisposable
+	{
+		private readonly TestFiles _files = new TestFiles();
+		private readonly Form _form = new Form();
+
+		public void Dispose()
+		{
+			_form.Dispose();
+			SolutionManager.Instance.CloseSolution();
+			_files.Dispose();
+		}
+
+		private LocalizationControl ShowGrid(ResourceItemList items, List<string> locales)
+		{
+			var control = new LocalizationControl { Dock = DockStyle.Fill };
+			_form.Controls.Add(control);
+			control.ActiveLocales = locales;
+			control.Items = items;
+			_form.Show();
+			control.Refresh();
+			return control;
+		}
+
+		private static int Row(LocalizationControl control, string name)
+		{
+			return Enumerable.Range(0, control._gridView.DataRowCount).Single(r => ((ResourceItem)control._gridView.GetRow(r)).Name == name);
+		}
+
+		private static ResourceItem Item(string name, params string[] localeTexts)
+		{
+			var item = new ResourceItem("Form1.resx", name);
+			for (int i = 0; i < localeTexts.Length; i += 2)
+				item.SetLocaleText(localeTexts[i], localeTexts[i + 1], false);
+			return item;
+		}
+
+		[Fact]
+		public void EditingACellChangesTheItemAndUndoRestoresIt()
+		{
+			var projects = new List<NewProjectParams> { new NewVSLocalizationProjectParams { Name = "App", StorageLocation = _files.VisualStudioProject() } };
+			SolutionManager.Instance.CreateLocalizationSolution("Test", projects, "en", false, true);
+			LS solution = SolutionManager.Instance.ActiveSolution;
+			solution.SynchronizeAsync(null, null).Wait();
+			solution.AddLocale("fr");
+			LocalizationControl control = ShowGrid(solution.Items, solution.Locales);
+			var changes = new List<LocaleDataChangedEventArgs>();
+			control.LocaleDataChanged += (s, e) => changes.Add(e);
+			ResourceItem bye = solution.Items.Single(i => i.Name == "Bye");
+
+			control._gridView.SetRowCellValue(Row(control, "Bye"), control._gridView.Columns.ColumnByFieldName("fr"), "Au revoir");
+			Assert.Equal("Au revoir", bye.GetLocaleItem("fr").Text);
+			Assert.Equal("fr", changes.Single().Locale);
+			Assert.Same(bye, solution.Undo());
+			Assert.Null(bye.GetLocaleItem("fr"));
+			control.Refresh();
+			Assert.Null(control._gridView.GetRowCellValue(Row(control, "Bye"), "fr"));
+
+			// an approved text is kept while editing approved texts is not allowed
+			ResourceItem hello = solution.Items.Single(i => i.Name == "Hello");
+			hello.GetLocaleItem("de").QualityStatus = QualityStatus.Approved;
+			control.AllowEditApproved = false;
+			control._gridView.SetRowCellValue(Row(control, "Hello"), control._gridView.Columns.ColumnByFieldName("de"), "Servus");
+			Assert.Equal("Hallo", hello.GetLocaleItem("de").Text);
+		}
+
+		[Fact]
+		public void FindTextFocusesTheMatchingRows()
+		{
+			var items = new ResourceItemList { Item("a", "", "Open file"), Item("b", "", "Close"), Item("c", "", "open"), Item("d", "", "Reopen", "de", "Öffnen") };
+			LocalizationControl control = ShowGrid(items, new List<string> { "", "de" });
+			var view = control._gridView;
+
+			control.FindText("open", false, false, false, false);
+			Assert.Equal(Row(control, "a"), view.FocusedRowHandle);
+			control.FindText("open", true, false, false, false);
+			Assert.Equal(Row(control, "c"), view.FocusedRowHandle);
+			control.FindText("open", false, true, false, false);
+			Assert.Equal(new[] { "a", "c", "d" }, view.GetSelectedRows().Select(r => ((ResourceItem)view.GetRow(r)).Name).OrderBy(n => n));
+			control.FindText("open", false, false, true, false);
+			Assert.Equal(Row(control, "c"), view.FocusedRowHandle);
+			control.FindText("Öff", false, false, false, true);
+			Assert.Equal(Row(control, "d"), view.FocusedRowHandle);
+			control.FindText("OPEN FILE", false, false, true, true);
+			Assert.Equal(Row(control, "d"), view.FocusedRowHandle);
+		}
+
+		[Fact]
+		public void StatusColourFollowsTheStatusWithinTheScope()
+		{
+			ResourceItem item = Item("a", "", "Open", "de", "Öffnen");
+			var control = new LocalizationControl { ActiveLocales = new List<string> { "", "de", "fr" } };
+			Assert.Equal(Color.Empty, control.GetStatusColor(item));
+
+			control.StatusBackcolor = StatusBackcolor.TranslationStatus;
+			Assert.Equal(Color.LightYellow, control.GetStatusColor(item));
+			control.StatusScope = "de";
+			Assert.Equal(Color.Honeydew, control.GetStatusColor(item));
+			item.SetLocaleText("", "Open...", false);
+			Assert.Equal(Color.Moccasin, control.GetStatusColor(item));
+
+			control.StatusBackcolor = StatusBackcolor.QualityStatus;
+			item.GetLocaleItem("de").QualityStatus = QualityStatus.Approved;
+			Assert.Equal(Color.Honeydew, control.GetStatusColor(item));
+			item.SetLocaleText("fr", "Ouvrir", false);
+			item.GetLocaleItem("fr").QualityStatus = QualityStatus.ErrorVerifier;
+			Assert.Equal(Color.Honeydew, control.GetStatusColor(item));
+			control.StatusScope = "";
+			Assert.Equal(Color.LightCoral, control.GetStatusColor(item));
+			control.Dispose();
+		}
+
+		[Fact]
+		public void DictionaryManagerFlagsMisspelledWords()
+		{
+			_files.Write("Dictionaries/en_US.aff", "SET UTF-8\nSFX S Y 1\nSFX S 0 s .\n");
+			_files.Write("Dictionaries/en_US.dic", "3\nhello\nworld/S\nfile\n");
+			var manager = new DictionaryManager();
+			Assert.Equal(1, manager.LoadDictionaries(Path.Combine(_files.Folder, "Dictionaries"), Path.Combine(_files.Folder, "none")));
+
+			Assert.Empty(manager.FindMisspelledWords("hello wrold", "en-US"));
+			manager.Enabled = true;
+			Assert.Equal(new[] { "wrold" }, manager.FindMisspelledWords("hello wrold, worlds", "en-US").Select(m => m.Value));
+			manager.SwitchLocale("en");
+			Assert.Equal(new[] { "fiel" }, manager.FindMisspelledWords("fiel file").Select(m => m.Value));
+			manager.SwitchLocale("de-DE");
+			Assert.Empty(manager.FindMisspelledWords("fiel file"));
+		}
+
+		[Fact]
+		public void IcuMessageEditorReturnsTheEditedMessageWithItsStructure()
+		{
+			const string source = "{VAR_PLURAL, plural, =0 {just now} other {minutes ago}}";
+			using (var editor = new IcuMessageEditor(source, null, "de"))
+			{
+				editor.Show();
+				var target = (RichTextBox)editor.Controls["richTextBoxTarget"];
+				Assert.Equal(source, editor.Result);
+				target.Select(target.Text.IndexOf("just now"), "just now".Length);
+				target.SelectedText = "gerade eben";
+				Assert.Equal("{VAR_PLURAL, plural, =0 {gerade eben} other {minutes ago}}", editor.Result);
+			}
+		}
+	}
+}
