@@ -15,6 +15,7 @@ namespace Babylon.LocalizationSolution
 		private readonly ToolStripItem[] _addItems;
 		private readonly ToolStripItem _removeItem, _propertiesItem;
 		private LocalizationSolution _solution;
+		private TreeNode _focusedNode;
 
 		public event EventHandler<FocusedNodeChangedEventArgs> FocusedNodeChanged;
 		public event EventHandler VSProjectAddSelected, VSProjectAddRswxSelected, GenericProjectAddSelected, AngularProjectAddSelected,
@@ -35,7 +36,7 @@ namespace Babylon.LocalizationSolution
 			_menu.Opening += _menu_Opening;
 			_treeView.ContextMenuStrip = _menu;
 			_treeView.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) _treeView.SelectedNode = e.Node; };
-			_treeView.AfterSelect += (s, e) => FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(GetSelectedProjectAndFilePath()));
+			_treeView.AfterSelect += _treeView_AfterSelect;
 			Controls.Add(_treeView);
 		}
 
@@ -70,6 +71,7 @@ namespace Babylon.LocalizationSolution
 					}
 				}
 				root.Expand();
+				_focusedNode = select;
 				_treeView.SelectedNode = select;
 			}
 			_treeView.EndUpdate();
@@ -79,6 +81,15 @@ namespace Babylon.LocalizationSolution
 		public ProjectAndFilePath GetSelectedProjectAndFilePath()
 		{
 			return _treeView.SelectedNode == null ? new ProjectAndFilePath() : (ProjectAndFilePath)_treeView.SelectedNode.Tag;
+		}
+
+		// raised when the user moves to another node, not when the tree is rebuilt or its window made
+		private void _treeView_AfterSelect(object sender, TreeViewEventArgs e)
+		{
+			if (e.Node == null || e.Node == _focusedNode)
+				return;
+			_focusedNode = e.Node;
+			FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(GetSelectedProjectAndFilePath()));
 		}
 
 		private void _menu_Opening(object sender, System.ComponentModel.CancelEventArgs e)

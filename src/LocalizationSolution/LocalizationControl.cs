@@ -45,7 +45,7 @@ namespace Babylon.LocalizationSolution
 			_gridView.OptionsSelection.MultiSelect = true;
 			_gridView.OptionsHint.ShowCellHints = Properties.Settings.Default.ShowTooltips;
 			_gridView.CustomUnboundColumnData += _gridView_CustomUnboundColumnData;
-			_gridView.CellValueChanged += (s, e) => DataChanged?.Invoke(this, EventArgs.Empty);
+			_gridView.CellValueChanged += (s, e) => { if (LocaleOf(e.Column) == null) DataChanged?.Invoke(this, EventArgs.Empty); };
 			_gridView.RowCellStyle += _gridView_RowCellStyle;
 			_gridView.FocusedRowChanged += (s, e) => FireFocusedLocaleItemChanged();
 			_gridView.FocusedColumnChanged += (s, e) => FireFocusedLocaleItemChanged();

@@ -47,13 +47,19 @@ namespace Babylon.Tests
 			return item;
 		}
 
-		[Fact]
-		public void EditingACellChangesTheItemAndUndoRestoresIt()
+		private LS CreateSolution()
 		{
 			var projects = new List<NewProjectParams> { new NewVSLocalizationProjectParams { Name = "App", StorageLocation = _files.VisualStudioProject() } };
 			SolutionManager.Instance.CreateLocalizationSolution("Test", projects, "en", false, true);
 			LS solution = SolutionManager.Instance.ActiveSolution;
 			solution.SynchronizeAsync(null, null).Wait();
+			return solution;
+		}
+
+		[Fact]
+		public void EditingACellChangesTheItemAndUndoRestoresIt()
+		{
+			LS solution = CreateSolution();
 			solution.AddLocale("fr");
 			LocalizationControl control = ShowGrid(solution.Items, solution.Locales);
 			var changes = new List<LocaleDataChangedEventArgs>();
@@ -74,6 +80,26 @@ namespace Babylon.Tests
 			control.AllowEditApproved = false;
 			control._gridView.SetRowCellValue(Row(control, "Hello"), control._gridView.Columns.ColumnByFieldName("de"), "Servus");
 			Assert.Equal("Hallo", hello.GetLocaleItem("de").Text);
+		}
+
+		[Fact]
+		public void FileTreeRaisesFocusedNodeChangedOnlyWhenTheUserMoves()
+		{
+			LS solution = CreateSolution();
+			var tree = new FileTreeControl { Solution = solution, Dock = DockStyle.Fill };
+			var focused = new List<ProjectAndFilePath>();
+			tree.FocusedNodeChanged += (s, e) => focused.Add(e.ProjectAndFilePath);
+			_form.Controls.Add(tree);
+			_form.Show();
+			tree.RebuildTree();
+			Assert.Empty(focused);
+
+			tree._treeView.SelectedNode = tree._treeView.Nodes[0].Nodes[0].Nodes[0];
+			Assert.Same(solution.Projects[0], focused.Single().Project);
+			Assert.Equal("Strings.resx", focused.Single().Filepath);
+			tree.RebuildTree();
+			Assert.Equal("Strings.resx", tree.GetSelectedProjectAndFilePath().Filepath);
+			Assert.Single(focused);
 		}
 
 		[Fact]
