@@ -124,6 +124,76 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void EditPanelSavesTheShownTextsWhenMovingOn()
+		{
+			ResourceItem open = Item("a", "", "Open", "de", "Öffnen"), close = Item("b", "", "Close");
+			var panel = new ResourceItemEditControl();
+			panel.SetLocaleItem(open, "de");
+			Assert.True(panel._invariantTextBox.ReadOnly);
+			panel._localeTextBox.Text = "Aufmachen";
+			panel._qualityComboBox.SelectedItem = QualityStatus.ToReview;
+			panel.SetLocaleItem(close);
+			Assert.Equal("Aufmachen", open.GetLocaleItem("de").Text);
+			Assert.Equal(QualityStatus.ToReview, open.GetLocaleItem("de").QualityStatus);
+			Assert.Equal("", panel._localeTextBox.Text);
+
+			panel.AllowEditingInvariant = true;
+			panel._invariantTextBox.Text = "Close!";
+			panel.SaveData();
+			Assert.Equal("Close!", close.GetLocaleItem("").Text);
+			Assert.Null(close.GetLocaleItem("de"));
+			panel.Dispose();
+		}
+
+		private class RecordingView : IView
+		{
+			public List<string> Finds = new List<string>();
+			public event System.EventHandler<ViewBaseControlRequestEventArgs> BaseControlRequest;
+			public event System.EventHandler SelectionChanged;
+			public void Setup(LS solution) { }
+			public void Teardown() { }
+			public void ReloadData() { }
+			public void Refresh(bool fullRefresh) { }
+			public bool SpellCheckingEnabled { get; set; }
+			public string StatusScope { set { } }
+			public bool EnableHorizontalScrolling { get; set; }
+			public StatusBackcolor StatusBackcolor { get; set; }
+			public ProjectAndFilePath GetSelectedProjectAndResourceName() { return null; }
+			public bool CanUndo() { return false; }
+			public bool CanRedo() { return false; }
+			public void Undo() { }
+			public void Redo() { }
+			public void IncreaseFontSize() { }
+			public void DecreaseFontSize() { }
+			public void FindText(string text, bool continueFind, bool selectAll, bool exactMatch, bool caseSensitive)
+			{
+				Finds.Add($"{text} {continueFind} {selectAll} {exactMatch} {caseSensitive}");
+			}
+		}
+
+		[Fact]
+		public void FindWindowContinuesWhileItsTextIsUnchangedAndSearchesTheLatestView()
+		{
+			RecordingView first = new RecordingView(), second = new RecordingView();
+			FindDlg.ShowFindDlg(_form, first);
+			FindDlg dlg = Application.OpenForms.OfType<FindDlg>().Single();
+			dlg._textEdit.Text = "open";
+			dlg._caseSensitiveCheckEdit.Checked = true;
+			dlg.Find(false);
+			dlg.Find(false);
+			dlg.Find(true);
+			dlg._textEdit.Text = "close";
+			dlg.Find(false);
+			Assert.Equal(new[] { "open False False False True", "open True False False True", "open True True False True", "close False False False True" }, first.Finds);
+
+			FindDlg.ShowFindDlg(_form, second);
+			Assert.Same(dlg, Application.OpenForms.OfType<FindDlg>().Single());
+			dlg.Find(false);
+			Assert.Equal(new[] { "close True False False True" }, second.Finds);
+			dlg.Dispose();
+		}
+
+		[Fact]
 		public void StatusColourFollowsTheStatusWithinTheScope()
 		{
 			ResourceItem item = Item("a", "", "Open", "de", "Öffnen");
