@@ -11,7 +11,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using FileNotFoundException = Babylon.FileNotFoundException;
 using System.Threading;
-using Babylon.Properties;
 
 namespace Babylon.Preview
 {
@@ -336,10 +335,8 @@ namespace Babylon.Preview
                 return false;
             }
 
+            // an unparsed value stays null: only an Image property gets the funnel placeholder (PreviewUtilities.SetPropertyValue)
             value = ParsePropertyValue(syntax.Right);
-
-            if (value == null)
-                value = Resources.funnel;
 
             propertyPath = syntax.Left.ToString().Split('.').ToList();
             if (propertyPath.Count == 0)

@@ -62,7 +62,7 @@ namespace Babylon.Preview
                     sourceStream.CopyTo(stream);
                 }
                 _resourceFile = stream; 
-                _designerFile = designerFile;
+                _designerFile = File.Exists(designerFile) ? designerFile : Path.ChangeExtension(resourceFile, "Designer" + Path.GetExtension(designerFile));
                 _previewAssemblyPath = previewAssemblyPath;
                 _resourceItems = resourceItems;
                 _resourceItems.TextChanged += _resourceItems_TextChanged;
@@ -91,8 +91,10 @@ namespace Babylon.Preview
         {
             // clear error list
             previewResultControl.Clear();
-            PreviewUtilities.UpdateResourceStream(ref _resourceFile, _resourceItems, localeComboBoxEdit.EditValue as string);
-            BuildForm(_resourceFile, _designerFile, _previewAssemblyPath);
+            // patch a copy, so that each locale starts from the original file and the build reads its own stream
+            Stream resourceFile = _resourceFile == null ? null : new MemoryStream(((MemoryStream)_resourceFile).ToArray());
+            PreviewUtilities.UpdateResourceStream(ref resourceFile, _resourceItems, localeComboBoxEdit.EditValue as string);
+            BuildForm(resourceFile, _designerFile, _previewAssemblyPath);
         }
 
         private void BuildForm(Stream resourceFile, string designerFile, string previewAssemblyPath)
@@ -102,14 +104,20 @@ namespace Babylon.Preview
             ResetCurrentForm();
             // use cancellation token source so that form building can be aborted
             _cts = new CancellationTokenSource();
-            _currentTask = Task.Run(() => PreviewFormBuilder.Build(resourceFile, designerFile, previewAssemblyPath, _cts.Token), _cts.Token);
+            CancellationToken ct = _cts.Token;
+            _currentTask = Task.Run(() => PreviewFormBuilder.Build(resourceFile, designerFile, previewAssemblyPath, ct), ct);
             _currentTask.ContinueWith(task =>
                 {
-                    if (task.Id == _currentTask.Id && task.Result != null)
+                    Form form = task.Status == TaskStatus.RanToCompletion ? task.Result : null;
+                    if (task.IsFaulted)
                     {
-                        ShowForm(task.Result);
+                        previewResultControl.Add(new ErrorEventArgs(ErrorLevel.Error, task.Exception.GetBaseException().Message));
                     }
-                    if (task.Id == _currentTask.Id && task.Result == null)
+                    if (task.Id == _currentTask.Id && form != null)
+                    {
+                        ShowForm(form);
+                    }
+                    if (task.Id == _currentTask.Id && form == null)
                     {
                         progressPanel.Visible = false;
                         noPreviewDataLabelControl.Visible = true;
@@ -224,7 +232,7 @@ namespace Babylon.Preview
         private void PreviewFormBuilder_ParsingErrorOccurred(object sender, ErrorEventArgs e)
         {
             // Don't show
-            if (e.Level == ErrorLevel.None)
+            if (e.Level == ErrorLevel.Debug)
             {
                 return;
             }

@@ -79,10 +79,15 @@ namespace Babylon.Preview
                                     throw new Exception("Unsupported programming language");
                             }
                             // ChangeExtension swaps the last extension, so "Strings.resx" with
-                            // "designer.cs" becomes "Strings.designer.cs", both on disk and as the
-                            // entry name.
+                            // "designer.cs" becomes "Strings.designer.cs" as the entry name; on disk
+                            // Visual Studio's "Strings.Designer.cs" is taken when the other is absent.
+                            string designerPath = Path.ChangeExtension(dataItem.PhysicalPath, designerExtension);
+                            if (!File.Exists(designerPath))
+                            {
+                                designerPath = Path.ChangeExtension(dataItem.PhysicalPath, "D" + designerExtension.Substring(1));
+                            }
                             if (!AddFileToArchive(dataItem.PhysicalPath, dataItem.LogicalPath, archive) ||
-                                !AddFileToArchive(Path.ChangeExtension(dataItem.PhysicalPath, designerExtension), Path.ChangeExtension(dataItem.LogicalPath, designerExtension), archive))
+                                !AddFileToArchive(designerPath, Path.ChangeExtension(dataItem.LogicalPath, designerExtension), archive))
                             {
                                 fail = true;
                                 // The return leaves both using blocks first, which closes the

@@ -170,6 +170,8 @@ namespace Babylon.Preview
 			// imageList1
 			// 
 			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+			// the level icons, in ErrorLevel order (the resx carries no image stream)
+			this.imageList1.Images.AddRange(new System.Drawing.Image[] { SystemIcons.Question.ToBitmap(), SystemIcons.Information.ToBitmap(), SystemIcons.Warning.ToBitmap(), SystemIcons.Error.ToBitmap(), SystemIcons.Shield.ToBitmap() });
 			this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList1.Images.SetKeyName(0, "unknown.png");
 			this.imageList1.Images.SetKeyName(1, "information2.png");

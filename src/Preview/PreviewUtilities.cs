@@ -83,6 +83,14 @@ namespace Babylon.Preview
 			{
 				return;
 			}
+			if (value == null)
+			{
+				if (!typeof(System.Drawing.Image).IsAssignableFrom(propertyInfo.PropertyType))
+				{
+					return;
+				}
+				value = Properties.Resources.funnel;
+			}
 
 			// If Parent then replace with object instance
 			if (propertyInfo.Name == "Parent")

@@ -137,7 +137,8 @@ namespace DevExpress.XtraBars.Docking
             {
                 dock = value;
                 base.Dock = ToDockStyle(value);
-                if (splitter != null) splitter.Dock = base.Dock;
+                // a panel attached before its Dock is set (designer order) is still Float: a splitter takes only a side
+                if (splitter != null && value != DockingStyle.Float && value != DockingStyle.Fill) splitter.Dock = base.Dock;
             }
         }
 
