@@ -29,7 +29,7 @@ namespace Babylon.StringExtraction
     private const string DefaultReadResxCodeSnippetCSharpSingle = @"<resourceFilename>.<resourceName>";
     private const string DefaultReadResxCodeSnippetVBSingle = @"<resourceFilename>.<resourceName>";
 
-    private Babylon.VSProject.Project _currentProject = null;
+    private Project _currentProject = null;
     private List<StringLiteralInfo> _literals = new List<StringLiteralInfo>();
     private bool _scanning = false;
     private bool _extracting = false;
@@ -50,7 +50,7 @@ namespace Babylon.StringExtraction
       sourceFilesTreeList.ClearNodes();
 
       // Setup the list of projects
-      foreach (VSProject.Project project in this.Solution.Projects)
+      foreach (Project project in this.Solution.Projects)
       {
         if (!(project is VSProject.VSLocalizationProject))
           continue;
@@ -395,7 +395,11 @@ namespace Babylon.StringExtraction
       else
         fileList.AddRange(GetCheckedRecourceFiles());
 
-      _literals.Clear();
+      // a rescan after an extraction replaces only the literals of the files it reads
+      if (filesToScan != null)
+        _literals.RemoveAll(l => filesToScan.Contains(l.SourceCodeFileAbsolute));
+      else
+        _literals.Clear();
       scanProgressBarControl.Position = 0;
       scanProgressBarControl.Properties.Maximum = fileList.Count;
 

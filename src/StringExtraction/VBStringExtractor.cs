@@ -133,9 +133,9 @@ namespace Babylon.StringExtraction
         {
             if (node == null)
                 return "";
-            if (node is ClassBlockSyntax)
+            if (node is TypeBlockSyntax)
             {
-                return (node as ClassBlockSyntax).ClassStatement.Identifier.ToString();
+                return (node as TypeBlockSyntax).BlockStatement.Identifier.ToString();
             }
             else
             {
@@ -221,7 +221,7 @@ namespace Babylon.StringExtraction
                 // Is used with System.Text.RegularExpressions.Regex
                 if ((node as ObjectCreationExpressionSyntax).Type is QualifiedNameSyntax)
                 {
-                    if ((((node as ObjectCreationExpressionSyntax).Type as QualifiedNameSyntax).Right as IdentifierNameSyntax).Identifier.Text.EndsWith("Regex"))
+                    if ((((node as ObjectCreationExpressionSyntax).Type as QualifiedNameSyntax).Right as IdentifierNameSyntax)?.Identifier.Text.EndsWith("Regex") == true)
                     {
                         return LiteralCategory.RegexArgument;
                     }
@@ -234,8 +234,7 @@ namespace Babylon.StringExtraction
             {
                 if ((node as InvocationExpressionSyntax).Expression.ToString().ToLower().EndsWith("string.format")) 
                 {
-                    if ((node as InvocationExpressionSyntax).ArgumentList.Arguments[0].ToString() == value ||
-                        (node as InvocationExpressionSyntax).ArgumentList.Arguments[1].ToString() == value)
+                    if ((node as InvocationExpressionSyntax).ArgumentList?.Arguments.Take(2).Any(a => a.ToString() == value) == true)
                     {
                         return LiteralCategory.StringFormat;
                     }
@@ -247,7 +246,7 @@ namespace Babylon.StringExtraction
                     (node as InvocationExpressionSyntax).Expression.ToString().EndsWith("Regex.Match") ||
                     (node as InvocationExpressionSyntax).Expression.ToString().EndsWith("Regex.IsMatch"))
                 {
-                    if ((node as InvocationExpressionSyntax).ArgumentList.Arguments[1].ToString() == value)
+                    if ((node as InvocationExpressionSyntax).ArgumentList?.Arguments.Skip(1).FirstOrDefault()?.ToString() == value)
                     {
                         return LiteralCategory.RegexArgument;
                     }
