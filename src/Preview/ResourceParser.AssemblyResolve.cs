@@ -11,7 +11,13 @@ namespace Babylon.Preview
 		/// </summary>
 		private static Assembly AppDomain_AssemblyResolve(object sender, ResolveEventArgs args)
 		{
-			string fileName = Path.Combine(PreviewDataManager.Instance.GetPreviewAssembliesDir(), new AssemblyName(args.Name).Name);
+			// no folder without extracted preview data (a package being made): let the load fail as it would
+			string directory = PreviewDataManager.Instance.GetPreviewAssembliesDir();
+			if (directory == null)
+			{
+				return null;
+			}
+			string fileName = Path.Combine(directory, new AssemblyName(args.Name).Name);
 
 			if (File.Exists(fileName + ".dll"))
 			{
