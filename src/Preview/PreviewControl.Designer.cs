@@ -13,6 +13,8 @@ namespace Babylon.Preview
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            // the builder's event is static: a disposed control must not be called
+            PreviewFormBuilder.ParsingErrorOccurred -= PreviewFormBuilder_ParsingErrorOccurred;
             if (disposing && (components != null))
             {
                 components.Dispose();
