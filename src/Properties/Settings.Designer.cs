@@ -316,5 +316,41 @@ namespace Babylon.Properties {
                 this["SCMUsePowerShell"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.googleapis.com/")]
+        public string GoogleTranslatorAddress {
+            get {
+                return ((string)(this["GoogleTranslatorAddress"]));
+            }
+            set {
+                this["GoogleTranslatorAddress"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.cognitive.microsofttranslator.com")]
+        public string MicrosoftTranslatorAddress {
+            get {
+                return ((string)(this["MicrosoftTranslatorAddress"]));
+            }
+            set {
+                this["MicrosoftTranslatorAddress"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.deepl.com/")]
+        public string DeeplTranslatorAddress {
+            get {
+                return ((string)(this["DeeplTranslatorAddress"]));
+            }
+            set {
+                this["DeeplTranslatorAddress"] = value;
+            }
+        }
     }
 }

@@ -47,7 +47,7 @@ namespace Babylon.Translation
 			// Unfortunately there is no good way from API or code to determine which is being used since
 			// the API Url is the same for all (https://api.deepl.com).
 			// So we make a basic assumption based on a common "Free user" key that ends with ":fx".
-			_baseUrl = _apiKey.EndsWith(":fx") ? "https://api-free.deepl.com/" : "https://api.deepl.com/";
+			_baseUrl = _apiKey.EndsWith(":fx") ? Settings.Default.DeeplTranslatorAddress.Replace("//api.", "//api-free.") : Settings.Default.DeeplTranslatorAddress;
 		}
 
 		#region ITranslator members
@@ -128,7 +128,7 @@ namespace Babylon.Translation
 						{
 							// The raw response body fills the first format slot of the message and
 							// an empty string fills the second.
-							XtraMessageBox.Show(String.Format(Resources.err_AutomaticTranslator, stringResponse, ""), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							ShowError(String.Format(Resources.err_AutomaticTranslator, stringResponse, ""), Resources.txt_Error);
 							return null;
 						}
 					}
@@ -139,7 +139,7 @@ namespace Babylon.Translation
                 // Catches network, proxy and parsing failures other than the JsonReaderException
                 // handled above. GetBaseException reports the innermost cause, such as the socket
                 // error beneath an HttpRequestException.
-                XtraMessageBox.Show(String.Format(Resources.err_DeeplTranslator, e.GetBaseException()), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowError(String.Format(Resources.err_DeeplTranslator, e.GetBaseException()), Resources.txt_Error);
 				return null;
 			}
 		}
@@ -208,7 +208,7 @@ namespace Babylon.Translation
 			}
 			catch (Exception e)
 			{
-				XtraMessageBox.Show(String.Format(Resources.err_DeeplTranslator, e.Message), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				ShowError(String.Format(Resources.err_DeeplTranslator, e.Message), Resources.txt_Error);
 				return false;
 			}
         }

@@ -68,7 +68,7 @@ namespace Babylon.Translation
                         // given. format=text asks for the result as plain text rather than HTML.
                         // For example, "a b" from "en" to "fr" ends with
                         // "&source=en&target=fr&q=a+b&format=text".
-                        request.RequestUri = new Uri("https://www.googleapis.com/language/translate/v2?key=" + _apiKey + "&source=" + sourceLocale + "&target=" + targetLocale + "&q=" + HttpUtility.UrlEncode(text) + "&format=text");
+                        request.RequestUri = new Uri(Settings.Default.GoogleTranslatorAddress + "language/translate/v2?key=" + _apiKey + "&source=" + sourceLocale + "&target=" + targetLocale + "&q=" + HttpUtility.UrlEncode(text) + "&format=text");
                         HttpResponseMessage response = await client.SendAsync(request);
                         // The body is read before the status check so it can be shown on both the
                         // success and the failure path.
@@ -109,7 +109,7 @@ namespace Babylon.Translation
                         {
                             // The raw response body fills the first format slot and an empty
                             // string fills the second.
-                            XtraMessageBox.Show(String.Format(Resources.err_AutomaticTranslator, stringResponse, ""), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            ShowError(String.Format(Resources.err_AutomaticTranslator, stringResponse, ""), Resources.txt_Error);
                             return null;
                         }
                     }
@@ -119,7 +119,7 @@ namespace Babylon.Translation
             {
                 // GetBaseException reports the innermost cause of a network, proxy or parsing
                 // failure not handled above.
-                XtraMessageBox.Show(String.Format(Resources.err_GoogleTranslator, e.GetBaseException()), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowError(String.Format(Resources.err_GoogleTranslator, e.GetBaseException()), Resources.txt_Error);
                 return null;
             }
         }
@@ -160,7 +160,7 @@ namespace Babylon.Translation
         {
             try
             {
-                string supportedLanguages = "https://www.googleapis.com/language/translate/v2/languages?key=" + _apiKey;
+                string supportedLanguages = Settings.Default.GoogleTranslatorAddress + "language/translate/v2/languages?key=" + _apiKey;
 
                 // Encoding is set to UTF-8 so DownloadString decodes the language list as UTF-8.
                 WebClient wc = new WebClient() { Encoding = Encoding.UTF8 };
@@ -175,7 +175,7 @@ namespace Babylon.Translation
             {
                 // Download and parse errors alike end here. Only e.Message is shown, and the
                 // language counts as unsupported.
-                XtraMessageBox.Show(String.Format(Resources.err_GoogleTranslator, e.Message), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowError(String.Format(Resources.err_GoogleTranslator, e.Message), Resources.txt_Error);
                 return false;
             }
         }

@@ -36,7 +36,7 @@ namespace Babylon.Translation
 		/// <summary>
 		/// Service root without a trailing slash. The paths joined to it begin with "/".
 		/// </summary>
-		string host = "https://api.cognitive.microsofttranslator.com";
+		string host = Settings.Default.MicrosoftTranslatorAddress;
 
 		public MicrosoftTranslator(string subscriptionKey)
 		{
@@ -88,7 +88,7 @@ namespace Babylon.Translation
 							// body of another shape throws here and is reported by the outer catch
 							// instead.
 							var error = JsonConvert.DeserializeObject<Dictionary<string, Dictionary<string, string>>>(stringResponse);
-							XtraMessageBox.Show(String.Format(Resources.err_MircosoftTranslator, error["error"]["message"], error["error"]["code"]), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							ShowError(String.Format(Resources.err_MircosoftTranslator, error["error"]["message"], error["error"]["code"]), Resources.txt_Error);
 							return null;
 						}
 
@@ -112,7 +112,7 @@ namespace Babylon.Translation
 						}
 						catch (Exception e)
 						{
-							XtraMessageBox.Show(String.Format(Resources.err_AutomaticTranslator, e.Message, ""), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							ShowError(String.Format(Resources.err_AutomaticTranslator, e.Message, ""), Resources.txt_Error);
 							return null;
 						}
 					}
@@ -125,7 +125,7 @@ namespace Babylon.Translation
 				string innerException = "";
 				if (e.InnerException != null)
 					innerException = e.InnerException.Message;
-				XtraMessageBox.Show(String.Format(Resources.err_MircosoftTranslator, e.Message, innerException), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				ShowError(String.Format(Resources.err_MircosoftTranslator, e.Message, innerException), Resources.txt_Error);
 				return null;
 			}
 		}
@@ -185,7 +185,7 @@ namespace Babylon.Translation
 							// This error path expects a flat {"message":..,"code":..} body, a
 							// different shape from the translate error above.
 							var error = JsonConvert.DeserializeObject<Dictionary<string, string>>(stringResponse);
-							XtraMessageBox.Show(String.Format(Resources.err_MircosoftTranslator, error["message"], error["code"]), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							ShowError(String.Format(Resources.err_MircosoftTranslator, error["message"], error["code"]), Resources.txt_Error);
 							return false;
 						}
 
@@ -202,7 +202,7 @@ namespace Babylon.Translation
 						}
 						catch (Exception e)
 						{
-							XtraMessageBox.Show(String.Format(Resources.err_AutomaticTranslator, e.Message, ""), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							ShowError(String.Format(Resources.err_AutomaticTranslator, e.Message, ""), Resources.txt_Error);
 							return false;
 						}
 					}
@@ -213,7 +213,7 @@ namespace Babylon.Translation
 				string innerException = "";
 				if (e.InnerException != null)
 					innerException = e.InnerException.Message;
-				XtraMessageBox.Show(String.Format(Resources.err_MircosoftTranslator, e.Message, innerException), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				ShowError(String.Format(Resources.err_MircosoftTranslator, e.Message, innerException), Resources.txt_Error);
 				return false;
 			}
 		}

@@ -34,8 +34,8 @@ namespace Babylon.Translation
             }
             catch (Exception e)
             {
-                // Any failure is shown with the Google error text and returned as null.
-                XtraMessageBox.Show(String.Format(Resources.err_GoogleTranslator, e.Message), Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // Any failure is shown and returned as null.
+                ShowError(String.Format(Resources.err_AutomaticTranslator, e.Message, ""), Resources.txt_Error);
                 return null;
             }
         }
