@@ -55,6 +55,7 @@ namespace Babylon.Outsourcing
             InitializeComponent();
             this._job = job;
             this._solution = solution;
+            UpdateControls();
         }
 
         /// <summary>
