@@ -42,7 +42,8 @@ namespace Babylon.Tests
 
 		public void Dispose()
 		{
-			_server.Kill();
+			if (!_server.HasExited)
+				_server.Kill();
 			_server.WaitForExit();
 			_server.Dispose();
 		}
