@@ -310,7 +310,7 @@ namespace Babylon.TranslationMemory
     /// <param name="includeToReview"></param>
     /// <param name="includeAutoTranslated"></param>
     /// <returns></returns>
-    private List<ResourceItem> GetItemsToBeExported(LocalizationProject project,
+    internal List<ResourceItem> GetItemsToBeExported(LocalizationProject project,
       string sourceLocale, string targetLocale, bool includeToReview, bool includeAutoTranslated)
     {
       List<ResourceItem> result = new List<ResourceItem>();
@@ -353,7 +353,7 @@ namespace Babylon.TranslationMemory
             // * auto translated, unless export flagged
             // * to review, unless export flagged
             // * erroneous or with warnings
-            localeItem.QualityStatus != QualityStatus.Untranslated &&
+            localeItem.TranslationStatus != TranslationStatus.ToBeTranslated &&
             localeItem.TranslationStatus != TranslationStatus.Changed &&
             (includeAutoTranslated || localeItem.QualityStatus != QualityStatus.AutoTranslated) &&
             (includeToReview || localeItem.QualityStatus != QualityStatus.ToReview) &&

@@ -228,8 +228,6 @@ namespace Babylon.TranslationMemory
         {
             try
             {
-                Version v = Assembly.GetExecutingAssembly().GetName().Version;
-
                 IList<string> sourceLocales = GetSourceLocales();
                 IList<string> targetLocales = GetTargetLocales();
                 // Returning here skips creating the file.
@@ -238,43 +236,7 @@ namespace Babylon.TranslationMemory
                 {
                     return;
                 }
-                XmlWriterSettings settings = new XmlWriterSettings();
-                settings.Indent = true;
-                int translationSegmentsWritten = 0;
-                // XmlWriter.Create with a path creates the file or overwrites an existing one at
-                // the chosen location.
-                using (var writer = XmlWriter.Create(selectFileButtonEdit.Text, settings))
-                {
-                    writer.WriteStartElement("tmx");
-                    writer.WriteAttributeString("version", "1.4");
-                    writer.WriteStartElement("header");
-                    writer.WriteAttributeString("creationtool", "Babylon.NET");
-                    writer.WriteAttributeString("creationtoolversion", string.Format("{0}.{1}.{2}", v.Major, v.Minor, v.Build));
-                    writer.WriteAttributeString("datatype", "PlainText");
-                    writer.WriteAttributeString("segtype", "sentence");
-                    writer.WriteAttributeString("adminlang", "en-us");
-                    // With two or more sources the header cannot name one language, so it uses the
-                    // same "export all" text that LItem displays. With one source, such as en-US,
-                    // that code is written.
-                    if (sourceLocales.Count >= 2)
-                        writer.WriteAttributeString("srclang", Properties.Resources.txt_TMXExportAll);
-                    else
-                        writer.WriteAttributeString("srclang", sourceLocales.First());
-
-                    writer.WriteAttributeString("o-tmf", "Babylon.NET");
-                    writer.WriteEndElement(); //header
-
-                    writer.WriteStartElement("body");
-                    foreach (var sourceLocale in sourceLocales)
-                    {
-                        // The total counts tu elements (entries) across all sources, not
-                        // individual tuv translations.
-                        translationSegmentsWritten += WriteBodyContent(sourceLocale, writer, targetLocales);
-                    }
-
-                    writer.WriteEndElement(); //body
-                    writer.WriteEndElement(); //tmx
-                }
+                int translationSegmentsWritten = WriteTmx(selectFileButtonEdit.Text, sourceLocales, targetLocales);
 
                 XtraMessageBox.Show(string.Format(Properties.Resources.txt_TMXSegmentsWritten, translationSegmentsWritten), Properties.Resources.txt_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -290,6 +252,52 @@ namespace Babylon.TranslationMemory
             {
                 XtraMessageBox.Show(string.Format(Properties.Resources.txt_TMXExportError, e2.Message), Properties.Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// Writes the TMX file of the given source and target locales; returns the number of tu elements.
+        /// </summary>
+        internal int WriteTmx(string filename, IList<string> sourceLocales, IList<string> targetLocales)
+        {
+            Version v = Assembly.GetExecutingAssembly().GetName().Version;
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            int translationSegmentsWritten = 0;
+            // XmlWriter.Create with a path creates the file or overwrites an existing one at
+            // the chosen location.
+            using (var writer = XmlWriter.Create(filename, settings))
+            {
+                writer.WriteStartElement("tmx");
+                writer.WriteAttributeString("version", "1.4");
+                writer.WriteStartElement("header");
+                writer.WriteAttributeString("creationtool", "Babylon.NET");
+                writer.WriteAttributeString("creationtoolversion", string.Format("{0}.{1}.{2}", v.Major, v.Minor, v.Build));
+                writer.WriteAttributeString("datatype", "PlainText");
+                writer.WriteAttributeString("segtype", "sentence");
+                writer.WriteAttributeString("adminlang", "en-us");
+                // With two or more sources the header cannot name one language, so it uses the
+                // same "export all" text that LItem displays. With one source, such as en-US,
+                // that code is written.
+                if (sourceLocales.Count >= 2)
+                    writer.WriteAttributeString("srclang", Properties.Resources.txt_TMXExportAll);
+                else
+                    writer.WriteAttributeString("srclang", sourceLocales.First());
+
+                writer.WriteAttributeString("o-tmf", "Babylon.NET");
+                writer.WriteEndElement(); //header
+
+                writer.WriteStartElement("body");
+                foreach (var sourceLocale in sourceLocales)
+                {
+                    // The total counts tu elements (entries) across all sources, not
+                    // individual tuv translations.
+                    translationSegmentsWritten += WriteBodyContent(sourceLocale, writer, targetLocales);
+                }
+
+                writer.WriteEndElement(); //body
+                writer.WriteEndElement(); //tmx
+            }
+            return translationSegmentsWritten;
         }
 
         /// <summary>

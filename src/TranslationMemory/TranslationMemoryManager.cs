@@ -99,6 +99,14 @@ namespace Babylon.TranslationMemory
         }
 
         /// <summary>
+        /// Write the open store to its file.
+        /// </summary>
+        public void SaveTranslationMemory()
+        {
+            TranslationMemoryStoreSerializer.SerializeStore(_filename, _actualTMStore);
+        }
+
+        /// <summary>
         /// Check if there is a translation memory store open.
         /// </summary>
         public bool IsTranslationMemoryOpen()
@@ -157,13 +165,18 @@ namespace Babylon.TranslationMemory
                 // and created under the solution's invariant locale name, so stored entries always
                 // carry a real culture.
                 sourceLocale = SolutionManager.Instance.ActiveSolution.InvariantLocale;
+                // A solution without an invariant locale gives its texts no culture to be stored under.
+                if (sourceLocale == null)
+                {
+                    return 0;
+                }
             }
 
             // Iterate over the items.
             foreach (ResourceItem ri in items)
             {
-                // Only items with a target translation and a non-empty source text.
-                if ((ri.GetLocaleItem(targetLocale) != null)
+                // Only items with a non-empty target translation and a non-empty source text.
+                if ((ri.GetLocaleItem(targetLocale) != null) && !String.IsNullOrEmpty(ri.GetLocaleItem(targetLocale).Text)
                     && !String.IsNullOrEmpty(ri.GetLocaleItem(onlyTranslationToCulture).Text))
                 {
                     // Check if there is already an unit in the translation memory.
