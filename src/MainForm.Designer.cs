@@ -1421,13 +1421,13 @@ namespace Babylon
 			// 
 			// translationMemorySaveFileDialog
 			// 
-			this.translationMemorySaveFileDialog.DefaultExt = "*.tm";
+			this.translationMemorySaveFileDialog.DefaultExt = "tm";
 			resources.ApplyResources(this.translationMemorySaveFileDialog, "translationMemorySaveFileDialog");
 			this.translationMemorySaveFileDialog.RestoreDirectory = true;
 			// 
 			// translationMemoryOpenFileDialog
 			// 
-			this.translationMemoryOpenFileDialog.DefaultExt = "*.tm";
+			this.translationMemoryOpenFileDialog.DefaultExt = "tm";
 			resources.ApplyResources(this.translationMemoryOpenFileDialog, "translationMemoryOpenFileDialog");
 			// 
 			// barSubItem2

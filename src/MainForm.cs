@@ -1037,7 +1037,7 @@ namespace Babylon
 		{
 			translationMemoryOpenFileDialog.InitialDirectory = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "My Translation Memories");
 
-			if (!Directory.Exists(translationMemorySaveFileDialog.InitialDirectory))
+			if (!Directory.Exists(translationMemoryOpenFileDialog.InitialDirectory))
 				Directory.CreateDirectory(translationMemoryOpenFileDialog.InitialDirectory);
 
 
