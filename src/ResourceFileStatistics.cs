@@ -378,11 +378,12 @@ namespace Babylon
 
         public static void CreateResourceFile(string filename, string baseDir)
         {
-            using (System.Resources.ResXResourceWriter resx =
-                new System.Resources.ResXResourceWriter(Path.Combine(baseDir, filename)))
-            {
-                resx.Generate();
-            }
+            // Written as text: Mono's ResXResourceWriter.Generate throws a NullReferenceException when no resource was added.
+            File.WriteAllText(Path.Combine(baseDir, filename), "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<root>\r\n" +
+                "  <resheader name=\"resmimetype\"><value>text/microsoft-resx</value></resheader>\r\n" +
+                "  <resheader name=\"version\"><value>2.0</value></resheader>\r\n" +
+                "  <resheader name=\"reader\"><value>System.Resources.ResXResourceReader, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>\r\n" +
+                "  <resheader name=\"writer\"><value>System.Resources.ResXResourceWriter, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>\r\n</root>\r\n");
         }
         
         public static string GetNeutralFilenameFromResXFilename(string filename)

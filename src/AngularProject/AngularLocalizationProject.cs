@@ -17,6 +17,8 @@ namespace Babylon.AngularProject
         private const string AngularLocaleFileName = "messages";
 
         bool _autoDoNotTranslate = true;
+        [XmlAttribute("AutoDoNotTranslate")]
+        public bool AutoDoNotTranslate { get { return _autoDoNotTranslate; } set { _autoDoNotTranslate = value; } }
         private string _baseDirectory = "";
         private bool _allowEditingInvariant = false;
 
@@ -276,7 +278,7 @@ namespace Babylon.AngularProject
 
             var resourceExporter = new AngularXlfExporter(
                 _baseDirectory,
-                string.Empty,
+                InvariantLocale,
                 locales,
                 unpackedResourceStrings,
                 xliffFileName =>

@@ -51,6 +51,7 @@ namespace Babylon.AngularProject
         public void Export()
         {
             var translationsPerLocale = new Dictionary<string, XliffTranslationFiles>();
+            var newFiles = new List<string>();
             foreach (var locale in localesToExport)
             {
                 var translationFilesForLocale = new XliffTranslationFiles(locale);
@@ -88,12 +89,13 @@ namespace Babylon.AngularProject
                 }
                 if (shouldCreate)
                 {
-                    scmInterface?.Create(baseDirectory, targetFileName);
+                    newFiles.Add(targetFileName);
                 }
-                scmInterface?.CheckIn();
             }
 
             xliffDocumentProvider.SaveDocuments(localesToExport);
+            newFiles.ForEach(f => scmInterface?.Create(baseDirectory, f));
+            scmInterface?.CheckIn();
 
             ReportFileSaveStatus();
         }
@@ -106,7 +108,7 @@ namespace Babylon.AngularProject
                 throw new Exception();
             }
 
-            XlfDocument xlfDocument = xliffDocumentProvider.CreateEmptyXlfDocument(targetFileName, originalFileName, dataType, sourceLang, null);
+            XlfDocument xlfDocument = xliffDocumentProvider.CreateEmptyXlfDocument(targetFileName, originalFileName, dataType, sourceLang, locale);
 
             if (xlfDocument == null)
                 throw new Exception();

@@ -17,6 +17,8 @@ namespace Babylon.GenericProject
     public class GenericLocalizationProject : LocalizationProject
     {
         private bool _autoDoNotTranslate = true;
+        [XmlAttribute("AutoDoNotTranslate")]
+        public bool AutoDoNotTranslate { get { return _autoDoNotTranslate; } set { _autoDoNotTranslate = value; } }
         private bool _allowEditingInvariant = true;
         private string _resourcesProviderName = "";
         private string _storageLocation = "";

@@ -140,7 +140,7 @@ namespace Babylon.SCMIntegration
                 cmd = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(_solutionFilename), cmd);
             }
 
-            string arguments = String.Format("\"{0}\" {1} {2}", file.Filename, file.ProjectFilename, operation.ToString());
+            string arguments = String.Format("\"{0}\" \"{1}\" {2}", file.Filename, file.ProjectFilename, operation.ToString());
 
             if (_usePowerShell)
             {

@@ -26,6 +26,8 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
         private AssemblyType _assemblyType;
         private string _resourcesPath;
         protected bool _autoDoNotTranslate = true;
+        [XmlAttribute("AutoDoNotTranslate")]
+        public bool AutoDoNotTranslate { get { return _autoDoNotTranslate; } set { _autoDoNotTranslate = value; } }
         private bool _allowEditingInvariant = true;
 
         #endregion

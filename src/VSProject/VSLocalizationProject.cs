@@ -164,6 +164,8 @@ namespace Babylon.VSProject
         }
 
         protected bool _autoDoNotTranslate = true;
+        [XmlAttribute("AutoDoNotTranslate")]
+        public bool AutoDoNotTranslate { get { return _autoDoNotTranslate; } set { _autoDoNotTranslate = value; } }
 
         private bool _allowEditingInvariant = true;
 

@@ -34,6 +34,8 @@ namespace Babylon.VSProject
 		private string _formPreviewAssemblyPath;
 
 		protected bool _autoDoNotTranslate = true;
+		[XmlAttribute("AutoDoNotTranslate")]
+		public bool AutoDoNotTranslate { get { return _autoDoNotTranslate; } set { _autoDoNotTranslate = value; } }
 		protected bool _allowEditingInvariant = true;
 
 		// The folder containing the invariant resources.
@@ -429,12 +431,13 @@ namespace Babylon.VSProject
 								Directory.CreateDirectory(Path.Combine(destPath, ResourcesPath, string.IsNullOrWhiteSpace(strLocale) ? InvariantLocale : strLocale));
 							}
 							string filename = Path.Combine(ResourcesPath, ResourceFileIO.GetLocaleResWFileName(resourceItems[0].ResourceName, string.IsNullOrWhiteSpace(strLocale) ? InvariantLocale : strLocale));
+							string fullFilename = Path.Combine(destPath, filename);
 							bool isNewFile = false;
 							if (!resourceItems.IsEmptyLocale(strLocale))
 							{
-								if (File.Exists(filename))
+								if (File.Exists(fullFilename))
 								{
-									scmInterface.CheckOut(this.Filename, filename);
+									scmInterface.CheckOut(this.Filename, fullFilename);
 								}
 								else
 								{
@@ -448,7 +451,7 @@ namespace Babylon.VSProject
 							// In case file is created after resource is added.
 							if (isNewFile)
 							{
-								scmInterface.Create(this.Filename, filename);
+								scmInterface.Create(this.Filename, fullFilename);
 							}
 							scmInterface.CheckIn();
 

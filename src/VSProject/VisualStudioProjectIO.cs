@@ -49,7 +49,7 @@ namespace Babylon.VSProject
 			// Check for SDK-style project format
 			if (projectNodes.Count > 0)
 			{
-				string msBuildNamespace = projectNodes[0].Attributes.GetNamedItem("Sdk").Value;
+				string msBuildNamespace = projectNodes[0].Attributes.GetNamedItem("Sdk")?.Value ?? "";
 				if (msBuildNamespace.StartsWith("Microsoft.NET"))
 				{
 					// An SDK-style project targeting .Net: search the project folders for .resx files.
@@ -329,11 +329,11 @@ namespace Babylon.VSProject
 				}
 				else
 				{
-					filename = node.Attributes.GetNamedItem("Include").Value;
+					filename = node.Attributes.GetNamedItem("Include")?.Value;
 				}
 				string nodeName = node.Name;
 			
-				if (Path.GetExtension(filename).ToLower() == ".resx")
+				if (filename != null && Path.GetExtension(filename).ToLower() == ".resx")
 				{
 					// Grab the name of the last file generated from the resx file
 					var lastGenOutputNode = node.SelectSingleNode("LastGenOutput");
@@ -378,10 +378,10 @@ namespace Babylon.VSProject
 			
 			foreach (XmlNode node in nodes1)
 			{
-				string filename = node.Attributes.GetNamedItem("Include").Value;
+				string filename = node.Attributes.GetNamedItem("Include")?.Value;
 				string nodeName = node.Name;
 
-				if (Path.GetExtension(filename).ToLower() == ".resx")
+				if (filename != null && Path.GetExtension(filename).ToLower() == ".resx")
 				{ 
 					var dependentUponNode = node.SelectSingleNode("pr:DependentUpon", namespaceManager);
 					string dependentUponFilename = dependentUponNode != null ? dependentUponNode.InnerText : null;
@@ -435,10 +435,10 @@ namespace Babylon.VSProject
 					fileName = fileName.Substring(1);
 				}
 
-				if (resourceFileType == VsResourceFileType.Resw && fileName.Contains("\\"))
+				if (resourceFileType == VsResourceFileType.Resw && fileName.Contains(Path.DirectorySeparatorChar))
 				{
-					subDir = fileName.Substring(0, fileName.LastIndexOf("\\"));
-					fileName = fileName.Substring(fileName.LastIndexOf("\\") + 1);
+					subDir = fileName.Substring(0, fileName.LastIndexOf(Path.DirectorySeparatorChar));
+					fileName = fileName.Substring(fileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 				}
 				files.Add(new ResourceFile(fileName, "", "",			// LastGenOutput
 									(resourceFileType == VsResourceFileType.Resx) ?
@@ -511,7 +511,7 @@ namespace Babylon.VSProject
             var returnList = new List<string>();
             var filesPath = Path.GetDirectoryName(projectFilename);
             Directory.GetFiles(filesPath, "*.*", SearchOption.AllDirectories).ToList().Where(x => x.EndsWith(".cs") || x.EndsWith(".vb")).ToList()
-                .Where(f => !f.Replace(filesPath, "").StartsWith(@"\bin") && !f.Replace(filesPath, "").StartsWith(@"\obj") && !f.Contains("Designer.cs") && !f.Contains("Designer.vb"))
+                .Where(f => !f.Replace(filesPath, "").StartsWith(Path.DirectorySeparatorChar + "bin") && !f.Replace(filesPath, "").StartsWith(Path.DirectorySeparatorChar + "obj") && !f.Contains("Designer.cs") && !f.Contains("Designer.vb"))
                 .ToList().ForEach(x =>
                 {
                     returnList.Add(x.Replace(filesPath, "").Substring(1));
@@ -618,9 +618,9 @@ namespace Babylon.VSProject
 			var namespaceManager = new XmlNamespaceManager(document.NameTable);
 			namespaceManager.AddNamespace("pr", GetMsBuildNamespace(document));
 			var nodes1 = document.SelectNodes(prXpath, namespaceManager);
-			if (nodes1.Count == 1)
+			if (nodes1.Count >= 1)
 			{
-				if (nodes1[0].InnerXml == "WinExe")
+				if (nodes1[0].InnerXml.EndsWith("Exe"))
 				{
 					return AssemblyType.Exe;
 				}
@@ -633,9 +633,9 @@ namespace Babylon.VSProject
 			{
 				string prXpath2 = "//*[local-name()='OutputType']";
 				nodes1 = document.SelectNodes(prXpath2);
-				if (nodes1.Count == 1)
+				if (nodes1.Count >= 1)
 				{
-					if (nodes1[0].InnerXml == "WinExe")
+					if (nodes1[0].InnerXml.EndsWith("Exe"))
 					{
 						return AssemblyType.Exe;
 					}
