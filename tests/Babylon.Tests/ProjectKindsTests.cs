@@ -3,6 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using Babylon.LocAssemblyProject;
 using Babylon.LocalizationSolution;
 using Babylon.SCMIntegration;
 using Babylon.VSProject;
@@ -169,6 +173,47 @@ namespace Babylon.Tests
 			Update(solution);
 
 			Assert.Contains("\"fr\": \"Au revoir\"", File.ReadAllText(json));
+		}
+
+		[Fact]
+		public void GenerateAssembliesDialogBuildsALoadableSatelliteAssemblyAndRemembersItsChoices()
+		{
+			LS solution = Translate(new NewVSLocalizationProjectParams { StorageLocation = _files.VisualStudioProject() });
+			string output = Path.Combine(_files.Folder, "out");
+			using (var dlg = new GenerateAssembliesDlg { Solution = solution })
+			{
+				dlg.Show();
+				var locales = (DevExpress.XtraEditors.CheckedListBoxControl)dlg.Controls.Find("localesCheckedListBoxControl", true)[0];
+				locales.SetItemChecked(locales.Items.ToList().FindIndex(i => (string)i.Value == "fr"), true);
+				dlg.Controls.Find("folderButtonEdit", true)[0].Text = output;
+				((Button)dlg.Controls.Find("generateButton", true)[0]).PerformClick();
+				Assert.Contains(Path.Combine(output, "fr", "App.resources.dll"), dlg.Controls.Find("resultMemoEdit", true)[0].Text);
+				dlg.Close();
+			}
+
+			Assembly satellite = Assembly.LoadFile(Path.Combine(output, "fr", "App.resources.dll"));
+			Assert.Equal("fr", satellite.GetName().CultureName);
+			using (var resources = new ResourceSet(satellite.GetManifestResourceStream("App.Strings.fr.resources")))
+				Assert.Equal("Au revoir", resources.GetString("Bye"));
+			Assert.Equal(new[] { "fr" }, solution.GetDefaultAssembliesLocales());
+			Assert.Equal(output, solution.GetDefaultAssembliesDirectory());
+		}
+
+		[Fact]
+		public void AMissingAlIsReported()
+		{
+			LS solution = Translate(new NewVSLocalizationProjectParams { StorageLocation = _files.VisualStudioProject() });
+			Properties.Settings.Default.AlPath = Path.Combine(_files.Folder, "missing-al");
+			try
+			{
+				var ex = Assert.Throws<ApplicationException>(() => new SatelliteAssemblyGenerator(null)
+					.Generate(solution.Projects.OfType<VSLocalizationProject>(), new[] { "fr" }, _files.Folder));
+				Assert.Equal(string.Format(Properties.Resources.err_AlNotFound, Properties.Settings.Default.AlPath), ex.Message);
+			}
+			finally
+			{
+				Properties.Settings.Default.AlPath = "";
+			}
 		}
 	}
 }
