@@ -496,7 +496,8 @@ namespace Babylon.VSProject
 			var document = new XmlDocument();
 			document.Load(projectFilename);
 
-			var targetFrameworkNode = document.SelectSingleNode("Project/PropertyGroup/TargetFramework");
+			var targetFrameworkNode = document.SelectSingleNode("Project/PropertyGroup/TargetFramework")
+			                          ?? document.SelectSingleNode("Project/PropertyGroup/TargetFrameworks");
 			if (targetFrameworkNode != null && !string.IsNullOrWhiteSpace(targetFrameworkNode.InnerText) && targetFrameworkNode.InnerText.StartsWith("net"))
 			{
                 // It's a .Net Core project, and all code files in the folders will be considered

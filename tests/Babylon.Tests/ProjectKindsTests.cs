@@ -79,22 +79,39 @@ namespace Babylon.Tests
 		[Fact]
 		public void UnusedStringsAreFoundAndDeletedFromEveryLocaleFile()
 		{
-			string csproj = _files.VisualStudioProject();
+			string csproj = _files.Write("App/App.csproj", "<Project Sdk=\"Microsoft.NET.Sdk\"><PropertyGroup><TargetFrameworks>net48;net8.0</TargetFrameworks></PropertyGroup></Project>");
+			_files.Write("App/Strings.resx", TestFiles.Resx("Hello", "Hello", "Bye", "Bye"));
+			_files.Write("App/Strings.de.resx", TestFiles.Resx("Hello", "Hallo", "Bye", "Tschüss"));
 			_files.Write("App/Form1.cs", "class Form1 { string s = Strings.Hello; }");
 			_files.Write("App/obj/Old.cs", "class Old { string s = Strings.Bye; }");
 			SolutionManager.Instance.CreateLocalizationSolution("Test", new List<NewProjectParams> { new NewVSLocalizationProjectParams { StorageLocation = csproj } }, "en", false, true);
 			var project = (VSLocalizationProject)SolutionManager.Instance.ActiveSolution.Projects[0];
-			project.Items.Single(i => i.Name == "Hello").SetLocaleText("de", "Hallo", true);
 			var unused = new ResourceItemList();
 
 			project.SearchUnusedResourceItems("Strings.resx", ref unused, p => { });
 			Assert.Equal(new[] { "Bye" }, unused.Select(i => i.Name).ToArray());
-			_files.Write("App/Strings.de.resx", TestFiles.Resx("Hello", "Hallo", "Bye", "Tschüss"));
 			project.DeleteResourceItems(unused, "Strings.resx");
 
 			Assert.DoesNotContain("Bye", File.ReadAllText(Path.Combine(_files.Folder, "App/Strings.resx")));
 			Assert.DoesNotContain("Bye", File.ReadAllText(Path.Combine(_files.Folder, "App/Strings.de.resx")));
 			Assert.Equal(new[] { "Hello" }, project.Items.Select(i => i.Name).ToArray());
+		}
+
+		[Fact]
+		public void AutoDoNotTranslateStaysOffAfterTheSolutionIsReopened()
+		{
+			_files.Write("App/Strings.resx", TestFiles.Resx("Dots", "...", "Bye", "Bye"));
+			string csproj = _files.Write("App/App.csproj", "<Project Sdk=\"Microsoft.NET.Sdk\"><PropertyGroup><TargetFramework>net48</TargetFramework></PropertyGroup></Project>");
+			SolutionManager.Instance.CreateLocalizationSolution("Test", new List<NewProjectParams> { new NewVSLocalizationProjectParams { StorageLocation = csproj } }, "en", false, true);
+			string bsl = Path.Combine(_files.Folder, "Test.bsl");
+			Assert.True(SolutionManager.Instance.SaveSolution(bsl));
+			SolutionManager.Instance.CloseSolution();
+
+			Assert.True(SolutionManager.Instance.OpenSolution(bsl));
+			LS solution = SolutionManager.Instance.ActiveSolution;
+			solution.SynchronizeAsync(null, null).Wait();
+
+			Assert.False(solution.Items.Single(i => i.Name == "Dots").DoNotTranslate);
 		}
 
 		[Fact]
