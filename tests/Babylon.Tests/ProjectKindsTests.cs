@@ -56,7 +56,7 @@ namespace Babylon.Tests
 		public void LegacyVisualStudioProjectUpdateWritesLocaleFilesThroughSCM()
 		{
 			_files.Write("App/Properties/Strings.resx", TestFiles.Resx("Hello", "Hello", "Bye", "Bye"));
-			_files.Write("App/Properties/Strings.de.resx", TestFiles.Resx("Hello", "Hallo"));
+			_files.Write("App/Properties/Strings.de.resx", TestFiles.Resx("Hello", "Hallo", "Old", "Alt"));
 			string csproj = _files.Write("App/App.csproj", "<Project ToolsVersion=\"4.0\" xmlns=\"http://schemas.microsoft.com/developer/msbuild/2003\">" +
 				"<PropertyGroup><OutputType>Exe</OutputType><OutputType>Exe</OutputType><RootNamespace>App</RootNamespace></PropertyGroup>" +
 				"<ItemGroup><EmbeddedResource Include=\"Properties\\Strings.resx\" /><EmbeddedResource Include=\"Properties\\Strings.de.resx\" />" +
@@ -65,6 +65,7 @@ namespace Babylon.Tests
 			solution.Items.Single(i => i.Name == "Bye").SetLocaleText("de", "Tschüss", true);
 			string log = Script("scm.sh", "echo \"$1 $3\" | sed 's/.*[\\\\/]//'");
 			var scm = new CommandLineInterface(false, log, log, log, null, true);
+			solution.RemoveOrphanedStrings = true;
 
 			solution.UpdateResourceFiles(new List<string> { "de", "fr" }, new List<ProjectAndFilePath> { new ProjectAndFilePath { Project = solution.Projects[0], Filepath = solution.Items[0].ResourceName } },
 				null, r => { if (r.Result != 0) _errors.Add(r.Message); }, scm);
@@ -72,7 +73,9 @@ namespace Babylon.Tests
 			Assert.True(_errors.Count == 0, string.Join("\n", _errors));
 			Assert.Equal("Strings.de.resx CheckOut\nStrings.de.resx CheckIn\nStrings.fr.resx Create\nStrings.fr.resx CheckIn\n", scm.Log);
 			Assert.Contains("Au revoir", File.ReadAllText(Path.Combine(_files.Folder, "App/Properties/Strings.fr.resx")));
-			Assert.Contains("Tschüss", File.ReadAllText(Path.Combine(_files.Folder, "App/Properties/Strings.de.resx")));
+			string de = File.ReadAllText(Path.Combine(_files.Folder, "App/Properties/Strings.de.resx"));
+			Assert.Contains("Tschüss", de);
+			Assert.DoesNotContain("Alt", de);
 			Assert.Equal(AssemblyType.Exe, ((VSLocalizationProject)solution.Projects[0]).AssemblyType);
 		}
 
