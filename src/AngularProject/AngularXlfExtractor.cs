@@ -58,6 +58,7 @@ namespace Babylon.AngularProject
 
             process.Exited += (sender, args) =>
             {
+                process.WaitForExit(); // lets the output handlers finish
                 if (process.ExitCode != 0 ||errorMessage.Contains("error"))
                 {
                     tcs.SetException(new XlfExtractionFailedException(errorMessage));

@@ -147,19 +147,44 @@ namespace Babylon.Tests
 			Assert.Contains("Au revoir", File.ReadAllText(Path.Combine(_files.Folder, "Web/Resources/Views.Home.fr.resx")));
 		}
 
-		[Fact]
-		public void AngularProjectExtractsWithNgAndKeepsItsExportedTranslations()
+		// Runs the test with an "ng" script and the cmd.exe stand-in on PATH.
+		private void WithNg(string ngScript, Action test)
 		{
 			string repo = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(repo, "stubs", "bin")))
 				repo = Path.GetDirectoryName(repo);
-			Script("tools/ng", "for a; do case $a in --output-path=*) out=${a#--output-path=};; esac; done\n" +
-				"printf '<xliff version=\"1.2\" xmlns=\"urn:oasis:names:tc:xliff:document:1.2\"><file source-language=\"en\" original=\"ng2.template\"><body>" +
-				"<trans-unit id=\"Hello\"><source>Hello</source></trans-unit><trans-unit id=\"Bye\"><source>Bye</source><note>farewell</note></trans-unit>" +
-				"</body></file></xliff>' > \"$out/messages.xlf\"");
+			Script("tools/ng", ngScript);
 			string path = Environment.GetEnvironmentVariable("PATH");
 			Environment.SetEnvironmentVariable("PATH", Path.Combine(repo, "stubs", "bin") + ":" + Path.Combine(_files.Folder, "tools") + ":" + path);
 			try
+			{
+				test();
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
+		}
+
+		[Fact]
+		public void FailingNgExtractionIsReportedWithItsMessage()
+		{
+			WithNg("echo 'An unhandled exception occurred' >&2; exit 1", () =>
+			{
+				SolutionManager.Instance.CreateLocalizationSolution("Test", new List<NewProjectParams> { new NewAngularLocalizationProjectParams { Name = "Web", StorageLocation = _files.Folder } }, "en", false, true);
+				LS solution = SolutionManager.Instance.ActiveSolution;
+				solution.SynchronizeAsync(null, r => _errors.Add(r.Message)).Wait();
+				Assert.Equal("An unhandled exception occurred" + Environment.NewLine, _errors.Single());
+			});
+		}
+
+		[Fact]
+		public void AngularProjectExtractsWithNgAndKeepsItsExportedTranslations()
+		{
+			WithNg("for a; do case $a in --output-path=*) out=${a#--output-path=};; esac; done\n" +
+				"printf '<xliff version=\"1.2\" xmlns=\"urn:oasis:names:tc:xliff:document:1.2\"><file source-language=\"en\" original=\"ng2.template\"><body>" +
+				"<trans-unit id=\"Hello\"><source>Hello</source></trans-unit><trans-unit id=\"Bye\"><source>Bye</source><note>farewell</note></trans-unit>" +
+				"</body></file></xliff>' > \"$out/messages.xlf\"", () =>
 			{
 				string app = Path.Combine(_files.Folder, "my app");
 				Directory.CreateDirectory(app);
@@ -177,11 +202,7 @@ namespace Babylon.Tests
 				Assert.Contains("source-language=\"en\" target-language=\"fr\"", xlf);
 				Assert.Equal("Create\nCheckIn\n", scm.Log);
 				Assert.Equal("Au revoir", solution.Items.Single(i => i.Name == "Bye").GetLocaleItem("fr").Text);
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("PATH", path);
-			}
+			});
 		}
 
 		[Fact]
