@@ -88,6 +88,7 @@ namespace Babylon
 				catch(UnauthorizedAccessException ex)
 				{
 					XtraMessageBox.Show(String.Format(Resources.txt_ErrorReadingLicenseFile, ex.Message), Resources.txt_Error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+					return;
 				}
 				try
 				{

@@ -368,6 +368,8 @@ namespace Babylon
 
             if (_items.Count == 0)
                 _currentItemIndex = -1;
+            else if (_currentItemIndex >= _items.Count)
+                _currentItemIndex = _items.Count - 1;
         }
 
         private void DisplayCurrentItem()
