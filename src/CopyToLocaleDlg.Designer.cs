@@ -81,10 +81,10 @@ namespace Babylon
 			// 
 			// autoTranslatedCheckEdit
 			// 
-			this.autoTranslatedCheckEdit.Location = new System.Drawing.Point(180, 88);
+			this.autoTranslatedCheckEdit.Location = new System.Drawing.Point(170, 88);
 			this.autoTranslatedCheckEdit.Name = "autoTranslatedCheckEdit";
 			this.autoTranslatedCheckEdit.Properties.Caption = "Automatically translated";
-			this.autoTranslatedCheckEdit.Size = new System.Drawing.Size(160, 20);
+			this.autoTranslatedCheckEdit.Size = new System.Drawing.Size(176, 20);
 			// 
 			// toReviewCheckEdit
 			// 
@@ -95,10 +95,10 @@ namespace Babylon
 			// 
 			// errorCheckEdit
 			// 
-			this.errorCheckEdit.Location = new System.Drawing.Point(180, 112);
+			this.errorCheckEdit.Location = new System.Drawing.Point(170, 112);
 			this.errorCheckEdit.Name = "errorCheckEdit";
 			this.errorCheckEdit.Properties.Caption = "Error or warning";
-			this.errorCheckEdit.Size = new System.Drawing.Size(160, 20);
+			this.errorCheckEdit.Size = new System.Drawing.Size(176, 20);
 			// 
 			// labelControl4
 			// 
