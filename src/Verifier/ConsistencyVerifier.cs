@@ -6,7 +6,7 @@ namespace Babylon.Verifier
 	/// <summary>
 	/// The same invariant text must be translated alike throughout the items: the first translation met is the reference.
 	/// </summary>
-	internal class ConsistencyVerifier : Verifier
+	internal class ConsistencyVerifier : VerifierBase
 	{
 		private readonly Dictionary<string, string> _translations = new Dictionary<string, string>();
 

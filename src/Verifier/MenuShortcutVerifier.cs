@@ -7,7 +7,7 @@ namespace Babylon.Verifier
 	/// <summary>
 	/// A menu shortcut ('&amp;' before a letter, '&amp;&amp;' is a plain ampersand) may be used only once per resource file and locale.
 	/// </summary>
-	internal class MenuShortcutVerifier : Verifier
+	internal class MenuShortcutVerifier : VerifierBase
 	{
 		private static readonly Regex Shortcut = new Regex(@"(?<!&)&([^&\s])");
 		private readonly Dictionary<string, ResourceItem> _used = new Dictionary<string, ResourceItem>();

@@ -7,7 +7,7 @@ namespace Babylon.Verifier
 	/// <summary>
 	/// The translation must end with the same punctuation as the invariant text.
 	/// </summary>
-	internal class PunctuationVerifier : Verifier
+	internal class PunctuationVerifier : VerifierBase
 	{
 		private static readonly Regex EndPunctuation = new Regex(@"[.,:;!?…]*(?=\s*$)");
 

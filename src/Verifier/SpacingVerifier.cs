@@ -6,7 +6,7 @@ namespace Babylon.Verifier
 	/// <summary>
 	/// The translation must begin and end with the same white space as the invariant text.
 	/// </summary>
-	internal class SpacingVerifier : Verifier
+	internal class SpacingVerifier : VerifierBase
 	{
 		public SpacingVerifier(ResourceItemList items, List<string> locales)
 			: base(items, locales)

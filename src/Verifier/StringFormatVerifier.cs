@@ -9,7 +9,7 @@ namespace Babylon.Verifier
 	/// The translation must hold the same string format tokens as the invariant text (in any order); the tokens are
 	/// found by a pattern of StringFormats or a user's own.
 	/// </summary>
-	internal class StringFormatVerifier : Verifier
+	internal class StringFormatVerifier : VerifierBase
 	{
 		private readonly Regex _format;
 

@@ -6,7 +6,7 @@ namespace Babylon.Verifier
 	/// <summary>
 	/// The translation may be at most the given percentage of the invariant text's length.
 	/// </summary>
-	internal class StringLengthVerifier : Verifier
+	internal class StringLengthVerifier : VerifierBase
 	{
 		private readonly int _maxPercent;
 

@@ -7,7 +7,7 @@ namespace Babylon.Verifier
 	/// <summary>
 	/// A translation must match the one the open translation memory holds for the same invariant text.
 	/// </summary>
-	internal class TMConsistencyVerifier : Verifier
+	internal class TMConsistencyVerifier : VerifierBase
 	{
 		private readonly string _invariantLocale;
 

@@ -8,12 +8,12 @@ namespace Babylon.Verifier
 	/// A text the check finds at fault gets the message in LocaleItem.Error and the status ErrorVerifier.
 	/// Items not to be translated and approved texts are left alone.
 	/// </summary>
-	internal abstract class Verifier : IVerifier
+	internal abstract class VerifierBase : IVerifier
 	{
 		private readonly List<string> _locales;
 		private readonly VerifierResult _result = new VerifierResult();
 
-		protected Verifier(ResourceItemList items, List<string> locales)
+		protected VerifierBase(ResourceItemList items, List<string> locales)
 		{
 			Items = items;
 			_locales = locales;
