@@ -51,7 +51,7 @@ namespace Babylon.LocalizationSolution
         private void UpdateControls()
         {
             projectsListBoxControl.Refresh();
-            removeButton.Enabled = _projectParams.Count > 0;
+            removeButton.Enabled = projectsListBoxControl.SelectedIndex >= 0;
         }
 
         void Setup()
@@ -137,7 +137,7 @@ namespace Babylon.LocalizationSolution
                 e.Cancel = true;
             }
 
-            if (projectsListBoxControl.Items.Contains(addProjectDialog.FileName))
+            if (_projectParams.Any(p => p.StorageLocation == addProjectDialog.FileName))
             {
                 XtraMessageBox.Show(String.Format(Resources.err_DuplicateProject,
                                                   addProjectDialog.FileName),

@@ -4,7 +4,7 @@ namespace Babylon.SCMIntegration
     {
         public static ISCMIntegration GetInterface(string solutionFilename, bool enableSCM)
         {
-            return (new CommandLineInterface(false, Properties.Settings.Default.SCMCreateCommand, Properties.Settings.Default.SCMCheckoutCommand, Properties.Settings.Default.SCMCheckinCommand, solutionFilename, enableSCM));
+            return (new CommandLineInterface(Properties.Settings.Default.SCMUsePowerShell, Properties.Settings.Default.SCMCreateCommand, Properties.Settings.Default.SCMCheckoutCommand, Properties.Settings.Default.SCMCheckinCommand, solutionFilename, enableSCM));
         }
     }
 }

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Babylon.AngularProject;
+using Babylon.GenericProject;
+using Babylon.LocalizationSolution;
+using Babylon.SCMIntegration;
+using Babylon.VSAspDotNetCoreLocalizationProject;
+using Babylon.VSProject;
+using DevExpress.XtraEditors;
+using Xunit;
+using LS = Babylon.LocalizationSolution.LocalizationSolution;
+
+namespace Babylon.Tests
+{
+	[Collection("SolutionManager")]
+	public class ProjectDialogsTests : IDisposable
+	{
+		private readonly TestFiles _files = new TestFiles();
+		private readonly LS _solution;
+		private readonly string _project;
+
+		public ProjectDialogsTests()
+		{
+			_project = _files.VisualStudioProject();
+			var projects = new List<NewProjectParams> { new NewVSLocalizationProjectParams { Name = "App", StorageLocation = _project } };
+			SolutionManager.Instance.CreateLocalizationSolution("Test", projects, "en", false, true);
+			_solution = SolutionManager.Instance.ActiveSolution;
+			_solution.SynchronizeAsync(null, null).Wait();
+		}
+
+		public void Dispose()
+		{
+			SolutionManager.Instance.CloseSolution();
+			_files.Dispose();
+		}
+
+		private static void Pump(Func<bool> done)
+		{
+			var watch = Stopwatch.StartNew();
+			while (!done() && watch.ElapsedMilliseconds < 20000)
+				Application.DoEvents();
+		}
+
+		[Fact]
+		public void EachDialogOpensWithItsResources()
+		{
+			var forms = new Form[]
+			{
+				new NewSolutionDlg(), new AngularLocalizationProjectPropertiesDlg(), new VSAspDotNetCoreProjectPropertiesDlg(),
+				new VSProjectPropertiesDlg { Project = (VSLocalizationProject)_solution.Projects[0] }, new VSReswProjectPropertiesDlg(),
+				new GenericLocalizationProjectPropertiesDlg(), new LocalizationSolutionPropertiesDlg { Solution = _solution },
+				new UpdateResourcesDlg { Solution = _solution }, new SynchronizeDlg { Solution = _solution }
+			};
+			foreach (Form form in forms)
+			{
+				form.Show();
+				Assert.True(form.Visible && form.Text.Length > 0, form.GetType().Name);
+				form.Close();
+				form.Dispose();
+			}
+			// shows a warning box when shown: built only
+			new SearchUnusedResourcesDlg().Dispose();
+		}
+
+		[Fact]
+		public void UpdateRunsTheSCMCommandForEachWrittenFile()
+		{
+			string log = Path.Combine(_files.Folder, "scm.log");
+			string script = _files.Write("scm.sh", "#!/bin/sh\necho \"$@\" >> \"" + log + "\"\n");
+			Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
+			StringCollection defaults = Properties.Settings.Default.DefaultResxLocales;
+			Properties.Settings.Default.DefaultResxLocales = null;
+			Properties.Settings.Default.SCMCreateCommand = script;
+			Properties.Settings.Default.SCMCheckoutCommand = script;
+			Properties.Settings.Default.SCMCheckinCommand = "";
+			_solution.Items.Single(i => i.Name == "Hello").SetLocaleText("de", "Guten Tag", false);
+			try
+			{
+				using (var dlg = new UpdateResourcesDlg { Solution = _solution })
+				{
+					dlg.Show();
+					dlg.UpdateResourceFiles();
+				}
+			}
+			finally
+			{
+				Properties.Settings.Default.DefaultResxLocales = defaults;
+				Properties.Settings.Default.SCMCreateCommand = "";
+				Properties.Settings.Default.SCMCheckoutCommand = "";
+			}
+
+			string dir = Path.GetDirectoryName(_project);
+			Assert.Equal(dir + "/Strings.resx " + _project + " CheckOut\n" + dir + "/Strings.de.resx " + _project + " CheckOut\n", File.ReadAllText(log));
+			Assert.Contains("Guten Tag", File.ReadAllText(Path.Combine(dir, "Strings.de.resx")));
+		}
+
+		[Fact]
+		public void SCMCommandsRunThroughPowerShellWhenTheSettingSaysSo()
+		{
+			Properties.Settings.Default.SCMUsePowerShell = true;
+			Properties.Settings.Default.SCMCheckoutCommand = "/bin/true";
+			try
+			{
+				var ex = Assert.Throws<SCMException>(() => Factory.GetInterface(_project, true).CheckOut(_project, "a.resx"));
+				Assert.Equal("Powershell.exe", ex.Filename);
+			}
+			finally
+			{
+				Properties.Settings.Default.SCMUsePowerShell = false;
+				Properties.Settings.Default.SCMCheckoutCommand = "";
+			}
+		}
+
+		[Fact]
+		public void SynchronizeWithoutInputReadsTheFilesAndCloses()
+		{
+			_files.Write("App/Strings.resx", TestFiles.Resx("Hello", "Hello", "Bye", "Bye", "New", "New"));
+			var dlg = new SynchronizeDlg { Solution = _solution, PerformSynchWithouInput = true };
+			dlg.Show();
+			Pump(() => !dlg.Visible);
+
+			Assert.False(dlg.Visible);
+			Assert.True(dlg.SolutionChanged);
+			Assert.Contains(_solution.Items, i => i.Name == "New");
+			dlg.Dispose();
+		}
+
+		[Fact]
+		public void AFailedSynchronizationStaysOpenWithTheError()
+		{
+			File.Delete(Path.Combine(Path.GetDirectoryName(_project), "Strings.resx"));
+			File.Delete(_project);
+			using (var dlg = new SynchronizeDlg { Solution = _solution, PerformSynchWithouInput = true })
+			{
+				dlg.Show();
+				ListView list = dlg.Controls.OfType<ListView>().Single();
+				Pump(() => list.Items.Count > 0);
+				Application.DoEvents();
+
+				Assert.True(dlg.Visible);
+				Assert.Equal("Error", list.Items[0].SubItems[1].Text);
+				dlg.Close();
+			}
+		}
+
+		[Fact]
+		public void GenericProjectDialogOffersTheShippedProviderAndEditsTheProject()
+		{
+			var project = new GenericLocalizationProject();
+			using (var dlg = new GenericLocalizationProjectPropertiesDlg(project))
+			{
+				dlg.Show();
+				Assert.Equal("JSON", dlg.Controls.OfType<ComboBoxEdit>().Single().SelectedItem);
+				TextEdit[] edits = dlg.Controls.OfType<TextEdit>().ToArray();
+				edits[0].Text = "Web";
+				edits[1].Text = "strings.json";
+				dlg.DialogResult = DialogResult.OK;
+				dlg.Close();
+			}
+
+			Assert.Equal(new[] { "Web", "strings.json", "JSON" }, new[] { project.Name, project.StorageLocation, project.ResourcesProviderName });
+		}
+	}
+}
