@@ -68,6 +68,34 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void NewSolutionWizardGivesNameInvariantAndTheProjectsLeft()
+		{
+			using (var dlg = new NewSolutionDlg())
+			{
+				dlg.ProjectParams.Add(new NewVSLocalizationProjectParams { Name = "A", StorageLocation = "a.csproj" });
+				dlg.ProjectParams.Add(new NewVSLocalizationProjectParams { Name = "B", StorageLocation = "b.csproj" });
+				dlg.Show();
+				var wizard = (DevExpress.XtraWizard.WizardControl)dlg.Controls.Find("wizardControl", true).Single();
+				Button next = wizard.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Next >");
+				next.PerformClick();
+				Assert.Equal("welcomeWizardPage", wizard.SelectedPage.Name);
+
+				dlg.Controls.Find("nameTextEdit", true).Single().Text = "Shop";
+				var invariant = (ComboBoxEdit)dlg.Controls.Find("invariantLanguageComboBoxEdit", true).Single();
+				invariant.SelectedIndex = invariant.Items.Cast<object>().ToList().FindIndex(i => i.ToString().EndsWith("[de]"));
+				next.PerformClick();
+				var projects = (ListBox)dlg.Controls.Find("projectsListBoxControl", true).Single();
+				projects.SelectedIndex = 0;
+				((Button)dlg.Controls.Find("removeButton", true).Single()).PerformClick();
+				next.PerformClick();
+				next.PerformClick();
+
+				Assert.Equal(DialogResult.OK, dlg.DialogResult);
+				Assert.Equal(new[] { "Shop", "de", "B" }, new[] { dlg.SolutionName, dlg.InvariantLocale, dlg.ProjectParams.Single().Name });
+			}
+		}
+
+		[Fact]
 		public void UpdateRunsTheSCMCommandForEachWrittenFile()
 		{
 			string log = Path.Combine(_files.Folder, "scm.log");

@@ -232,17 +232,29 @@ namespace DevExpress.XtraEditors
     {
         public SortOrder SortOrder { get => Sorted ? SortOrder.Ascending : SortOrder.None; set => Sorted = value != SortOrder.None; }
 
-        // Refresh shows the current contents of a bound list that changed in place.
+        bool refreshing;
+
+        // Refresh shows the current contents of a bound list that changed in place; it keeps the selected index
+        // (clamped to the list) and raises no SelectedIndexChanged.
         public override void Refresh()
         {
-            if (DataSource != null)
+            if (DataSource != null && !refreshing)
             {
                 var source = DataSource;
-                DataSource = null;
-                DataSource = source;
+                int selected = SelectedIndex;
+                refreshing = true;
+                try
+                {
+                    DataSource = null;
+                    DataSource = source;
+                    SelectedIndex = Math.Min(selected, Items.Count - 1);
+                }
+                finally { refreshing = false; }
             }
             base.Refresh();
         }
+
+        protected override void OnSelectedIndexChanged(EventArgs e) { if (!refreshing) base.OnSelectedIndexChanged(e); }
 
         public void BeginInit() { }
         public void EndInit() { }
