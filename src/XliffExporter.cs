@@ -42,25 +42,10 @@ namespace Babylon
                     SolutionName = (_def.Source as LocalizationSolution.LocalizationSolution).Name;
                     invariantLocale = (_def.Source as LocalizationSolution.LocalizationSolution).InvariantLocale;
                 }
-                else if (_def.Source is VSProject.VSLocalizationProject)
+                else if (_def.Source is LocalizationProject)
                 {
-                    SolutionName = (_def.Source as VSProject.VSLocalizationProject).Name;
-                    invariantLocale = (_def.Source as VSProject.VSLocalizationProject).InvariantLocale;
-                }
-                else if (_def.Source is VSAspDotNetCoreLocalizationProject.VSAspDotNetCoreLocalizationProject)
-                {
-                    SolutionName = (_def.Source as VSAspDotNetCoreLocalizationProject.VSAspDotNetCoreLocalizationProject).Name;
-                    invariantLocale = (_def.Source as VSAspDotNetCoreLocalizationProject.VSAspDotNetCoreLocalizationProject).InvariantLocale;
-                }
-                else if (_def.Source is GenericProject.GenericLocalizationProject)
-                {
-                    SolutionName = (_def.Source as GenericProject.GenericLocalizationProject).Name;
-                    invariantLocale = (_def.Source as GenericProject.GenericLocalizationProject).InvariantLocale;
-                }
-                else if (_def.Source is AngularProject.AngularLocalizationProject)
-                {
-                    SolutionName = (_def.Source as AngularProject.AngularLocalizationProject).Name;
-                    invariantLocale = (_def.Source as AngularProject.AngularLocalizationProject).InvariantLocale;
+                    SolutionName = (_def.Source as LocalizationProject).Name;
+                    invariantLocale = (_def.Source as LocalizationProject).InvariantLocale;
                 }
                 else throw new Exception("unkown export source type");
 
@@ -70,21 +55,9 @@ namespace Babylon
                 {
                     Items = (_def.Source as LocalizationSolution.LocalizationSolution).Items;
                 }
-                else if (_def.Source is VSProject.VSLocalizationProject)
+                else if (_def.Source is LocalizationProject)
                 {
-                    Items = (_def.Source as VSProject.VSLocalizationProject).Items;
-                }
-                else if (_def.Source is VSAspDotNetCoreLocalizationProject.VSAspDotNetCoreLocalizationProject)
-                {
-                    Items = (_def.Source as VSAspDotNetCoreLocalizationProject.VSAspDotNetCoreLocalizationProject).Items;
-                }
-                else if (_def.Source is GenericProject.GenericLocalizationProject)
-                {
-                    Items = (_def.Source as GenericProject.GenericLocalizationProject).Items;
-                }
-                else if (_def.Source is AngularProject.AngularLocalizationProject)
-                {
-                    Items = (_def.Source as AngularProject.AngularLocalizationProject).Items;
+                    Items = (_def.Source as LocalizationProject).Items;
                 }
                 else throw new Exception("unkown export source type");
 
@@ -128,9 +101,6 @@ namespace Babylon
                             ((!_def.ExportAutoTranslated) && (qualityStatus == QualityStatus.AutoTranslated)) ||
                             ((!_def.ExportError) && ((qualityStatus == QualityStatus.Error) || (qualityStatus == QualityStatus.ErrorVerifier) || (qualityStatus == QualityStatus.Warning))))
                         {
-                            progressDelegate(progress, Items.Count, 0);
-                            progress++;
-
                             continue;
                         }
 

@@ -110,21 +110,9 @@ namespace Babylon
                 {
                     Items = (definition.Source as LocalizationSolution.LocalizationSolution).Items;
                 }
-                else if (project is VSProject.VSLocalizationProject)
+                else if (project != null)
                 {
-                    Items = (project as VSProject.VSLocalizationProject).Items;
-                }
-                else if (project is VSAspDotNetCoreLocalizationProject.VSAspDotNetCoreLocalizationProject)
-                {
-                    Items = (project as VSAspDotNetCoreLocalizationProject.VSAspDotNetCoreLocalizationProject).Items;
-                }
-                else if (project is GenericProject.GenericLocalizationProject)
-                {
-                    Items = (project as GenericProject.GenericLocalizationProject).Items;
-                }
-                else if (project is AngularProject.AngularLocalizationProject)
-                {
-                    Items = (project as AngularProject.AngularLocalizationProject).Items;
+                    Items = project.Items;
                 }
                 else throw new Exception("unkown export source type");
 
@@ -138,6 +126,13 @@ namespace Babylon
                     {
                         var storageLocation = XliffFileHelpers.GetStorageLocation(relativeFileName, xlfFile.Original);
                         var locale = GetLocale(xlfDoc.FileName, xlfFile);
+                        if (definition.LocalesToImport.Contains(locale) && !solution.Locales.Contains(locale))
+                        {
+                            resultDelegate(new ImportResultItem(null) { Result = ImportResult.LocaleNotFound, Locale = locale, Filename = _sourceFile });
+                            _processedCount += xlfFile.TransUnits.Count();
+                            _errorCount++;
+                            continue;
+                        }
 
                         foreach (XliffTransUnit transUnit in xlfFile.TransUnits)
                         {
@@ -146,7 +141,7 @@ namespace Babylon
 
                             if (resItem == null)
                             {
-                                importResult.Result = ImportResult.InvalidOrMissingNames;
+                                importResult.Result = ImportResult.ResourceStringNotFound;
 
                                 if (resultDelegate != null)
                                 {
@@ -160,7 +155,7 @@ namespace Babylon
                             }
 
                             if (ShouldWriteTargetLanguage(locale, transUnit))
-                                resItem.SetLocaleText(locale, transUnit.Target, false);
+                                FileImporter.ImportLocaleText(definition, resItem, locale, transUnit.Target);
 
                             _processedCount++;
 

@@ -4,6 +4,8 @@ using Babylon.LocalizationSolution;
 
 namespace Babylon.ImportExport
 {
+    delegate void ExportProgressDelegate(int processed, int total, int errors);
+
     class ExportDefinition
     {
         #region Constructors

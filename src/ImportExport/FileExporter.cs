@@ -2,11 +2,7 @@ using System;
 using System.Linq;
 using Babylon.LocalizationSolution;
 using System.Drawing;
-using Babylon.VSProject;
-using Babylon.GenericProject;
 using GemBox.Spreadsheet;
-using Babylon.VSAspDotNetCoreLocalizationProject;
-using Babylon.AngularProject;
 
 namespace Babylon.ImportExport
 {
@@ -73,13 +69,9 @@ namespace Babylon.ImportExport
             {
                 filename = (_def.Source as LocalizationSolution.LocalizationSolution).Name;
             }
-            else if (_def.Source is VSLocalizationProject)
+            else if (_def.Source is LocalizationProject)
             {
-                filename = (_def.Source as VSLocalizationProject).Name;
-            }
-            else if (_def.Source is GenericLocalizationProject)
-            {
-                filename = (_def.Source as GenericLocalizationProject).Name;
+                filename = (_def.Source as LocalizationProject).Name;
             }
             else
             {
@@ -94,21 +86,9 @@ namespace Babylon.ImportExport
             {
                 items = (_def.Source as LocalizationSolution.LocalizationSolution).Items;
             }
-            else if (_def.Source is VSLocalizationProject)
+            else if (_def.Source is LocalizationProject)
             {
-                items = (_def.Source as VSLocalizationProject).Items;
-            }
-            else if (_def.Source is VSAspDotNetCoreLocalizationProject.VSAspDotNetCoreLocalizationProject)
-            {
-                items = (_def.Source as VSAspDotNetCoreLocalizationProject.VSAspDotNetCoreLocalizationProject).Items;
-            }
-            else if (_def.Source is GenericLocalizationProject)
-            {
-                items = (_def.Source as GenericLocalizationProject).Items;
-            }
-            else if (_def.Source is AngularLocalizationProject)
-            {
-                items = (_def.Source as AngularLocalizationProject).Items;
+                items = (_def.Source as LocalizationProject).Items;
             }
             else
             {
@@ -209,6 +189,7 @@ namespace Babylon.ImportExport
             if (extension == ".xlsx") { file.SaveXlsx(_def.Target); }
             else if (extension == ".xls") { file.SaveXls(_def.Target); }
             else if (extension == ".csv") { file.SaveCsv(_def.Target, CsvType.CommaDelimited); }
+            else { throw new Exception("Unknown file format!"); }
         }
 
         #endregion

@@ -150,10 +150,6 @@ namespace Babylon.ImportExport
             {
                 throw new ArgumentException("A project cannot be given if the file contains project information");
             }
-            if ((project == null) && (!ProjectInformationAvailable()))
-            {
-                throw new ArgumentException("A project must be given if the file does not contain project information");
-            }
             _processedCount = 0;
             _errorCount = 0;
             try
@@ -166,7 +162,7 @@ namespace Babylon.ImportExport
                     string projectFilename = null;
                     string filename = null;
                     string resourceName = null;
-                    if (project == null)
+                    if (ProjectInformationAvailable())
                     {
                         if (worksheet.Rows[row].Cells[0].Value != null)
                         {
@@ -218,7 +214,7 @@ namespace Babylon.ImportExport
                     }
                     else
                     {
-                        resourceItem.Project = project;
+                        resourceItem.Project = project ?? FindProject(solution, resourceItem, comparer);
                     }
 
                     // Checks the notes
@@ -286,6 +282,20 @@ namespace Babylon.ImportExport
             return _processedCount;
         }
 
+        // Without a project column and a chosen project, the string is looked for in every project of the solution.
+        private static LocalizationProject FindProject(LocalizationSolution.LocalizationSolution solution, ResourceItem item, IComparer<ResourceItem> comparer)
+        {
+            foreach (LocalizationProject p in solution.Projects)
+            {
+                item.Project = p;
+                if (p.Items.BinarySearch(item, comparer) >= 0)
+                {
+                    return p;
+                }
+            }
+            return item.Project;
+        }
+
         int GetColumnIndexOfLocale(string locale)
         {
             var worksheet = _file.Worksheets[0];
@@ -307,7 +317,7 @@ namespace Babylon.ImportExport
             return -1;
         }
 
-        private bool ImportLocaleText(ImportDefinition definition, ResourceItem targetItem, string locale, string text)
+        internal static bool ImportLocaleText(ImportDefinition definition, ResourceItem targetItem, string locale, string text)
         {
             if (!definition.LocalesToImport.Contains(locale))
             {

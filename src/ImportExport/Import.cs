@@ -1,31 +1,8 @@
 using System;
 using System.Collections.Generic;
-using GemBox.Spreadsheet;
-using DevExpress.XtraSpellChecker.Native;
 
 namespace Babylon.ImportExport
 {
-    public enum ImportResult
-    {
-        None = 0,
-        /// <summary>
-        /// Invalid or missing Resource Names
-        /// </summary>
-        InvalidOrMissingNames,
-        /// <summary>
-        /// A regerence to an Babylon project could not be found.
-        /// </summary>
-        UnknownProject,
-        /// <summary>
-        /// A Resource String with that name could not be found in a Project
-        /// </summary>
-        ResourceStringNotFound,
-        /// <summary>
-        /// Inforamtion about the state of the Import
-        /// </summary>
-        Information
-    }
-
     public delegate void ImportResultDelegate(ImportResultItem item);
 
     public interface IImporter

@@ -341,7 +341,7 @@ namespace Babylon.ImportExport
             // 
             // openFileDialogXliff
             // 
-            this.openFileDialogXliff.DefaultExt = "xlsx";
+            this.openFileDialogXliff.DefaultExt = "xliff";
             resources.ApplyResources(this.openFileDialogXliff, "openFileDialogXliff");
             // 
             // ImportFromFileDlg

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Babylon.Properties;
 using Babylon.VSProject;
-using Babylon.GenericProject;
 using DevExpress.Utils.Drawing;
 using System.IO;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -233,13 +232,9 @@ namespace Babylon.ImportExport
                             definition.Source = filterItem.Value;
                             project = null;
                         }
-                        else if (filterItem.Value is VSLocalizationProject)
+                        else if (filterItem.Value is LocalizationProject)
                         {
-                            project = filterItem.Value as VSLocalizationProject;
-                        }
-                        else if (filterItem.Value is GenericLocalizationProject)
-                        {
-                            project = filterItem.Value as GenericLocalizationProject;
+                            project = filterItem.Value as LocalizationProject;
                         }
                         else
                         {
@@ -289,6 +284,9 @@ namespace Babylon.ImportExport
                     break;
                 case ImportResult.UnknownProject:
                     result.Message = Resources.err_ImportUnknownProject;
+                    break;
+                case ImportResult.LocaleNotFound:
+                    result.Message = string.Format(Resources.err_LocaleNotFound, result.Locale);
                     break;
                 default:
                     throw new Exception("Invalid error code");

@@ -1,5 +1,3 @@
-using DevExpress.XtraEditors.DXErrorProvider;
-
 namespace Babylon.ImportExport
 {
     #region enums
