@@ -61,6 +61,11 @@ namespace Babylon
         public abstract bool Changed { get; }
 
         public abstract void Initialize();
+
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 
     /// <summary>
@@ -83,6 +88,11 @@ namespace Babylon
         public abstract void ClearChanged();
 
         public abstract object Clone();
+
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 
     /// <summary>
