@@ -16,13 +16,13 @@ namespace Babylon.Tests
 		private readonly TestFiles _files = new TestFiles();
 		private readonly LS _solution;
 
-		// Two projects (App, Lib), each with Strings.resx (Hello, Bye) and Strings.de.resx (Hello); locales de and fr.
+		// Two projects (App: Visual Studio, Lib: ASP.NET Core), each with Strings.resx (Hello, Bye) and Strings.de.resx (Hello); locales de and fr.
 		public ExchangeTests()
 		{
 			var projects = new List<NewProjectParams>
 			{
 				new NewVSLocalizationProjectParams { Name = "App", StorageLocation = _files.VisualStudioProject("App") },
-				new NewVSLocalizationProjectParams { Name = "Lib", StorageLocation = _files.VisualStudioProject("Lib") }
+				new NewVSDotNetCoreLocalizationProjectParams { Name = "Lib", StorageLocation = _files.VisualStudioProject("Lib") }
 			};
 			SolutionManager.Instance.CreateLocalizationSolution("Test", projects, "en", false, true);
 			_solution = SolutionManager.Instance.ActiveSolution;
@@ -63,10 +63,10 @@ namespace Babylon.Tests
 			return rows;
 		}
 
-		private string ExportExcel(string name = "out.xlsx")
+		private string ExportExcel(string name = "out.xlsx", object source = null)
 		{
 			string file = Path.Combine(_files.Folder, name);
-			new FileExporter(Definition(file, _solution, "", "de", "fr")).Export((p, t, e) => { });
+			new FileExporter(Definition(file, source ?? _solution, "", "de", "fr")).Export((p, t, e) => { });
 			return file;
 		}
 
@@ -103,7 +103,7 @@ namespace Babylon.Tests
 		[Fact]
 		public void AnApprovedStringIsOverwrittenOnlyWhenAsked()
 		{
-			string file = ExportExcel();
+			string file = ExportExcel("lib.xls", _solution.GetProjectByName("Lib"));
 			var bye = Item("Lib", "Bye");
 			bye.GetLocaleItem("fr").QualityStatus = QualityStatus.Approved;
 			bye.SetLocaleText("fr", "Salut", false);
