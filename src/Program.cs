@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Babylon
@@ -13,6 +14,15 @@ namespace Babylon
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+
+			SplashDlg.ShowSplash();
+
+			if (args.Length > 0)
+			{
+				SolutionManager.Instance.RequestedSolutionFilename = Path.GetFullPath(args[0]);
+			}
+
+			Application.Run(new MainForm());
 		}
 	}
 }

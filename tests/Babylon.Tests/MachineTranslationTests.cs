@@ -102,6 +102,8 @@ namespace Babylon.Tests
 				combos[0].SelectedIndex = (int)AutoTranslationEngine.Pseudo;
 				combos[3].SelectedIndex = 0;
 				var button = dlg.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First();
+				// The dialog's awaits continue on the thread pool: a test thread has no message loop of its own.
+				SynchronizationContext.SetSynchronizationContext(null);
 				button.PerformClick();
 				for (int i = 0; i < 500 && button.Text != Resources.txt_TranslateBtn_Translate; i++)
 				{

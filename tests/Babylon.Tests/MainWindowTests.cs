@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using Babylon.LocalizationSolution;
 using Xunit;
 
 namespace Babylon.Tests
@@ -6,6 +10,35 @@ namespace Babylon.Tests
 	[Collection("SolutionManager")]
 	public class MainWindowTests
 	{
+		[Fact]
+		public void TheMainWindowStartsAndOpensTheSolutionGivenOnTheCommandLine()
+		{
+			using (var files = new TestFiles())
+			{
+				var projects = new List<NewProjectParams> { new NewVSLocalizationProjectParams { Name = "App", StorageLocation = files.VisualStudioProject() } };
+				SolutionManager.Instance.CreateLocalizationSolution("Test", projects, "en", false, true);
+				string file = Path.Combine(files.Folder, "Test.bsl");
+				SolutionManager.Instance.SaveSolution(file);
+				SolutionManager.Instance.CloseSolution();
+				SolutionManager.Instance.RequestedSolutionFilename = file;
+
+				using (var form = new MainForm())
+				{
+					form.Show();
+					for (int i = 0; i < 20; i++)
+						Application.DoEvents();
+
+					Assert.True(SolutionManager.Instance.IsSolutionOpen());
+					Assert.Equal(file, SolutionManager.Instance.SolutionFilename);
+					Assert.Null(SolutionManager.Instance.RequestedSolutionFilename);
+					SolutionManager.Instance.ActiveSolution.ClearChanged();
+					form.Close();
+				}
+
+				Assert.False(SolutionManager.Instance.IsSolutionOpen());
+			}
+		}
+
 		[Fact]
 		public void RecentSolutionsAreNewestFirstWithoutDuplicatesAndCapped()
 		{
