@@ -332,6 +332,8 @@ namespace Babylon
 		private void spellCheckingCheckItem_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
 			DictionaryManager.Instance.Enabled = spellCheckingCheckItem.Checked;
+			Properties.Settings.Default.SpellCheckingEnabled = spellCheckingCheckItem.Checked;
+			Properties.Settings.Default.Save();
 			if (_view != null)
 				_view.SpellCheckingEnabled = spellCheckingCheckItem.Checked;
 		}
@@ -426,7 +428,10 @@ namespace Babylon
 				ribbonControl.ApplicationDocumentCaption = solution.Filename;
 			}
 			else
+			{
 				ribbonControl.ApplicationCaption = Properties.Resources.txt_ApplicationName;
+				ribbonControl.ApplicationDocumentCaption = null;
+			}
 
 			// Application menu
 			closeAppMenuBarButtonItem.Enabled = solutionOpen;
@@ -438,6 +443,7 @@ namespace Babylon
 			addLocaleBarButtonItem.Enabled = solutionOpen && !translatorEdition && !isPackage;
 			removeLocaleBarButtonItem.Enabled = solutionOpen && !translatorEdition && !isPackage;
 			statusBarEditItem.Enabled = solutionOpen;
+			layoutBarSubItem.Enabled = solutionOpen;
 			horizontalScrollBarCheckItem.Enabled = solutionOpen;
 			qualityStatusColorsBarCheckItem.Enabled = solutionOpen;
 			translationStatusBackcolorsBarCheckItem.Enabled = solutionOpen;
@@ -743,7 +749,8 @@ namespace Babylon
                     Cursor = Cursors.Default;
                 }
 
-				RecentSolutionsList.AddRecentSolution(SolutionManager.Instance.ActiveSolution.Filename);
+				if (result)
+					RecentSolutionsList.AddRecentSolution(SolutionManager.Instance.ActiveSolution.Filename);
 				UpdateRecentSolutionsMenu();
 				UpdateControls();
 			}
@@ -995,6 +1002,7 @@ namespace Babylon
 		{
 			SettingsDlg dlg = new SettingsDlg();
 			dlg.ShowDialog();
+			spellCheckingCheckItem.Checked = Properties.Settings.Default.SpellCheckingEnabled;
 		}
 
 		private void GoogleAutoTranslate()
@@ -1133,7 +1141,10 @@ namespace Babylon
 		private void ResetLayout()
 		{
 			if (_view is LocalizationSolutionView)
+			{
 				(_view as LocalizationSolutionView).ResetLayout();
+				UpdateWindowMenuItems();
+			}
 			else
 				throw new Exception("Unknown view type");
 		}

@@ -629,7 +629,7 @@ namespace Babylon.LocalizationSolution
                     {
                         if (!string.IsNullOrWhiteSpace(vsLocalizationProject.FormPreviewAssemblyPath))
                         {
-                            vsProjectPath = Path.Combine(Directory.GetParent(vsLocalizationProject.FormPreviewAssemblyPath).FullName, Path.GetFileName(prjAndFilePath.Filepath));
+                            vsProjectPath = Path.Combine(vsLocalizationProject.FormPreviewAssemblyPath, Path.GetFileName(prjAndFilePath.Filepath));
                             vsDesignerProjectPath = Path.ChangeExtension(vsProjectPath, "designer" + filenameExtension);
 
                             if (File.Exists(vsProjectPath))
@@ -650,7 +650,7 @@ namespace Babylon.LocalizationSolution
                 }
             }
             else
-                throw new Exception("Unknown project type");
+                _previewControl.ClearForm();
         }
 		#endregion
 
