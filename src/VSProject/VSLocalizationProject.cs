@@ -477,6 +477,13 @@ namespace Babylon.VSProject
                             if (newFile)
                             {
                                 scmInterface.Create(Filename, itemLocation);
+                                // A legacy project lists its resource files (with a backslash, as MSBuild writes them): the new one is added to it.
+                                string projectFile = System.IO.Path.Combine(location, System.IO.Path.GetFileName(_visualStudioProjectFilename));
+                                if (destionationPath == null && System.IO.File.ReadAllText(projectFile).Contains("http://schemas.microsoft.com/developer/msbuild/"))
+                                {
+                                    VisualStudioProjectIO.UpdateProjectResourceFiles(projectFile, new List<ResourceFile> { new ResourceFile(
+                                        ResourceFileIO.GetLocaleResXFileName(items[0].ResourceName, locale).Replace(System.IO.Path.DirectorySeparatorChar, '\\'), null, null, locale, null, null, null, null, null) });
+                                }
                             }
 
                             scmInterface.CheckIn();

@@ -825,7 +825,7 @@ namespace Babylon.VSProject
 					// Create the new node in the 2nd item group found in the project file
 					string xpath2 = "pr:Project/pr:ItemGroup[2]";
 					XmlNode itemGroupNode = document.SelectSingleNode(
-						xpath2, namespaceManager);
+						xpath2, namespaceManager) ?? document.SelectSingleNode("pr:Project/pr:ItemGroup", namespaceManager);
 
 					embeddedResourceNode = document.CreateNode(XmlNodeType.Element, "EmbeddedResource", GetMsBuildNamespace(document));
 

@@ -77,6 +77,7 @@ namespace Babylon.Tests
 			Assert.Contains("Tschüss", de);
 			Assert.DoesNotContain("Alt", de);
 			Assert.Equal(AssemblyType.Exe, ((VSLocalizationProject)solution.Projects[0]).AssemblyType);
+			Assert.Contains("<EmbeddedResource Include=\"Properties\\Strings.fr.resx\">", File.ReadAllText(csproj));
 		}
 
 		[Fact]
