@@ -56,8 +56,8 @@ namespace Babylon.Tests
 			EventHandler<FocusedLocaleItemChangedEventArgs> focusLocale = null;
 
 			var oldContext = SynchronizationContext.Current;
-			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			var host = new Form();
+			SynchronizationContext.SetSynchronizationContext(new FormSynchronizationContext(host));
 			try
 			{
 				var preview = new PreviewControl(handler => focusLocale = handler) { Dock = DockStyle.Fill };

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 
 namespace Babylon.Tests
 {
@@ -47,6 +49,31 @@ namespace Babylon.Tests
 		public void Dispose()
 		{
 			Directory.Delete(Folder, true);
+		}
+	}
+
+	/// <summary>
+	/// Runs posted continuations on the thread of a form of the test, whose messages the test pumps
+	/// with Application.DoEvents (under Mono a WindowsFormsSynchronizationContext may post to another thread).
+	/// </summary>
+	public sealed class FormSynchronizationContext : SynchronizationContext
+	{
+		private readonly Control _control;
+
+		public FormSynchronizationContext(Control control)
+		{
+			_control = control;
+			_control.CreateControl();
+		}
+
+		public override void Post(SendOrPostCallback d, object state)
+		{
+			_control.BeginInvoke(d, state);
+		}
+
+		public override void Send(SendOrPostCallback d, object state)
+		{
+			_control.Invoke(d, state);
 		}
 	}
 }
