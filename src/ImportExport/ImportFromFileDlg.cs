@@ -280,10 +280,10 @@ namespace Babylon.ImportExport
                     result.Message = Resources.err_ImportInvalidName;
                     break;
                 case ImportResult.ResourceStringNotFound:
-                    result.Message = Resources.err_ImportResourceStringNotFound;
+                    result.Message = string.Format(Resources.err_ImportResourceStringNotFound, result.ResourceName, result.Filename);
                     break;
                 case ImportResult.UnknownProject:
-                    result.Message = Resources.err_ImportUnknownProject;
+                    result.Message = string.Format(Resources.err_ImportUnknownProject, result.ProjectFilename);
                     break;
                 case ImportResult.LocaleNotFound:
                     result.Message = string.Format(Resources.err_LocaleNotFound, result.Locale);
