@@ -11,6 +11,7 @@ namespace Babylon
     public class LicenseManager
     {
         private static readonly LicenseManager _instance = new LicenseManager();
+        private bool? _hasLicense;
 
         public static LicenseManager Instance
         {
@@ -39,11 +40,18 @@ namespace Babylon
         {
             Directory.CreateDirectory(Path.GetDirectoryName(LicenseFilename));
             File.WriteAllText(LicenseFilename, content);
+            _hasLicense = null;
         }
 
         public bool HasLicense()
         {
-            return File.Exists(LicenseFilename) && Validate(File.ReadAllText(LicenseFilename));
+            // Read once: the resource writers ask for every string they write.
+            if (_hasLicense == null)
+            {
+                _hasLicense = File.Exists(LicenseFilename) && Validate(File.ReadAllText(LicenseFilename));
+            }
+
+            return _hasLicense.Value;
         }
 
         private static bool Validate(string license)
