@@ -156,7 +156,6 @@ namespace Babylon
 }
 
 namespace Babylon.DumbTester { }
-namespace Babylon.LocAssemblyProject { }
 namespace Babylon.InvariantImport { }
 namespace Babylon.LocalizationSolution.Tools { }
 namespace Babylon.Common { }

@@ -182,14 +182,14 @@ namespace Babylon
             return li;
         }
 
-        internal void SetText(LocaleItem li, string text)
+        private void SetText(LocaleItem li, string text)
         {
             string oldText = li.TextValue;
             li.TextValue = text;
 
             if (li.Locale == InvariantLocaleName)
             {
-                if (oldText != null && oldText != text)
+                if (oldText != null)
                 {
                     foreach (LocaleItem translation in _localeItems.Where(l => l.Locale != InvariantLocaleName && !string.IsNullOrEmpty(l.TextValue)))
                     {
