@@ -122,7 +122,7 @@ namespace Babylon
 
 		private void horizontalScrollBarCheckItem_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			_view.EnableHorizontalScrolling = !(e.Item as BarCheckItem).Checked;
+			_view.EnableHorizontalScrolling = (e.Item as BarCheckItem).Checked;
 		}
 
 		private void qualityStatusColorsBarCheckItem_CheckedChanged(object sender, ItemClickEventArgs e)
