@@ -77,7 +77,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonControl : Control, ISupportInitialize
     {
         readonly MenuStrip menu = new MenuStrip { Dock = DockStyle.Top };
-        readonly ToolStrip toolbar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+        readonly ToolStrip toolbar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
         RibbonPage selectedPage;
         string appCaption, docCaption;
         bool pending;
@@ -171,6 +171,12 @@ namespace DevExpress.XtraBars.Ribbon
             var page = SelectedPage;
             BarLinks.Fill(toolbar.Items, page == null || !page.Visible ? Enumerable.Empty<BarItemLink>() : PageLinks(page), false);
             toolbar.Visible = toolbar.Items.Count > 0;
+        }
+
+        // The toolbar wraps its items onto more rows as the width shrinks: the ribbon follows its height.
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
             Height = menu.Height + (toolbar.Visible ? toolbar.Height : 0);
         }
 
