@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Babylon.LocalizationSolution;
+using Babylon.TranslationMemory;
 using Xunit;
 
 namespace Babylon.Tests
@@ -36,6 +37,27 @@ namespace Babylon.Tests
 				}
 
 				Assert.False(SolutionManager.Instance.IsSolutionOpen());
+			}
+		}
+
+		[Fact]
+		public void TheStatusBarShowsTheLicenceStateAndTheTranslationMemory()
+		{
+			using (var files = new TestFiles())
+			{
+				TranslationMemoryManager.Instance.CreateTranslationMemory(Path.Combine(files.Folder, "Test.tm"));
+
+				using (var form = new MainForm())
+				{
+					form.Show();
+					for (int i = 0; i < 20; i++)
+						Application.DoEvents();
+
+					string[] texts = form.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+					Assert.Contains(Properties.Resources.txt_NoLicense, texts);
+					Assert.Contains("Test.tm", texts);
+					form.Close();
+				}
 			}
 		}
 

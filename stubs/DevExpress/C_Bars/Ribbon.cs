@@ -204,6 +204,9 @@ namespace DevExpress.XtraBars.Ribbon
         }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public RibbonControl Ribbon { get; set; }
+
+        // Groups may get their items after they are linked here: the bar is filled again when it is shown.
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); BarLinks.Fill(Items, ItemLinks, false); }
     }
 
     public class RibbonForm : XtraForm
