@@ -31,7 +31,7 @@ namespace Babylon
 			{
 				_instance = new SplashDlg();
 				_instance.Show();
-				_instance.Refresh();
+				Application.DoEvents();
 			}
 		}
 
