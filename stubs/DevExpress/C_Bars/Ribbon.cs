@@ -141,9 +141,11 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
         protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); UpdateTitle(); }
 
+        // Posted: it may run after the form is closed and disposed.
         void Rebuild()
         {
             pending = false;
+            if (IsDisposed) return;
             foreach (var old in menu.Items.Cast<ToolStripItem>().ToList()) old.Dispose();
             menu.Items.Clear();
             if (ApplicationButtonDropDownControl is PopupMenu app)
