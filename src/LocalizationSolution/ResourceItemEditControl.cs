@@ -18,7 +18,7 @@ namespace Babylon.LocalizationSolution
 		private readonly Label _localeLabel = new Label { AutoSize = true };
 		private ResourceItem _resourceItem;
 		private string _locale;
-		private bool _allowEditingInvariant, _spellCheckingEnabled, _marking;
+		private bool _allowEditingInvariant, _spellCheckingEnabled, _marking, _loading;
 
 		public ResourceItemEditControl()
 		{
@@ -36,8 +36,9 @@ namespace Babylon.LocalizationSolution
 			table.Controls.Add(_qualityComboBox, 1, 2);
 			foreach (QualityStatus status in Enum.GetValues(typeof(QualityStatus)))
 				_qualityComboBox.Items.Add(status);
-			_invariantTextBox.TextChanged += (s, e) => MarkMisspelledWords(_invariantTextBox, ResourceItem.InvariantLocaleName);
-			_localeTextBox.TextChanged += (s, e) => MarkMisspelledWords(_localeTextBox, _locale);
+			_invariantTextBox.TextChanged += (s, e) => { MarkMisspelledWords(_invariantTextBox, ResourceItem.InvariantLocaleName); SaveData(); };
+			_localeTextBox.TextChanged += (s, e) => { MarkMisspelledWords(_localeTextBox, _locale); SaveData(); };
+			_qualityComboBox.SelectedIndexChanged += (s, e) => SaveData();
 			Controls.Add(table);
 			SetLocaleItem(null, null);
 		}
@@ -67,6 +68,7 @@ namespace Babylon.LocalizationSolution
 		{
 			if (item != _resourceItem || locale != _locale)
 				SaveData();
+			_loading = true;
 			_resourceItem = item;
 			_locale = locale;
 			bool invariant = locale == null || locale == ResourceItem.InvariantLocaleName;
@@ -78,12 +80,13 @@ namespace Babylon.LocalizationSolution
 			_localeTextBox.ReadOnly = item == null || invariant;
 			_qualityComboBox.SelectedItem = li == null ? QualityStatus.NotApplicable : li.QualityStatus;
 			_qualityComboBox.Enabled = li != null;
+			_loading = false;
 		}
 
 		/// <summary>Writes the shown texts and quality status back where they differ from the item's.</summary>
 		public void SaveData()
 		{
-			if (_resourceItem == null)
+			if (_resourceItem == null || _loading)
 				return;
 			if (!_invariantTextBox.ReadOnly && _invariantTextBox.Text != Text(_resourceItem.GetLocaleItem(ResourceItem.InvariantLocaleName)))
 				_resourceItem.SetLocaleText(ResourceItem.InvariantLocaleName, _invariantTextBox.Text, true);
