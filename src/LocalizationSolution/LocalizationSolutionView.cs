@@ -288,6 +288,7 @@ namespace Babylon.LocalizationSolution
 					_localizationControl.ActiveLocales = _solution.Locales;
 					_projectInfoControl.ActiveLocales = _solution.Locales;
 					_fileTreeControl.RebuildTree();
+					_resourceItemEditControl.SetLocaleItem(_localizationControl.GetFocusedResourceItem(), _localizationControl.GetFocusedLocale());
 				}
 
 				_localizationControl.AllowEditingInvariant = _solution.AllowEditingInvariant && !_solution.IsTranslationPackage;
@@ -683,6 +684,7 @@ namespace Babylon.LocalizationSolution
 		private void _localizationControl_DataChanged(object sender, EventArgs e)
 		{
 			_projectInfoControl.Refresh();
+			_resourceItemEditControl.SetLocaleItem(_resourceItemEditControl.ResourceItem);
 		}
 
 		private void _localizationControl_LocaleDataChanged(object sender, LocaleDataChangedEventArgs e)

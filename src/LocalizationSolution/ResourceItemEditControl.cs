@@ -63,11 +63,9 @@ namespace Babylon.LocalizationSolution
 			SetLocaleItem(item, _locale);
 		}
 
-		/// <summary>Shows an item in a locale ("nn-nn" = invariant); changes to the one shown before are saved first.</summary>
+		/// <summary>Shows an item's current values in a locale ("nn-nn" = invariant); writes nothing.</summary>
 		public void SetLocaleItem(ResourceItem item, string locale)
 		{
-			if (item != _resourceItem || locale != _locale)
-				SaveData();
 			_loading = true;
 			_resourceItem = item;
 			_locale = locale;

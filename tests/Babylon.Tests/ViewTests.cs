@@ -56,6 +56,42 @@ namespace Babylon.Tests
 			return solution;
 		}
 
+		/// <summary>The main window with the solution or package file open; the solution open before is closed.</summary>
+		private static MainForm OpenInMainWindow(string file)
+		{
+			SolutionManager.Instance.CloseSolution();
+			SolutionManager.Instance.RequestedSolutionFilename = file;
+			var form = new MainForm();
+			form.Show();
+			for (int i = 0; i < 20; i++)
+				Application.DoEvents();
+			return form;
+		}
+
+		private static IEnumerable<Control> Descendants(Control control)
+		{
+			return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+		}
+
+		[Fact]
+		public void AGridEditSurvivesAChangeOfTheFocusedRow()
+		{
+			CreateSolution();
+			string file = Path.Combine(_files.Folder, "Test.bsl");
+			SolutionManager.Instance.SaveSolution(file);
+			using (MainForm form = OpenInMainWindow(file))
+			{
+				LocalizationControl grid = Descendants(form).OfType<LocalizationControl>().Single();
+				grid._gridView.FocusedRowHandle = Row(grid, "Hello");
+				grid._gridView.SetRowCellValue(Row(grid, "Hello"), grid._gridView.Columns.ColumnByFieldName("de"), "Servus");
+				grid._gridView.FocusedRowHandle = Row(grid, "Bye");
+
+				Assert.Equal("Servus", SolutionManager.Instance.ActiveSolution.Items.Single(i => i.Name == "Hello").GetLocaleItem("de").Text);
+				SolutionManager.Instance.ActiveSolution.ClearChanged();
+				form.Close();
+			}
+		}
+
 		[Fact]
 		public void EditingACellChangesTheItemAndUndoRestoresIt()
 		{
