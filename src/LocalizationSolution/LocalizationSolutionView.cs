@@ -134,6 +134,7 @@ namespace Babylon.LocalizationSolution
 			_localizationControl.AllowDoNotTranslate = !_solution.IsTranslationPackage;
             _localizationControl.AllowExcluded = !_solution.IsTranslationPackage;
 			_localizationControl.AllowEditApproved = !_solution.IsTranslationPackage || (_solution.IsTranslationPackage && _solution.TranslationJobs[0].AllowEditingApprovedString);
+			_resourceItemEditControl.AllowEditApproved = _localizationControl.AllowEditApproved;
 			_localizationControl.AllowEditComment = !_solution.IsTranslationPackage;
 			_localizationControl.FocusedLocaleItemChanged += new EventHandler<FocusedLocaleItemChangedEventArgs>(_localizationControl_FocusedLocaleItemChanged);
 			_localizationControl.DataChanged += new EventHandler(_localizationControl_DataChanged);

@@ -58,6 +58,8 @@ namespace Babylon.LocalizationSolution
 			set { _spellCheckingEnabled = value; SetLocaleItem(_resourceItem); }
 		}
 
+		public bool AllowEditApproved { get; set; } = true;
+
 		public void SetLocaleItem(ResourceItem item)
 		{
 			SetLocaleItem(item, _locale);
@@ -75,9 +77,9 @@ namespace Babylon.LocalizationSolution
 			_invariantTextBox.Text = item == null ? "" : Text(item.GetLocaleItem(ResourceItem.InvariantLocaleName));
 			_invariantTextBox.ReadOnly = item == null || !_allowEditingInvariant;
 			_localeTextBox.Text = Text(li);
-			_localeTextBox.ReadOnly = item == null || invariant;
+			_localeTextBox.ReadOnly = item == null || invariant || (li != null && li.QualityStatus == QualityStatus.Approved && !AllowEditApproved);
 			_qualityComboBox.SelectedItem = li == null ? QualityStatus.NotApplicable : li.QualityStatus;
-			_qualityComboBox.Enabled = li != null;
+			_qualityComboBox.Enabled = li != null && !_localeTextBox.ReadOnly;
 			_loading = false;
 		}
 

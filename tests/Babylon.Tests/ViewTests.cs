@@ -93,6 +93,27 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void TheEditPanelKeepsAnApprovedTextOfAPackageWhoseJobForbidsEditingIt()
+		{
+			LS solution = CreateSolution();
+			solution.Items.Single(i => i.Name == "Hello").GetLocaleItem("de").QualityStatus = QualityStatus.Approved;
+			solution.AddTranslationJob(new TranslationJob { JobName = "Job", TargetLocales = new List<string> { "de" } });
+			string file = Path.Combine(_files.Folder, "Job.btp");
+			LocalizationSolutionSerializer.SerializeSolution(file, solution.CreateTranslationPackage(solution.TranslationJobs[0], true));
+			using (MainForm form = OpenInMainWindow(file))
+			{
+				LocalizationControl grid = Descendants(form).OfType<LocalizationControl>().Single();
+				grid._gridView.FocusedRowHandle = Row(grid, "Hello");
+				Descendants(form).OfType<ResourceItemEditControl>().Single()._localeTextBox.Text = "Servus";
+				grid._gridView.FocusedRowHandle = Row(grid, "Bye");
+
+				Assert.Equal("Hallo", SolutionManager.Instance.ActiveSolution.Items.Single(i => i.Name == "Hello").GetLocaleItem("de").Text);
+				SolutionManager.Instance.ActiveSolution.ClearChanged();
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void EditingACellChangesTheItemAndUndoRestoresIt()
 		{
 			LS solution = CreateSolution();
