@@ -134,6 +134,7 @@ namespace Babylon.LocalizationSolution
 			_localizationControl.AllowDoNotTranslate = !_solution.IsTranslationPackage;
             _localizationControl.AllowExcluded = !_solution.IsTranslationPackage;
 			_localizationControl.AllowEditApproved = !_solution.IsTranslationPackage || (_solution.IsTranslationPackage && _solution.TranslationJobs[0].AllowEditingApprovedString);
+			_resourceItemEditControl.AllowEditApproved = _localizationControl.AllowEditApproved;
 			_localizationControl.AllowEditComment = !_solution.IsTranslationPackage;
 			_localizationControl.FocusedLocaleItemChanged += new EventHandler<FocusedLocaleItemChangedEventArgs>(_localizationControl_FocusedLocaleItemChanged);
 			_localizationControl.DataChanged += new EventHandler(_localizationControl_DataChanged);
@@ -288,6 +289,7 @@ namespace Babylon.LocalizationSolution
 					_localizationControl.ActiveLocales = _solution.Locales;
 					_projectInfoControl.ActiveLocales = _solution.Locales;
 					_fileTreeControl.RebuildTree();
+					_resourceItemEditControl.SetLocaleItem(_localizationControl.GetFocusedResourceItem(), _localizationControl.GetFocusedLocale());
 				}
 
 				_localizationControl.AllowEditingInvariant = _solution.AllowEditingInvariant && !_solution.IsTranslationPackage;
@@ -683,6 +685,7 @@ namespace Babylon.LocalizationSolution
 		private void _localizationControl_DataChanged(object sender, EventArgs e)
 		{
 			_projectInfoControl.Refresh();
+			_resourceItemEditControl.SetLocaleItem(_resourceItemEditControl.ResourceItem);
 		}
 
 		private void _localizationControl_LocaleDataChanged(object sender, LocaleDataChangedEventArgs e)

@@ -18,7 +18,7 @@ namespace Babylon.LocalizationSolution
 		private readonly Label _localeLabel = new Label { AutoSize = true };
 		private ResourceItem _resourceItem;
 		private string _locale;
-		private bool _allowEditingInvariant, _spellCheckingEnabled, _marking;
+		private bool _allowEditingInvariant, _spellCheckingEnabled, _marking, _loading;
 
 		public ResourceItemEditControl()
 		{
@@ -36,8 +36,9 @@ namespace Babylon.LocalizationSolution
 			table.Controls.Add(_qualityComboBox, 1, 2);
 			foreach (QualityStatus status in Enum.GetValues(typeof(QualityStatus)))
 				_qualityComboBox.Items.Add(status);
-			_invariantTextBox.TextChanged += (s, e) => MarkMisspelledWords(_invariantTextBox, ResourceItem.InvariantLocaleName);
-			_localeTextBox.TextChanged += (s, e) => MarkMisspelledWords(_localeTextBox, _locale);
+			_invariantTextBox.TextChanged += (s, e) => { MarkMisspelledWords(_invariantTextBox, ResourceItem.InvariantLocaleName); SaveData(); };
+			_localeTextBox.TextChanged += (s, e) => { MarkMisspelledWords(_localeTextBox, _locale); SaveData(); };
+			_qualityComboBox.SelectedIndexChanged += (s, e) => SaveData();
 			Controls.Add(table);
 			SetLocaleItem(null, null);
 		}
@@ -57,16 +58,17 @@ namespace Babylon.LocalizationSolution
 			set { _spellCheckingEnabled = value; SetLocaleItem(_resourceItem); }
 		}
 
+		public bool AllowEditApproved { get; set; } = true;
+
 		public void SetLocaleItem(ResourceItem item)
 		{
 			SetLocaleItem(item, _locale);
 		}
 
-		/// <summary>Shows an item in a locale ("nn-nn" = invariant); changes to the one shown before are saved first.</summary>
+		/// <summary>Shows an item's current values in a locale ("nn-nn" = invariant); writes nothing.</summary>
 		public void SetLocaleItem(ResourceItem item, string locale)
 		{
-			if (item != _resourceItem || locale != _locale)
-				SaveData();
+			_loading = true;
 			_resourceItem = item;
 			_locale = locale;
 			bool invariant = locale == null || locale == ResourceItem.InvariantLocaleName;
@@ -75,15 +77,16 @@ namespace Babylon.LocalizationSolution
 			_invariantTextBox.Text = item == null ? "" : Text(item.GetLocaleItem(ResourceItem.InvariantLocaleName));
 			_invariantTextBox.ReadOnly = item == null || !_allowEditingInvariant;
 			_localeTextBox.Text = Text(li);
-			_localeTextBox.ReadOnly = item == null || invariant;
+			_localeTextBox.ReadOnly = item == null || invariant || (li != null && li.QualityStatus == QualityStatus.Approved && !AllowEditApproved);
 			_qualityComboBox.SelectedItem = li == null ? QualityStatus.NotApplicable : li.QualityStatus;
-			_qualityComboBox.Enabled = li != null;
+			_qualityComboBox.Enabled = li != null && !_localeTextBox.ReadOnly;
+			_loading = false;
 		}
 
 		/// <summary>Writes the shown texts and quality status back where they differ from the item's.</summary>
 		public void SaveData()
 		{
-			if (_resourceItem == null)
+			if (_resourceItem == null || _loading)
 				return;
 			if (!_invariantTextBox.ReadOnly && _invariantTextBox.Text != Text(_resourceItem.GetLocaleItem(ResourceItem.InvariantLocaleName)))
 				_resourceItem.SetLocaleText(ResourceItem.InvariantLocaleName, _invariantTextBox.Text, true);
