@@ -141,6 +141,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridColumn sortColumn;
         ColumnSortOrder sortOrder;
         bool reloading;
+        DateTime clickTime;
 
         public GridView()
         {
@@ -179,6 +180,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.SelectionChanged += (s, e) => { if (!reloading) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle)); };
             grid.CellFormatting += CellFormatting;
             grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            // under Mono the first click of a double-click on the current cell opens its editor, which gets the second click
+            grid.MouseDown += (s, e) => clickTime = e.Clicks == 1 ? DateTime.Now : DateTime.MinValue;
+            grid.EditingControlShowing += (s, e) => { e.Control.MouseDown -= EditorMouseDown; e.Control.MouseDown += EditorMouseDown; };
             grid.ColumnHeaderMouseClick += (s, e) => { if (OptionsCustomization.AllowSort) SortBy(ColumnAt(e.ColumnIndex)); };
             grid.ColumnWidthChanged += (s, e) => { var c = ColumnAt(e.Column.Index); if (c != null) c.Width = e.Column.Width; };
             grid.DataError += (s, e) => e.ThrowException = false;
@@ -297,6 +301,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!args.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = args.Appearance.BackColor;
             if (!args.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = args.Appearance.ForeColor;
             if (args.Appearance.Font != null) e.CellStyle.Font = args.Appearance.Font;
+        }
+
+        void EditorMouseDown(object sender, MouseEventArgs e)
+        {
+            if ((DateTime.Now - clickTime).TotalMilliseconds > SystemInformation.DoubleClickTime) return;
+            clickTime = DateTime.MinValue;
+            OnDoubleClick(e);
         }
 
         void NotifyFocus()
