@@ -30,11 +30,13 @@ namespace DevExpress.XtraEditors
     {
         readonly Button owner;
         object list;
+        int index = -1;
         ImageLocation location;
         internal SimpleButtonImageOptions(Button owner) { this.owner = owner; }
         public Image Image { get => owner.Image; set => owner.Image = value; }
-        public object ImageList { get => list; set { list = value; owner.ImageList = ImageCollection.AsImageList(value); } }
-        public int ImageIndex { get => owner.ImageIndex; set => owner.ImageIndex = value; }
+        public object ImageList { get => list; set { list = value; owner.ImageList = ImageCollection.AsImageList(value); ImageIndex = index; } }
+        // an index past the list shows no image (Mono's Button throws when it paints one)
+        public int ImageIndex { get => index; set { index = value; owner.ImageIndex = value < (owner.ImageList?.Images.Count ?? 0) ? value : -1; } }
         public ImageLocation Location
         {
             get => location;
