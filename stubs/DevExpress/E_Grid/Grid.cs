@@ -179,6 +179,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CurrentCellChanged += (s, e) => { if (!reloading) NotifyFocus(); };
             grid.SelectionChanged += (s, e) => { if (!reloading) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle)); };
             grid.CellFormatting += CellFormatting;
+            grid.CellPainting += CellPainting;
             grid.DoubleClick += (s, e) => OnDoubleClick(e);
             // under Mono the first click of a double-click on the current cell opens its editor, which gets the second click
             grid.MouseDown += (s, e) => clickTime = e.Clicks == 1 ? DateTime.Now : DateTime.MinValue;
@@ -301,6 +302,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!args.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = args.Appearance.BackColor;
             if (!args.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = args.Appearance.ForeColor;
             if (args.Appearance.Font != null) e.CellStyle.Font = args.Appearance.Font;
+        }
+
+        // Mono draws an "&" of a cell's text as a mnemonic prefix: such a text is drawn here as it is, where Mono draws it
+        void CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || !(e.FormattedValue is string text) || text.IndexOf('&') < 0 || !(grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)
+                || grid[e.ColumnIndex, e.RowIndex].IsInEditMode) return;
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            var bounds = new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 2, e.CellBounds.Height - 2);
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, bounds, (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+                TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis | TextFormatFlags.TextBoxControl | TextFormatFlags.VerticalCenter);
+            e.Handled = true;
         }
 
         void EditorMouseDown(object sender, MouseEventArgs e)
