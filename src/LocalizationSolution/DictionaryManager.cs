@@ -15,7 +15,7 @@ namespace Babylon.LocalizationSolution
 	/// </summary>
 	public class DictionaryManager
 	{
-		private static readonly Regex WordRegex = new Regex(@"\p{L}+(?:'\p{L}+)*");
+		private static readonly Regex WordRegex = new Regex(@"\p{L}+(?:['&]\p{L}+)*");
 		private static DictionaryManager _instance;
 		private readonly Dictionary<string, string> _files = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 		private readonly Dictionary<string, WordList> _wordLists = new Dictionary<string, WordList>(StringComparer.OrdinalIgnoreCase);
@@ -65,7 +65,7 @@ namespace Babylon.LocalizationSolution
 			WordList words = Enabled && !string.IsNullOrEmpty(text) ? GetWordList(locale) : null;
 			if (words == null)
 				return new List<Match>();
-			return WordRegex.Matches(text).Cast<Match>().Where(m => !words.Check(m.Value)).ToList();
+			return WordRegex.Matches(text).Cast<Match>().Where(m => !words.Check(m.Value.Replace("&", ""))).ToList();
 		}
 
 		private WordList GetWordList(string locale)
