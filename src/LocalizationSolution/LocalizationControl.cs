@@ -30,6 +30,7 @@ namespace Babylon.LocalizationSolution
 		private ResourceItemList _items = new ResourceItemList();
 		private List<string> _activeLocales = new List<string>();
 		private string _statusScope = "";
+		private StatusBackcolor _statusBackcolor;
 		private string _lastLocale;
 		private bool _showFilenameColumn = true, _allowEditingInvariant, _allowDoNotTranslate = true, _allowExcluded = true, _allowEditComment = true;
 		private ToolStripMenuItem _copyToAllLocalesMenuItem;
@@ -119,7 +120,11 @@ namespace Babylon.LocalizationSolution
 			set { _gridView.OptionsView.ColumnAutoWidth = !value; _gridControl.RefreshDataSource(); }
 		}
 
-		public StatusBackcolor StatusBackcolor { get; set; }
+		public StatusBackcolor StatusBackcolor
+		{
+			get { return _statusBackcolor; }
+			set { _statusBackcolor = value; _gridControl.Invalidate(true); }
+		}
 
 		/// <summary>The locale the status colours and the status column look at; "" for all locales.</summary>
 		public string StatusScope
