@@ -80,7 +80,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (gridControl == value) return;
                 gridControl = value;
-                if (value != null) { if (value.MainView == null) value.MainView = this; Attach(value); }
+                // only the main view shows the grid's rows; another view of the collection is not attached to it
+                if (value != null) { if (value.MainView == null) value.MainView = this; if (value.MainView == this) Attach(value); }
             }
         }
 
@@ -176,6 +177,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellValueNeeded += (s, e) => e.Value = GetCellValue(e.RowIndex, ColumnAt(e.ColumnIndex));
             grid.CellValuePushed += (s, e) => SetCellValue(e.RowIndex, ColumnAt(e.ColumnIndex), e.Value);
             grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.IsCurrentCellDirty) ColumnAt(grid.CurrentCell.ColumnIndex)?.ColumnEdit?.RaiseEditValueChanged(grid); };
+            grid.CellContentClick += CheckBoxClick;
             grid.CurrentCellChanged += (s, e) => { if (!reloading) NotifyFocus(); };
             grid.SelectionChanged += (s, e) => { if (!reloading) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle)); };
             grid.CellFormatting += CellFormatting;
@@ -238,7 +240,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 column.Tag = c;
                 column.HeaderText = c.OptionsColumn.ShowCaption ? c.Header : "";
                 column.SortMode = DataGridViewColumnSortMode.Programmatic;
-                column.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                column.ReadOnly = column is DataGridViewCheckBoxColumn || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                 column.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
                 if (c.Width > 0) column.Width = c.Width;
                 if (c.ColumnEdit is RepositoryItemMemoEdit || c.AppearanceCell.TextOptions.WordWrap == WordWrap.Wrap) column.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
@@ -314,6 +316,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, bounds, (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
                 TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis | TextFormatFlags.TextBoxControl | TextFormatFlags.VerticalCenter);
             e.Handled = true;
+        }
+
+        // Mono's check box cell neither reports its change nor edits a row that is not the current one: a click sets the value here
+        void CheckBoxClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var column = ColumnAt(e.ColumnIndex);
+            if (!IsValid(e.RowIndex) || !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) || grid.ReadOnly || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
+            SetCellValue(e.RowIndex, column, !true.Equals(GetCellValue(e.RowIndex, column)));
+            grid.InvalidateCell(e.ColumnIndex, e.RowIndex);
+            column.ColumnEdit?.RaiseEditValueChanged(grid);
         }
 
         void EditorMouseDown(object sender, MouseEventArgs e)
