@@ -80,7 +80,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (gridControl == value) return;
                 gridControl = value;
-                if (value != null) { if (value.MainView == null) value.MainView = this; Attach(value); }
+                // only the main view shows the grid's rows; another view of the collection is not attached to it
+                if (value != null) { if (value.MainView == null) value.MainView = this; if (value.MainView == this) Attach(value); }
             }
         }
 
@@ -141,6 +142,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridColumn sortColumn;
         ColumnSortOrder sortOrder;
         bool reloading;
+        DateTime clickTime;
 
         public GridView()
         {
@@ -175,10 +177,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellValueNeeded += (s, e) => e.Value = GetCellValue(e.RowIndex, ColumnAt(e.ColumnIndex));
             grid.CellValuePushed += (s, e) => SetCellValue(e.RowIndex, ColumnAt(e.ColumnIndex), e.Value);
             grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.IsCurrentCellDirty) ColumnAt(grid.CurrentCell.ColumnIndex)?.ColumnEdit?.RaiseEditValueChanged(grid); };
+            grid.CellContentClick += CheckBoxClick;
             grid.CurrentCellChanged += (s, e) => { if (!reloading) NotifyFocus(); };
             grid.SelectionChanged += (s, e) => { if (!reloading) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle)); };
             grid.CellFormatting += CellFormatting;
+            grid.CellPainting += CellPainting;
             grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            // under Mono the first click of a double-click on the current cell opens its editor, which gets the second click
+            grid.MouseDown += (s, e) => clickTime = e.Clicks == 1 ? DateTime.Now : DateTime.MinValue;
+            grid.EditingControlShowing += (s, e) => { e.Control.MouseDown -= EditorMouseDown; e.Control.MouseDown += EditorMouseDown; };
             grid.ColumnHeaderMouseClick += (s, e) => { if (OptionsCustomization.AllowSort) SortBy(ColumnAt(e.ColumnIndex)); };
             grid.ColumnWidthChanged += (s, e) => { var c = ColumnAt(e.Column.Index); if (c != null) c.Width = e.Column.Width; };
             grid.DataError += (s, e) => e.ThrowException = false;
@@ -233,7 +240,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 column.Tag = c;
                 column.HeaderText = c.OptionsColumn.ShowCaption ? c.Header : "";
                 column.SortMode = DataGridViewColumnSortMode.Programmatic;
-                column.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                column.ReadOnly = column is DataGridViewCheckBoxColumn || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                 column.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
                 if (c.Width > 0) column.Width = c.Width;
                 if (c.ColumnEdit is RepositoryItemMemoEdit || c.AppearanceCell.TextOptions.WordWrap == WordWrap.Wrap) column.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
@@ -297,6 +304,35 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!args.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = args.Appearance.BackColor;
             if (!args.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = args.Appearance.ForeColor;
             if (args.Appearance.Font != null) e.CellStyle.Font = args.Appearance.Font;
+        }
+
+        // Mono draws an "&" of a cell's text as a mnemonic prefix: such a text is drawn here as it is, where Mono draws it
+        void CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || !(e.FormattedValue is string text) || text.IndexOf('&') < 0 || !(grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)
+                || grid[e.ColumnIndex, e.RowIndex].IsInEditMode) return;
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            var bounds = new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 2, e.CellBounds.Height - 2);
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, bounds, (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+                TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis | TextFormatFlags.TextBoxControl | TextFormatFlags.VerticalCenter);
+            e.Handled = true;
+        }
+
+        // Mono's check box cell neither reports its change nor edits a row that is not the current one: a click sets the value here
+        void CheckBoxClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var column = ColumnAt(e.ColumnIndex);
+            if (!IsValid(e.RowIndex) || !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) || grid.ReadOnly || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
+            SetCellValue(e.RowIndex, column, !true.Equals(GetCellValue(e.RowIndex, column)));
+            grid.InvalidateCell(e.ColumnIndex, e.RowIndex);
+            column.ColumnEdit?.RaiseEditValueChanged(grid);
+        }
+
+        void EditorMouseDown(object sender, MouseEventArgs e)
+        {
+            if ((DateTime.Now - clickTime).TotalMilliseconds > SystemInformation.DoubleClickTime) return;
+            clickTime = DateTime.MinValue;
+            OnDoubleClick(e);
         }
 
         void NotifyFocus()
