@@ -57,6 +57,15 @@ namespace DevExpress.XtraGrid
         }
 
         public void RefreshDataSource() => (mainView as GridView)?.Reload();
+
+        // Mono's DataGridView keeps its cell font and row height when its font changes (View > Font size)
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            Grid.DefaultCellStyle.Font = Font;
+            Grid.RowTemplate.Height = Font.Height + 9;
+            RefreshDataSource();
+        }
         public BaseView GetViewAt(Point point) => mainView;
         public void ExportToCsv(string filePath) => (mainView as GridView)?.ExportToCsv(filePath);
         public void BeginInit() { }
