@@ -128,9 +128,9 @@ namespace Babylon
                         var locale = GetLocale(xlfDoc.FileName, xlfFile);
                         if (definition.LocalesToImport.Contains(locale) && !solution.Locales.Contains(locale))
                         {
-                            resultDelegate(new ImportResultItem(null) { Result = ImportResult.LocaleNotFound, Locale = locale, Filename = _sourceFile });
                             _processedCount += xlfFile.TransUnits.Count();
                             _errorCount++;
+                            resultDelegate(new ImportResultItem(null) { Result = ImportResult.LocaleNotFound, Locale = locale, Filename = _sourceFile });
                             continue;
                         }
 
@@ -142,14 +142,13 @@ namespace Babylon
                             if (resItem == null)
                             {
                                 importResult.Result = ImportResult.ResourceStringNotFound;
+                                _processedCount++;
+                                _errorCount++;
 
                                 if (resultDelegate != null)
                                 {
                                     resultDelegate(importResult);
                                 }
-
-                                _processedCount++;
-                                _errorCount++;
 
                                 continue;
                             }

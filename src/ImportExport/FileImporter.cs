@@ -187,12 +187,12 @@ namespace Babylon.ImportExport
                     {
                         importResult.Result = ImportResult.InvalidOrMissingNames;
 
+                        _processedCount++;
+                        _errorCount++;
                         if (resultDelegate != null)
                         {
                             resultDelegate(importResult);
                         }
-                        _processedCount++;
-                        _errorCount++;
                         continue;
                     }
 
@@ -203,12 +203,12 @@ namespace Babylon.ImportExport
                         if (resourceItem.Project == null)
                         {
                             importResult.Result = ImportResult.UnknownProject;
+                            _processedCount++;
+                            _errorCount++;
                             if (resultDelegate != null)
                             {
                                 resultDelegate(importResult);
                             }
-                            _processedCount++;
-                            _errorCount++;
                             continue;
                         }
                     }
@@ -233,12 +233,12 @@ namespace Babylon.ImportExport
                     if (pos < 0)
                     {
                         importResult.Result = ImportResult.ResourceStringNotFound;
+                        _processedCount++;
+                        _errorCount++;
                         if (resultDelegate != null)
                         {
                             resultDelegate(importResult);
                         }
-                        _processedCount++;
-                        _errorCount++;
                     }
                     else
                     {
@@ -266,11 +266,11 @@ namespace Babylon.ImportExport
                                 }
                             }
                         }
+                        _processedCount++;
                         if (resultDelegate != null)
                         {
                             resultDelegate(importResult);
                         }
-                        _processedCount++;
                     }
                 }
             }
