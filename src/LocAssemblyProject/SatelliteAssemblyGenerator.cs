@@ -27,6 +27,10 @@ namespace Babylon.LocAssemblyProject
         public int Generate(IEnumerable<VSLocalizationProject> projects, IEnumerable<string> locales, string outputDirectory)
         {
             string al = string.IsNullOrWhiteSpace(Settings.Default.AlPath) ? "al" : Settings.Default.AlPath;
+            if (Directory.Exists(al))
+            {
+                al = Path.Combine(al, File.Exists(Path.Combine(al, "al.exe")) ? "al.exe" : "al");
+            }
             string tempDir = Path.Combine(Path.GetTempPath(), "babylon" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(tempDir);
             int count = 0;

@@ -257,5 +257,22 @@ namespace Babylon.Tests
 				Properties.Settings.Default.AlPath = "";
 			}
 		}
+
+		[Fact]
+		public void AnAlFolderRunsTheLinkerInIt()
+		{
+			LS solution = Translate(new NewVSLocalizationProjectParams { StorageLocation = _files.VisualStudioProject() });
+			string al = Script("linker/al", "touch \"$0.ran\"; exec al \"$@\"");
+			Properties.Settings.Default.AlPath = Path.GetDirectoryName(al);
+			try
+			{
+				Assert.Equal(1, new SatelliteAssemblyGenerator(null).Generate(solution.Projects.OfType<VSLocalizationProject>(), new[] { "fr" }, _files.Folder));
+				Assert.True(File.Exists(al + ".ran"));
+			}
+			finally
+			{
+				Properties.Settings.Default.AlPath = "";
+			}
+		}
 	}
 }
