@@ -92,7 +92,7 @@ namespace Babylon.Outsourcing
             if (Job == null)
             {
                 Job = new TranslationJob();
-                _solution.SaveDefaultJobLocales(locales);
+                _solution.SaveDefaultJobLocales(new List<string>(locales));
             }
             Job.JobName = _nameEdit.Text.Trim();
             Job.TargetLocales = locales;

@@ -131,5 +131,20 @@ namespace Babylon.Tests
 				dlg.Close();
 			}
 		}
+
+		[Fact]
+		public void ANewJobTargetsOnlyItsLocales()
+		{
+			LS solution = CreateSolutionAndPackage(out _, out _);
+			using (var dlg = new NewTranslationJobDlg { Solution = solution })
+			{
+				dlg.Show();
+				dlg.Controls.OfType<DevExpress.XtraEditors.TextEdit>().First().Text = "Job 2";
+				dlg.Controls.OfType<DevExpress.XtraEditors.CheckedListBoxControl>().Single().Items.Single(i => (string)i.Value == "fr").CheckState = System.Windows.Forms.CheckState.Checked;
+				dlg.AcceptButton.PerformClick();
+				Assert.Equal(new[] { "fr" }, dlg.Job.TargetLocales);
+				dlg.Close();
+			}
+		}
 	}
 }
