@@ -988,6 +988,7 @@ namespace Babylon
 			dlg.ActiveLocales = SolutionManager.Instance.ActiveSolution.Locales;
 			dlg.View = _view;
 			dlg.ShowDialog(this);
+			UpdateStatusBarEditItem();
 		}
 
 		private void CopyToLocale()

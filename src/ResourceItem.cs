@@ -219,7 +219,7 @@ namespace Babylon
         }
 
         /// <summary>
-        /// Swaps the texts of two locales; "nn-nn" marks the invariant side, whose old text goes to invariantLocale.
+        /// Swaps the texts of two locales; "nn-nn" marks the invariant side, whose old text goes to invariantLocale as translated where it has text.
         /// </summary>
         public void SwapLocales(string locale1, string locale2, string invariantLocale)
         {
@@ -235,6 +235,12 @@ namespace Babylon
                 if (li2 != null)
                 {
                     li2.Locale = IsInvariant(locale2) ? invariantLocale : Normalize(locale1);
+                }
+
+                LocaleItem oldInvariant = IsInvariant(locale1) ? li1 : IsInvariant(locale2) ? li2 : null;
+                if (oldInvariant != null)
+                {
+                    oldInvariant.TranslationStatus = string.IsNullOrEmpty(oldInvariant.TextValue) ? TranslationStatus.ToBeTranslated : TranslationStatus.Translated;
                 }
             }, true);
         }

@@ -148,6 +148,7 @@ namespace Babylon
                 _view.Refresh(true);
 
                 _swapping = false;
+                _activeLocales = SolutionManager.Instance.ActiveSolution.Locales;
                 SetupForm();
                 UpdateControls();
 
