@@ -17,7 +17,7 @@ namespace Babylon.LocalizationSolution
     {
         private LabelControl infoLabelControl = new LabelControl { Text = Resources.txt_WillTakeAWhile, Location = new Point(12, 12) };
         private ListView resultListView = new ListView { View = View.Details, FullRowSelect = true, Bounds = new Rectangle(12, 34, 560, 200) };
-        private SimpleButton synchronizeButton = new SimpleButton { Text = "Synchronize", Bounds = new Rectangle(416, 244, 75, 23) };
+        private SimpleButton synchronizeButton = new SimpleButton { Text = "Synchronize", Bounds = new Rectangle(401, 244, 90, 23) };
         private SimpleButton closeButton = new SimpleButton { Text = "Close", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(497, 244, 75, 23) };
         private List<ResourceStorageOperationResultItem> _results = new List<ResourceStorageOperationResultItem>();
         private bool _busy;
