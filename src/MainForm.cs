@@ -53,11 +53,7 @@ namespace Babylon
 
 		private void saveBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			string filename = SolutionManager.Instance.SolutionFilename;
-			if (filename == null)
-				SaveAsSolution();
-			else
-				SaveSolution(filename);
+			Save();
 		}
 
 		private void saveAsAppMenuBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
@@ -756,6 +752,15 @@ namespace Babylon
 			}
 
 			return result;
+		}
+
+		/// <summary>
+		/// Saves the solution under its file name, or asks for one when it has none.
+		/// </summary>
+		internal bool Save()
+		{
+			string filename = SolutionManager.Instance.SolutionFilename;
+			return filename == null ? SaveAsSolution() : SaveSolution(filename);
 		}
 
 		private bool SaveAsSolution()

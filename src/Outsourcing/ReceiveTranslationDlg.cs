@@ -1,11 +1,12 @@
 /*
  * Receives a translation package back from the translator: the chosen .btp is read and its job's target
  * locales are imported into the solution (ImportOutsourcedItems), with one row per string taken over or
- * not found. Unsaved changes of the solution may be saved first.
+ * not found. Unsaved changes of the solution may be saved first, through the main window's Save.
  */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Babylon.LocalizationSolution;
 using Babylon.Properties;
@@ -56,7 +57,7 @@ namespace Babylon.Outsourcing
             if (_solution.Changed)
             {
                 DialogResult answer = XtraMessageBox.Show(Resources.txt_TranslationPackageImportConfirmation, Resources.txt_Warning, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                if (answer == DialogResult.Cancel || answer == DialogResult.Yes && !SolutionManager.Instance.SaveSolution(_solution.Filename))
+                if (answer == DialogResult.Cancel || answer == DialogResult.Yes && !Application.OpenForms.OfType<MainForm>().First().Save())
                     return;
             }
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Babylon.LocalizationSolution;
 using Babylon.Outsourcing;
 using Babylon.Preview;
@@ -84,6 +85,45 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void WithoutALicenceReceivingIntoAChangedNeverSavedSolutionNeitherSavesNorThrows()
+		{
+			string packageFile = Path.Combine(_files.Folder, "Job.btp"), solutionFile = Path.Combine(_files.Folder, "Test.bsl");
+			using (var form = new MainForm())
+			using (var dlg = new ReceiveTranslationDlg())
+			using (var timer = new Timer { Interval = 200 })
+			{
+				form.Show();
+				var projects = new List<NewProjectParams> { new NewVSLocalizationProjectParams { Name = "App", StorageLocation = _files.VisualStudioProject() } };
+				SolutionManager.Instance.CreateLocalizationSolution("Test", projects, "en", false, true);
+				LS solution = SolutionManager.Instance.ActiveSolution;
+				solution.SynchronizeAsync(null, null).Wait();
+				solution.AddTranslationJob(new TranslationJob { JobName = "Job", TargetLocales = new List<string> { "de" } });
+				LocalizationSolutionSerializer.SerializeSolution(packageFile, solution.CreateTranslationPackage(solution.TranslationJobs[0], false));
+				var files = new Queue<string>(new[] { packageFile, solutionFile });
+				IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => All(k).Prepend(k));
+				// Answers the open and save file dialogs with the next file and "save first?" with Yes.
+				timer.Tick += (s, e) =>
+				{
+					var controls = All(Application.OpenForms.Cast<Form>().Last()).ToList();
+					Button button = controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save" || b.Text == "Yes");
+					if (button != null && button.Text != "Yes")
+						controls.OfType<ComboBox>().First(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text = files.Dequeue();
+					button?.PerformClick();
+				};
+				dlg.Solution = solution;
+				dlg.Show();
+				timer.Start();
+
+				dlg.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First().PerformClick();
+
+				Assert.False(File.Exists(solutionFile));
+				Assert.Empty(files);
+				Assert.True(solution.Changed);
+				Assert.Null(dlg.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource);
+			}
+		}
+
+		[Fact]
 		public void PackageOfAnotherSolutionAndUnknownStringsGiveFailedRows()
 		{
 			LS solution = CreateSolutionAndPackage(out _, out string packageFile);
@@ -140,7 +180,7 @@ namespace Babylon.Tests
 			{
 				dlg.Show();
 				dlg.Controls.OfType<DevExpress.XtraEditors.TextEdit>().First().Text = "Job 2";
-				dlg.Controls.OfType<DevExpress.XtraEditors.CheckedListBoxControl>().Single().Items.Single(i => (string)i.Value == "fr").CheckState = System.Windows.Forms.CheckState.Checked;
+				dlg.Controls.OfType<DevExpress.XtraEditors.CheckedListBoxControl>().Single().Items.Single(i => (string)i.Value == "fr").CheckState = CheckState.Checked;
 				dlg.AcceptButton.PerformClick();
 				Assert.Equal(new[] { "fr" }, dlg.Job.TargetLocales);
 				dlg.Close();
