@@ -99,16 +99,25 @@ namespace Babylon.Tests
 				solution.SynchronizeAsync(null, null).Wait();
 				solution.AddTranslationJob(new TranslationJob { JobName = "Job", TargetLocales = new List<string> { "de" } });
 				LocalizationSolutionSerializer.SerializeSolution(packageFile, solution.CreateTranslationPackage(solution.TranslationJobs[0], false));
-				var files = new Queue<string>(new[] { packageFile, solutionFile });
+				var answered = new HashSet<string>();
 				IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => All(k).Prepend(k));
-				// Answers the open and save file dialogs with the next file and "save first?" with Yes.
+				// Answers Mono's message that the dialog's folder is gone with OK, "save first?" with Yes, and the open and
+				// save file dialogs with the package and the solution file (with the test's folder first where a dialog that shows a
+				// virtual folder keeps the file name); clicks are posted, so that a dialog they open gets its answer too.
+				string[] answers = { "OK", "Yes", "Open", "Save" };
 				timer.Tick += (s, e) =>
 				{
-					var controls = All(Application.OpenForms.Cast<Form>().Last()).ToList();
-					Button button = controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save" || b.Text == "Yes");
-					if (button != null && button.Text != "Yes")
-						controls.OfType<ComboBox>().First(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text = files.Dequeue();
-					button?.PerformClick();
+					var buttons = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<Button>().Where(b => b.Visible && b.Enabled && answers.Contains(b.Text)).ToList();
+					Button button = buttons.OrderBy(b => System.Array.IndexOf(answers, b.Text)).FirstOrDefault();
+					if (button != null)
+						answered.Add(button.Text);
+					if (button?.Text == "Open" || button?.Text == "Save")
+					{
+						ComboBox name = All(button.FindForm()).OfType<ComboBox>().First(b => b.DropDownStyle == ComboBoxStyle.DropDown);
+						string file = button.Text == "Open" ? packageFile : solutionFile;
+						name.Text = name.Text == file ? _files.Folder : file;
+					}
+					button?.BeginInvoke(new System.Action(button.PerformClick));
 				};
 				dlg.Solution = solution;
 				dlg.Show();
@@ -117,7 +126,7 @@ namespace Babylon.Tests
 				dlg.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First().PerformClick();
 
 				Assert.False(File.Exists(solutionFile));
-				Assert.Empty(files);
+				Assert.Superset(new HashSet<string> { "Open", "Yes", "Save" }, answered);
 				Assert.True(solution.Changed);
 				Assert.Null(dlg.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource);
 			}
