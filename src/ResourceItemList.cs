@@ -40,6 +40,7 @@ namespace Babylon
             this[index].TextChanged -= new EventHandler<ItemChangingEventArgs>(Item_TextChanged);
 
             base.RemoveAt(index);
+            _undoManager.Remove(this, index);
         }
 
         public new void Remove(ResourceItem item)
@@ -48,7 +49,9 @@ namespace Babylon
             item.ItemChanged -= new EventHandler<ItemChangingEventArgs>(item_ItemChanged);
             item.TextChanged -= new EventHandler<ItemChangingEventArgs>(Item_TextChanged);
 
-            base.Remove(item);
+            int index = IndexOf(item);
+            if (base.Remove(item))
+                _undoManager.Remove(this, index);
         }
 
         public new void Insert(int index, ResourceItem item)

@@ -94,6 +94,28 @@ namespace Babylon
             return _undoIndex > 0;
         }
 
+        // An item left the list: its entries go, and those of the items behind it in that list move up one place.
+        public void Remove(ResourceItemList list, int index)
+        {
+            for (int i = _history.Count - 1; i >= 0; i--)
+            {
+                UndoRedoItem entry = _history[i];
+                if (entry.Item.Project?.Items != list || entry.Index < index)
+                    continue;
+                if (entry.Index == index)
+                {
+                    _history.RemoveAt(i);
+                    if (i < _undoIndex)
+                        _undoIndex--;
+                }
+                else
+                {
+                    entry.Index--;
+                    _history[i] = entry;
+                }
+            }
+        }
+
         public void Clear()
         {
             _history.Clear();

@@ -68,6 +68,20 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void UndoAfterAnExclusionUndoesTheEditOfAnotherString()
+		{
+			LS solution = CreateSolution();
+			Item(solution, "Bye").SetLocaleText("de", "Tschüss", true);
+			Item(solution, "Hello").GetLocaleItem("de").Text = "Servus";
+
+			((LocalizationProject)solution.Projects[0]).ExcludeItem(Item(solution, "Bye"));
+
+			Assert.Same(Item(solution, "Hello"), solution.Undo());
+			Assert.Equal("Hallo", Item(solution, "Hello").GetLocaleItem("de").Text);
+			Assert.False(solution.CanUndo());
+		}
+
+		[Fact]
 		public void SavedSolutionReopensWithItsStringsAndIsUnchanged()
 		{
 			LS solution = CreateSolution();

@@ -188,6 +188,7 @@ namespace DevExpress.XtraBars.Docking
         public new void Show()
         {
             Visibility = DockVisibility.Visible;
+            (tabControl?.Parent as DockPanel)?.Show();
             if (tabPage != null && tabControl.TabPages.Contains(tabPage)) tabControl.SelectedTab = tabPage;
         }
 
