@@ -992,8 +992,11 @@ namespace Babylon
 			SwapLocalesDlg dlg = new SwapLocalesDlg();
 			dlg.ActiveLocales = SolutionManager.Instance.ActiveSolution.Locales;
 			dlg.View = _view;
+			object scope = statusBarEditItem.EditValue;
 			dlg.ShowDialog(this);
 			UpdateStatusBarEditItem();
+			if ((statusBarEditItem.Edit as RepositoryItemComboBox).Items.Contains(scope))
+				statusBarEditItem.EditValue = scope;
 		}
 
 		private void CopyToLocale()

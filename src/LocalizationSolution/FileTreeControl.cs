@@ -35,7 +35,7 @@ namespace Babylon.LocalizationSolution
 			_propertiesItem = _menu.Items.Add("Properties...", null, (s, e) => NodePropertiesSelected?.Invoke(this, e));
 			_menu.Opening += _menu_Opening;
 			_treeView.ContextMenuStrip = _menu;
-			_treeView.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) _treeView.SelectedNode = e.Node; };
+			_treeView.MouseDown += (s, e) => { TreeNode node = _treeView.GetNodeAt(e.Location); if (e.Button == MouseButtons.Right && node != null) _treeView.SelectedNode = node; };
 			_treeView.AfterSelect += _treeView_AfterSelect;
 			Controls.Add(_treeView);
 		}
