@@ -50,8 +50,11 @@ namespace Babylon
             item.TextChanged -= new EventHandler<ItemChangingEventArgs>(Item_TextChanged);
 
             int index = IndexOf(item);
-            if (base.Remove(item))
+            if (index >= 0)
+            {
+                base.RemoveAt(index);
                 _undoManager.Remove(this, index);
+            }
         }
 
         public new void Insert(int index, ResourceItem item)
