@@ -693,7 +693,7 @@ namespace Babylon.VSProject
 					return ProjectType.DotNetStandard;
 				}
 				
-				if (targetFramework.StartsWith("netcoreapp") || targetFramework.StartsWith("net5"))
+				if (targetFramework.StartsWith("netcoreapp") || System.Text.RegularExpressions.Regex.IsMatch(targetFramework, @"^net\d+\."))
 				{
 					return ProjectType.DotNetCore;
 				}
@@ -822,10 +822,11 @@ namespace Babylon.VSProject
 
 				if (embeddedResourceNode == null)
 				{
-					// Create the new node in the 2nd item group found in the project file
+					// Create the new node in the 2nd item group found in the project file (in the first or a new one where it has fewer)
 					string xpath2 = "pr:Project/pr:ItemGroup[2]";
 					XmlNode itemGroupNode = document.SelectSingleNode(
-						xpath2, namespaceManager) ?? document.SelectSingleNode("pr:Project/pr:ItemGroup", namespaceManager);
+						xpath2, namespaceManager) ?? document.SelectSingleNode("pr:Project/pr:ItemGroup", namespaceManager)
+						?? document.DocumentElement.AppendChild(document.CreateNode(XmlNodeType.Element, "ItemGroup", GetMsBuildNamespace(document)));
 
 					embeddedResourceNode = document.CreateNode(XmlNodeType.Element, "EmbeddedResource", GetMsBuildNamespace(document));
 
@@ -889,6 +890,11 @@ namespace Babylon.VSProject
 			if (docXml.Contains(msBuildNs))
 			{
 				docXml = docXml.Substring(docXml.IndexOf(msBuildNs), msBuildNs.Length + 4);
+			}
+			else
+			{
+				// A project without the MSBuild namespace (SDK-style): its elements have no namespace.
+				return string.Empty;
 			}
 
 			return string.IsNullOrWhiteSpace(docXml) ? MsBuildNamespace : docXml;

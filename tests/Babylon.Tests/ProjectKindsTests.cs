@@ -80,6 +80,30 @@ namespace Babylon.Tests
 			Assert.Contains("<EmbeddedResource Include=\"Properties\\Strings.fr.resx\">", File.ReadAllText(csproj));
 		}
 
+		[Theory]
+		[InlineData("net8.0", ProjectType.DotNetCore)]
+		[InlineData("net10.0-windows", ProjectType.DotNetCore)]
+		[InlineData("net48", ProjectType.Other)]
+		public void ProjectTypeFollowsTheTargetFramework(string framework, ProjectType type)
+		{
+			_files.Write("App/Strings.resx", TestFiles.Resx("Hello", "Hello"));
+			string csproj = _files.Write("App/App.csproj", "<Project Sdk=\"Microsoft.NET.Sdk\"><PropertyGroup><TargetFramework>" + framework + "</TargetFramework></PropertyGroup></Project>");
+
+			Assert.Equal(type, ((VSLocalizationProject)LocalizationProjectFactory.CreateVSLocalizationProject(csproj, "en", false, true)).ProjectType);
+		}
+
+		[Fact]
+		public void ANewResourceFileIsAddedToAnSdkStyleProjectFile()
+		{
+			string csproj = _files.VisualStudioProject();
+
+			VisualStudioProjectIO.UpdateProjectResourceFiles(csproj, new List<ResourceFile> { new ResourceFile("Strings.fr.resx", null, null, "fr", null, null, null, null, null) });
+
+			var document = new System.Xml.XmlDocument();
+			document.Load(csproj);
+			Assert.Equal("Strings.fr.resx", document.SelectSingleNode("Project/ItemGroup/EmbeddedResource/@Include")?.Value);
+		}
+
 		[Fact]
 		public void UnusedStringsAreFoundAndDeletedFromEveryLocaleFile()
 		{
