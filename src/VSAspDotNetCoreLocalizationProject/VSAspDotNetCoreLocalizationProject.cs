@@ -68,7 +68,13 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
             {
                 ScanAutoDoNotTranslate();
             }
-            ReadProjectInfo(_visualStudioProjectFilename);
+            string projectFilename = _visualStudioProjectFilename;
+            if (!string.IsNullOrEmpty(projectFilename) && (Path.IsPathRooted(projectFilename) == false))
+            {
+                projectFilename = Path.Combine(Path.GetDirectoryName(SolutionManager.Instance.SolutionFilename),
+                                                projectFilename);
+            }
+            ReadProjectInfo(projectFilename);
             _changed = true;
             Initialize();
         }

@@ -202,7 +202,12 @@ namespace Babylon.VSProject
             {
                 ScanAutoDoNotTranslate();
             }
-            ReadProjectInfo(_visualStudioProjectFilename);
+            string location = _visualStudioProjectFilename;
+            if (!String.IsNullOrEmpty(location) && !System.IO.Path.IsPathRooted(location))
+            {
+                location = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(SolutionManager.Instance.SolutionFilename), location);
+            }
+            ReadProjectInfo(location);
             _changed = true;
             Initialize();
         }

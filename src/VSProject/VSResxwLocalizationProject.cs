@@ -139,7 +139,13 @@ namespace Babylon.VSProject
 				ScanAutoDoNotTranslate();
 			}
 
-			ReadProjectInfo(_visualStudioProjectFilename);
+			var absoluteFilenameString = _visualStudioProjectFilename;
+			if (!string.IsNullOrEmpty(absoluteFilenameString) && !Path.IsPathRooted(absoluteFilenameString))
+			{
+				absoluteFilenameString = Path.Combine(Path.GetDirectoryName(SolutionManager.Instance.SolutionFilename), absoluteFilenameString);
+			}
+
+			ReadProjectInfo(absoluteFilenameString);
 
 			_changed = true;
 			Initialize();

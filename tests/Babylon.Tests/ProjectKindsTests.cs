@@ -80,6 +80,22 @@ namespace Babylon.Tests
 			Assert.Contains("<EmbeddedResource Include=\"Properties\\Strings.fr.resx\">", File.ReadAllText(csproj));
 		}
 
+		[Fact]
+		public void ProjectsGivenAPathRelativeToTheSolutionFolderReadTheirProjectInfo()
+		{
+			_files.Write("App/Strings/en/Resources.resw", TestFiles.Resx("Hello", "Hello"));
+			_files.Write("App/App.csproj", "<Project ToolsVersion=\"4.0\" xmlns=\"http://schemas.microsoft.com/developer/msbuild/2003\">" +
+				"<PropertyGroup><OutputType>Exe</OutputType><AssemblyName>MyApp</AssemblyName></PropertyGroup></Project>");
+			SolutionManager.Instance.CreateLocalizationSolution("Test", new List<NewProjectParams>(), "en", false, true);
+			Assert.True(SolutionManager.Instance.SaveSolution(Path.Combine(_files.Folder, "Test.bsl")));
+
+			var resx = (VSLocalizationProject)LocalizationProjectFactory.CreateVSLocalizationProject(Path.Combine("App", "App.csproj"), "en", false, true);
+			LocalizationProjectFactory.CreateVSReswLocalizationProject(Path.Combine("App", "App.csproj"), "Strings", "en", false, true);
+
+			Assert.Equal("MyApp", resx.AssemblyName);
+			Assert.Equal(AssemblyType.Exe, resx.AssemblyType);
+		}
+
 		[Theory]
 		[InlineData("net8.0", ProjectType.DotNetCore)]
 		[InlineData("net10.0-windows", ProjectType.DotNetCore)]
