@@ -18,7 +18,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(VSAspDotNetCoreLocalizationProject));
                     serializer.Serialize(fileStream, project);
-                    project.Name = project.Name;
+                    project.Name = Path.GetFileNameWithoutExtension(filename);
                 }
             }
 
@@ -61,6 +61,11 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
             }
 
             catch (System.Runtime.Serialization.SerializationException ex)
+            {
+                throw new FileReadException(ex.Message, projectFilename);
+            }
+
+            catch (InvalidOperationException ex)
             {
                 throw new FileReadException(ex.Message, projectFilename);
             }

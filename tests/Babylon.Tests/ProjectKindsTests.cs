@@ -121,6 +121,14 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void AMalformedAspNetCoreProjectFileIsAReadError()
+		{
+			string file = _files.Write("Web.xml", "<Project VisualStudioProjectFilename=");
+
+			Assert.Throws<FileReadException>(() => VSAspDotNetCoreLocalizationProject.VSAspDotNetLocalizationProjectSerializer.DeserializeProject(file));
+		}
+
+		[Fact]
 		public void UnusedStringsAreFoundAndDeletedFromEveryLocaleFile()
 		{
 			string csproj = _files.Write("App/App.csproj", "<Project Sdk=\"Microsoft.NET.Sdk\"><PropertyGroup><TargetFrameworks>net48;net8.0</TargetFrameworks></PropertyGroup></Project>");
