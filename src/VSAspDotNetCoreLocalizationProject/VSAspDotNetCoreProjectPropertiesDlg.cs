@@ -120,6 +120,12 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
                     nameTextEdit.Text = projectName;
                 }
             }
+            UpdateControls();
+        }
+
+        private void nameTextEdit_EditValueChanged(object sender, EventArgs e)
+        {
+            UpdateControls();
         }
 
         #region Windows Form Designer generated code
@@ -184,6 +190,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
             superToolTip1.Items.Add(toolTipItem1);
             this.nameTextEdit.SuperTip = superToolTip1;
             this.nameTextEdit.TabIndex = 2;
+            this.nameTextEdit.EditValueChanged += new System.EventHandler(this.nameTextEdit_EditValueChanged);
             // 
             // projectFileButtonEdit
             // 

@@ -68,6 +68,22 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void AspNetCoreDialogRechecksItsOkButtonWhileTyping()
+		{
+			using (var dlg = new VSAspDotNetCoreProjectPropertiesDlg())
+			{
+				dlg.Show();
+				Control ok = dlg.Controls.Find("okButton", true).Single();
+				Assert.False(ok.Enabled);
+
+				dlg.Controls.Find("projectFileButtonEdit", true).Single().Text = "Web/Web.csproj";
+				Assert.True(ok.Enabled);
+				dlg.Controls.Find("nameTextEdit", true).Single().Text = " ";
+				Assert.False(ok.Enabled);
+			}
+		}
+
+		[Fact]
 		public void NewSolutionWizardGivesNameInvariantAndTheProjectsLeft()
 		{
 			using (var dlg = new NewSolutionDlg())
