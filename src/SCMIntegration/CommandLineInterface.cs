@@ -150,19 +150,21 @@ namespace Babylon.SCMIntegration
 
             try
             {
-                Process process = new Process();
-                process.StartInfo.FileName = cmd;
-                process.StartInfo.Arguments = arguments;
-                process.StartInfo.CreateNoWindow = true;
-                process.StartInfo.UseShellExecute = false;
-                process.StartInfo.RedirectStandardOutput = true;
-                process.Start();
-                _log += process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
+                using (Process process = new Process())
+                {
+                    process.StartInfo.FileName = cmd;
+                    process.StartInfo.Arguments = arguments;
+                    process.StartInfo.CreateNoWindow = true;
+                    process.StartInfo.UseShellExecute = false;
+                    process.StartInfo.RedirectStandardOutput = true;
+                    process.Start();
+                    _log += process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                }
             }
             catch (Exception ex)
             {
-                throw new SCMException(ex.Message, cmd, file.ProjectFilename, operation);
+                throw new SCMException(ex.Message, file.Filename, file.ProjectFilename, operation);
             }
         }
     }

@@ -151,7 +151,7 @@ namespace Babylon.Tests
 			try
 			{
 				var ex = Assert.Throws<SCMException>(() => Factory.GetInterface(_project, true).CheckOut(_project, "a.resx"));
-				Assert.Equal("Powershell.exe", ex.Filename);
+				Assert.Contains("Powershell.exe", ex.Message);
 			}
 			finally
 			{

@@ -72,7 +72,7 @@ namespace Babylon.Tests
 
 			var ex = Assert.Throws<SCMException>(() => scm.CheckOut("p.csproj", "a.resx"));
 
-			Assert.Equal(missing, ex.Filename);
+			Assert.Equal("a.resx", ex.Filename);
 			Assert.Equal("p.csproj", ex.ProjectFilename);
 			Assert.Equal(SCMOperation.CheckOut, ex.Operation);
 		}
