@@ -46,7 +46,7 @@ namespace Babylon.AngularProject
 
             _autoDoNotTranslate = autoDoNotTranslate;
             InvariantLocale = invariantLocale;
-            _allowEditingInvariant = false;
+            _allowEditingInvariant = allowEditingInvariant;
             _name = projectName;
             _baseDirectory = baseDirectory;
 

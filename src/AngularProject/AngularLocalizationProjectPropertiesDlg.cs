@@ -74,8 +74,10 @@ namespace Babylon.AngularProject
             object sender,
             DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            selectFolderDialog.ShowDialog();
-            baseDirectoryButtonEdit.Text = selectFolderDialog.SelectedPath;
+            if (selectFolderDialog.ShowDialog() == DialogResult.OK)
+            {
+                baseDirectoryButtonEdit.Text = selectFolderDialog.SelectedPath;
+            }
             UpdateControls();
         }
 

@@ -40,7 +40,7 @@ namespace Babylon.AngularProject
             this.scmInterface = scmInterface;
             this.updateFileList = updateFileList;
             var pluginDirectory = "locale"; // directory for the standard xliff plugin in angular
-            this.exportPath = baseDirectory.Contains(pluginDirectory) ? baseDirectory : Path.Combine(baseDirectory, pluginDirectory);
+            this.exportPath = Path.GetFileName(baseDirectory.TrimEnd('\\', '/')) == pluginDirectory ? baseDirectory : Path.Combine(baseDirectory, pluginDirectory);
             if (!Directory.Exists(exportPath))
             {
                 Directory.CreateDirectory(exportPath);
