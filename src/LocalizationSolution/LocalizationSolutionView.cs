@@ -595,7 +595,8 @@ namespace Babylon.LocalizationSolution
                         filenameExtension = ".vb";
                         break;
                     default:
-                        throw new Exception("Unsupported programming language");
+                        _previewControl.ClearForm();
+                        return;
                 }
 
 				string vsProjectPath;

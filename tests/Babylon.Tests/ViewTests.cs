@@ -114,6 +114,57 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void APackageKeepsItsInvariantTextsReadOnlyThoughItsSettingAllowsEditingThem()
+		{
+			LS solution = CreateSolution();
+			solution.AddTranslationJob(new TranslationJob { JobName = "Job", TargetLocales = new List<string> { "de" } });
+			LS package = solution.CreateTranslationPackage(solution.TranslationJobs[0], true);
+			package.AllowEditingInvariant = true;
+			string file = Path.Combine(_files.Folder, "Job.btp");
+			LocalizationSolutionSerializer.SerializeSolution(file, package);
+			using (MainForm form = OpenInMainWindow(file))
+			{
+				LocalizationControl grid = Descendants(form).OfType<LocalizationControl>().Single();
+				grid._gridView.FocusedRowHandle = Row(grid, "Hello");
+				Descendants(form).OfType<ResourceItemEditControl>().Single()._invariantTextBox.Text = "Hi";
+				grid._gridView.FocusedRowHandle = Row(grid, "Bye");
+
+				Assert.Equal("Hello", SolutionManager.Instance.ActiveSolution.Items.Single(i => i.Name == "Hello").GetLocaleItem("").Text);
+				SolutionManager.Instance.ActiveSolution.ClearChanged();
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void ThePreviewPanelShowsNoPreviewForAFileOfAGenericOrJSharpProject()
+		{
+			string json = _files.Write("strings.json", "[{\"Name\":\"Hello\",\"StorageLocation\":\"ui\",\"Texts\":{\"\":\"Hello\"}}]");
+			string jsharp = Path.Combine(_files.Folder, "J", "J.vjsproj");
+			File.Move(_files.VisualStudioProject("J"), jsharp);
+			var projects = new List<NewProjectParams> { new NewGenericLocalizationProjectParams { Name = "Gen", StorageLocation = json, ResourcesProviderName = "JSON" },
+				new NewVSLocalizationProjectParams { Name = "J", StorageLocation = jsharp } };
+			SolutionManager.Instance.CreateLocalizationSolution("Test", projects, "en", false, true);
+			SolutionManager.Instance.ActiveSolution.SynchronizeAsync(null, null).Wait();
+			string file = Path.Combine(_files.Folder, "Test.bsl");
+			SolutionManager.Instance.SaveSolution(file);
+			using (MainForm form = OpenInMainWindow(file))
+			{
+				FileTreeControl tree = Descendants(form).OfType<FileTreeControl>().Single();
+				System.Func<string, TreeNode> fileNode = project => tree._treeView.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == project).Nodes[0];
+				tree._treeView.SelectedNode = fileNode("Gen");
+				DevExpress.XtraBars.Docking.DockPanel preview = Descendants(form).OfType<DevExpress.XtraBars.Docking.DockPanel>()
+					.Single(p => p.Text == Properties.Resources.txt_PreviewPanelCaption);
+
+				preview.Show();
+				tree._treeView.SelectedNode = fileNode("J");
+
+				Assert.Equal("Strings.resx", tree.GetSelectedProjectAndFilePath().Filepath);
+				Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, preview.Visibility);
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void EditingACellChangesTheItemAndUndoRestoresIt()
 		{
 			LS solution = CreateSolution();
