@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Babylon.LocalizationSolution;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraEditors;
 using Babylon.TranslationMemory;
 using Xunit;
 
@@ -58,6 +60,29 @@ namespace Babylon.Tests
 					Assert.Contains("Test.tm", texts);
 					form.Close();
 				}
+			}
+		}
+
+		[Fact]
+		public void RestoringTheWindowStateReachesTheControlsBehindTwoDockPanels()
+		{
+			using (var files = new TestFiles())
+			using (var form = new Form())
+			{
+				var manager = new DockManager(form);
+				manager.AddPanel(DockingStyle.Left).Name = "leftPanel";
+				manager.AddPanel(DockingStyle.Right).Name = "rightPanel";
+				var split = new SplitContainerControl { Name = "split", Size = new System.Drawing.Size(300, 200) };
+				form.Controls.Add(split);
+				split.SplitterPosition = 100;
+				var state = new PersistWindowState.PersistWindowState { AutoRestore = false, AutoSave = false, Form = form };
+				string file = Path.Combine(files.Folder, "state.xml");
+				state.SaveToXml(file);
+				split.SplitterPosition = 40;
+
+				state.RestoreFromXml(file);
+
+				Assert.Equal(100, split.SplitterPosition);
 			}
 		}
 
