@@ -102,7 +102,7 @@ namespace Babylon.PersistWindowState
                 {
                     string name = GetValidName(ctrlChild.Name);
                     if (!_persistWindowState.CustomStates.ContainsKey(name))
-                        return;
+                        continue;
 
                     MemoryStream backToStream = new MemoryStream(Encoding.UTF8.GetBytes(_persistWindowState.CustomStates[name]));
                     DockManager dockManager = (ctrlChild as DockPanel).DockManager;
@@ -124,7 +124,7 @@ namespace Babylon.PersistWindowState
                 {
                     string name = GetValidName(ctrlChild.Name);
                     if (!_persistWindowState.CustomStates.ContainsKey(name))
-                        return;
+                        continue;
 
                     (ctrlChild as SplitContainerControl).SplitterPosition = int.Parse(_persistWindowState.CustomStates[GetValidName(ctrlChild.Name)]);
                     RestoreDeveloperExpressControls((ctrlChild as SplitContainerControl).Panel1);
@@ -158,7 +158,7 @@ namespace Babylon.PersistWindowState
                     {
                         return;
                     }
-                    string name = GetValidName("manager");
+                    string name = GetValidName(ctrlChild.Name);
                     if (_persistWindowState.CustomStates.ContainsKey(name))
                     {
                         MemoryStream backToStream = new MemoryStream(Encoding.UTF8.GetBytes(_persistWindowState.CustomStates[name]));
