@@ -74,6 +74,8 @@ namespace Babylon.PersistWindowState
 			}
 			catch
 			{
+				_info.Form.SetDesktopLocation((SystemInformation.WorkingArea.Width / 2) - (_state.Form.Width / 2), (SystemInformation.WorkingArea.Height / 2) - (_state.Form.Height / 2));
+				return;
 			}
 
 			RestoreWindowSizeAndPos(xml);
