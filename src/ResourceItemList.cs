@@ -81,6 +81,13 @@ namespace Babylon
 
         public new void AddRange(IEnumerable<ResourceItem> collection)
         {
+            foreach (ResourceItem item in collection)
+            {
+                item.ItemChanging += new EventHandler<ItemChangingEventArgs>(item_ItemChanging);
+                item.ItemChanged += new EventHandler<ItemChangingEventArgs>(item_ItemChanged);
+                item.TextChanged += new EventHandler<ItemChangingEventArgs>(Item_TextChanged);
+            }
+
             base.AddRange(collection);
             _undoManager.Clear();
         }

@@ -68,6 +68,20 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void TheSolutionsListOfAllStringsFollowsTheirEdits()
+		{
+			LS solution = CreateSolution();
+			ResourceItemList items = solution.Items;
+			var changed = new List<string>();
+			items.ItemChanged += (s, e) => changed.Add(e.ResourceItem.Name);
+
+			Item(solution, "Hello").GetLocaleItem("de").Text = "Servus";
+
+			Assert.Equal(new[] { "Hello" }, changed);
+			Assert.True(items.CanUndo());
+		}
+
+		[Fact]
 		public void UndoAfterAnExclusionUndoesTheEditOfAnotherString()
 		{
 			LS solution = CreateSolution();
