@@ -40,7 +40,7 @@ namespace Babylon
             ResourceItemList tempList = new ResourceItemList();
             do
             {
-                if (items[i].ResourceName.ToLower() != prevName.ToLower())
+                if (i == 0 || items[i].ResourceName.ToLower() != prevName.ToLower())
                 {
                     tempList = new ResourceItemList();
                     results.Add(tempList);
