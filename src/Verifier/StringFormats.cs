@@ -29,15 +29,15 @@ namespace Babylon.Verifier
 
             // %[argument_index$][flags][width][.precision]conversion
             this._items.Add(Properties.Resources.stringFormat_Java,
-                            @"%(\d+:)?[-?\+?0?,? ?#?]*(\d+)?(.\d+)?[diufFeEgGxXoscpaAn]");
+                            @"%(\d+\$)?[-?\+?0?,? ?#?]*(\d+)?(.\d+)?[diufFeEgGxXoscpaAn]");
 
             // %[argument_index$][flags][width][.precision]conversion
             this._items.Add(Properties.Resources.stringFormat_CPlusPlus,
-                            @"%(\d+:)?[-?\+?0?,? ?#?]*(\d+)?(.\d+)?[diufFeEgGxXoscpaAn]");
+                            @"%(\d+\$)?[-?\+?0?,? ?#?]*(\d+)?(.\d+)?[diufFeEgGxXoscpaAn]");
 
-            // %[argument_number:][-]width.precisionconversion
+            // %[argument_number:][-][width][.precision]conversion
             this._items.Add(Properties.Resources.stringFormat_Delphi,
-                            @"%(\d+:)?-?(\d+)(.\d+)[defgnmpsx]");
+                            @"%(\d+:)?-?(\d+)?(.\d+)?[defgnmpsx]");
             // formatter{[index][!r|!s][:spec]}
             //    formatter: optional
             //    [index]: optional

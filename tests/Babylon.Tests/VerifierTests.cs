@@ -24,6 +24,8 @@ namespace Babylon.Tests
 			switch (check)
 			{
 				case "format": return new StringFormatVerifier(items, locales, new StringFormats().Items[Resources.stringFormat_DotNet]);
+				case "java": return new StringFormatVerifier(items, locales, new StringFormats().Items[Resources.stringFormat_Java]);
+				case "delphi": return new StringFormatVerifier(items, locales, new StringFormats().Items[Resources.stringFormat_Delphi]);
 				case "punctuation": return new PunctuationVerifier(items, locales);
 				case "spacing": return new SpacingVerifier(items, locales);
 				case "shortcut": return new MenuShortcutVerifier(items, locales);
@@ -34,6 +36,8 @@ namespace Babylon.Tests
 
 		[Theory]
 		[InlineData("format", "{0} of {1}", "{1} von {0}", "Hello {0}", "Hallo", "txt_vfy_StringFormatError", "{0}", "")]
+		[InlineData("java", "%1$s of %2$d", "%2$d von %1$s", "%1$s files", "Dateien", "txt_vfy_StringFormatError", "%1$s", "")]
+		[InlineData("delphi", "%s of %d", "%d von %s", "%s files", "Dateien", "txt_vfy_StringFormatError", "%s", "")]
 		[InlineData("punctuation", "Done.", "Fertig.", "Saved.", "Gespeichert!", "txt_vfy_PunctuationError", "!", "Gespeichert!")]
 		[InlineData("spacing", " of ", " von ", "Name: ", "Name:", "txt_vfy_SpacingError", "Name:", null)]
 		[InlineData("shortcut", "&File", "&Datei", "&Print", "&Drucken", "txt_vfy_MenuShortcutError", "D", "Form1.resx", "clean")]
