@@ -11,7 +11,7 @@ namespace Babylon.ICUMessageFormat
         private readonly Regex PluralDetectRegex = new Regex(@"(?:\{VAR_PLURAL,?)");
         private readonly Regex InsideCurlyBrackets = new Regex(@"\{([^}]+)\}");
         private readonly Regex ICUDetectRegex = new Regex(@"(?:\<x id=""ICU"",?)");
-        private readonly Regex ICURegexExclude = new Regex(@"\<(.*)\>" );
+        private readonly Regex ICURegexExclude = new Regex(@"\<(.*?)\>" );
         private readonly Regex SelectDetectRegex = new Regex(@"(?:\{VAR_SELECT,?)");
         private readonly Regex SelectExcludeRegex = new Regex(@"\{VAR_SELECT, select(.*)}");
         private readonly Regex InterpolationRegexExclude = new Regex(@"\<x id=""INTERPOLATION(.*?)\>");
@@ -53,22 +53,22 @@ namespace Babylon.ICUMessageFormat
 
             if (InterpolationRegexExclude.IsMatch(value))
             {
-                var result = Regex.Split(value, InterpolationRegexExclude.Match(value).Value).Where((x) => x != string.Empty);
+                var result = Regex.Split(value, Regex.Escape(InterpolationRegexExclude.Match(value).Value)).Where((x) => x != string.Empty);
                 if (result.Count() == 1)
-                    value = Regex.Replace(value, InterpolationRegexExclude.Match(value).Value, string.Empty);
+                    value = Regex.Replace(value, Regex.Escape(InterpolationRegexExclude.Match(value).Value), string.Empty);
                 else
-                    value = Regex.Replace(value, InterpolationRegexExclude.Match(value).Value, @"}{");
+                    value = Regex.Replace(value, Regex.Escape(InterpolationRegexExclude.Match(value).Value), @"}{");
             }
 
             if (SelectExcludeRegex.IsMatch(value))
             {
                 var nested = SelectExcludeRegex.Match(value).Value;
                 translatableParts.AddRange(ExtractTranslatableParts(nested));
-                var result = Regex.Split(value, SelectExcludeRegex.Match(value).Value).Where((x) => x != string.Empty);
+                var result = Regex.Split(value, Regex.Escape(SelectExcludeRegex.Match(value).Value)).Where((x) => x != string.Empty);
                 if (result.Count() == 1)
-                    value = Regex.Replace(value, SelectExcludeRegex.Match(value).Value, string.Empty);
+                    value = Regex.Replace(value, Regex.Escape(SelectExcludeRegex.Match(value).Value), string.Empty);
                 else
-                    value = Regex.Replace(value, SelectExcludeRegex.Match(value).Value, @"}{");
+                    value = Regex.Replace(value, Regex.Escape(SelectExcludeRegex.Match(value).Value), @"}{");
             }
 
             foreach (Match m in InsideCurlyBrackets?.Matches(value))
@@ -114,6 +114,8 @@ namespace Babylon.ICUMessageFormat
                 {
                     translatableParts.AddRange(ExtractTranslatablePartsFromInterpolation(p));
                 }
+                else if (ICURegexExclude.IsMatch(p))
+                    translatableParts.AddRange(ExtractTranslatablePartsFromICU(p));
                 else
                     translatableParts.Add(p);
 

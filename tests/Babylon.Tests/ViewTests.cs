@@ -306,5 +306,15 @@ namespace Babylon.Tests
 				Assert.Equal("{VAR_PLURAL, plural, =0 {gerade eben} other {minutes ago}}", editor.Result);
 			}
 		}
+
+		[Theory]
+		[InlineData("{VAR_PLURAL, plural, =0 {none} other {<x id=\"INTERPOLATION\" equiv-text=\"{{ item?.count }}\" /> items}}", "{none}|{ items}")]
+		[InlineData("{VAR_PLURAL, plural, =0 {none} other {{VAR_SELECT, select, male {he (m)} other {they}}}}", "{he (m)}|{they}|{none}")]
+		[InlineData("Updated <x id=\"ICU\" equiv-text=\"{a, plural, other {x}}\" /> by <x id=\"ICU_1\" equiv-text=\"{b, select, other {y}}\" /> today", "Updated | by | today")]
+		public void IcuToolGivesTheTranslatablePartsWithoutTheTags(string message, string parts)
+		{
+			var tool = new ICUMessageFormatTool();
+			Assert.Equal(parts, string.Join("|", tool.IsICU(message) ? tool.ExtractTranslatablePartsFromICU(message) : tool.ExtractTranslatableParts(message)));
+		}
 	}
 }
