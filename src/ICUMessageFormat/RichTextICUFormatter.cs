@@ -34,6 +34,7 @@ namespace Babylon.ICUMessageFormat
             if (!tool.IsI18nPlural(icuMessage) && !tool.IsI18nSelect(icuMessage) &&
                 !tool.IsICU(icuMessage) && !tool.IsICUInterpolation(icuMessage))
             {
+                richTextBox.Text = icuMessage;
                 Unlock(richTextBox);
                 return;
             }

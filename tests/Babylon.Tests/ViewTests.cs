@@ -305,6 +305,12 @@ namespace Babylon.Tests
 				target.SelectedText = "gerade eben";
 				Assert.Equal("{VAR_PLURAL, plural, =0 {gerade eben} other {minutes ago}}", editor.Result);
 			}
+			using (var editor = new IcuMessageEditor(source, "Gerade eben", "de"))
+			{
+				editor.Show();
+				Assert.Equal("Gerade eben", editor.Controls["richTextBoxTarget"].Text);
+				Assert.Equal("Gerade eben", editor.Result);
+			}
 		}
 
 		[Theory]
