@@ -53,6 +53,7 @@ namespace Babylon.ICUMessageFormat
         private void simpleButtonReset_Click(object sender, EventArgs e)
         {
             Result = _sourceString;
+            _isLocked = true;
             simpleButtonToggleLock.ImageOptions.ImageIndex = 0;
             SetupForm();
         }
