@@ -13,7 +13,7 @@ namespace Babylon.ICUMessageFormat
         private readonly Regex ICUDetectRegex = new Regex(@"(?:\<x id=""ICU"",?)");
         private readonly Regex ICURegexExclude = new Regex(@"\<(.*?)\>" );
         private readonly Regex SelectDetectRegex = new Regex(@"(?:\{VAR_SELECT,?)");
-        private readonly Regex SelectExcludeRegex = new Regex(@"\{VAR_SELECT, select(.*)}");
+        private readonly Regex SelectExcludeRegex = new Regex(@"\{VAR_SELECT, select((?:[^{}]|(?<o>\{)|(?<-o>\}))*(?(o)(?!)))}");
         private readonly Regex InterpolationRegexExclude = new Regex(@"\<x id=""INTERPOLATION(.*?)\>");
 
 

@@ -316,6 +316,7 @@ namespace Babylon.Tests
 		[Theory]
 		[InlineData("{VAR_PLURAL, plural, =0 {none} other {<x id=\"INTERPOLATION\" equiv-text=\"{{ item?.count }}\" /> items}}", "{none}|{ items}")]
 		[InlineData("{VAR_PLURAL, plural, =0 {none} other {{VAR_SELECT, select, male {he (m)} other {they}}}}", "{he (m)}|{they}|{none}")]
+		[InlineData("{VAR_PLURAL, plural, =0 {{VAR_SELECT, select, male {he} other {they}}} other {many}}", "{he}|{they}|{many}")]
 		[InlineData("Updated <x id=\"ICU\" equiv-text=\"{a, plural, other {x}}\" /> by <x id=\"ICU_1\" equiv-text=\"{b, select, other {y}}\" /> today", "Updated | by | today")]
 		public void IcuToolGivesTheTranslatablePartsWithoutTheTags(string message, string parts)
 		{
