@@ -356,6 +356,23 @@ namespace Babylon.Tests
 				target.SelectedText = "gerade eben";
 				Assert.Equal("{VAR_PLURAL, plural, =0 {gerade eben} other {minutes ago}}", editor.Result);
 			}
+			using (var editor = new IcuMessageEditor(source, "Gerade eben", "de"))
+			{
+				editor.Show();
+				Assert.Equal("Gerade eben", editor.Controls["richTextBoxTarget"].Text);
+				Assert.Equal("Gerade eben", editor.Result);
+			}
+		}
+
+		[Theory]
+		[InlineData("{VAR_PLURAL, plural, =0 {none} other {<x id=\"INTERPOLATION\" equiv-text=\"{{ item?.count }}\" /> items}}", "{none}|{ items}")]
+		[InlineData("{VAR_PLURAL, plural, =0 {none} other {{VAR_SELECT, select, male {he (m)} other {they}}}}", "{he (m)}|{they}|{none}")]
+		[InlineData("{VAR_PLURAL, plural, =0 {{VAR_SELECT, select, male {he} other {they}}} other {many}}", "{he}|{they}|{many}")]
+		[InlineData("Updated <x id=\"ICU\" equiv-text=\"{a, plural, other {x}}\" /> by <x id=\"ICU_1\" equiv-text=\"{b, select, other {y}}\" /> today", "Updated | by | today")]
+		public void IcuToolGivesTheTranslatablePartsWithoutTheTags(string message, string parts)
+		{
+			var tool = new ICUMessageFormatTool();
+			Assert.Equal(parts, string.Join("|", tool.IsICU(message) ? tool.ExtractTranslatablePartsFromICU(message) : tool.ExtractTranslatableParts(message)));
 		}
 	}
 }
