@@ -204,12 +204,9 @@ namespace Babylon
             SetActiveLocales();
             GetItemsToReview();
 
-            if (_currentItemIndex >= 0)
-            {
-                GetLocaleItems();
-                DisplayCurrentItem();
-                UpdateControls();
-            }
+            GetLocaleItems();
+            DisplayCurrentItem();
+            UpdateControls();
         }
 
         private void locale2ComboBoxEdit_SelectedIndexChanged(object sender, EventArgs e)
@@ -224,12 +221,9 @@ namespace Babylon
             SetActiveLocales();
             GetItemsToReview();
 
-            if (_currentItemIndex >= 0)
-            {
-                GetLocaleItems();
-                DisplayCurrentItem();
-                UpdateControls();
-            }
+            GetLocaleItems();
+            DisplayCurrentItem();
+            UpdateControls();
 
         }
 
@@ -269,13 +263,13 @@ namespace Babylon
         {
             if (_currentLocaleItem1 != null)
             {
-                _currentLocaleItem1.Error = "";
+                locale1ErrorMemoEdit.Text = "";
                 _currentLocaleItem1.QualityStatus = QualityStatus.Approved;
             }
 
             if (_currentLocaleItem2 != null)
             {
-                _currentLocaleItem2.Error = "";
+                locale2ErrorMemoEdit.Text = "";
                 _currentLocaleItem2.QualityStatus = QualityStatus.Approved;
             }
 
@@ -374,8 +368,12 @@ namespace Babylon
 
         private void DisplayCurrentItem()
         {
-            if (_items.Count < 1 || _currentItemIndex >= _items.Count)
+            if (_items.Count < 1 || _currentItemIndex < 0 || _currentItemIndex >= _items.Count)
+            {
+                invariantMemoEdit.Text = notesMemoEdit.Text = translatorNotesMemoEdit.Text = "";
+                locale1MemoEdit.Text = locale1ErrorMemoEdit.Text = locale2MemoEdit.Text = locale2ErrorMemoEdit.Text = "";
                 return;
+            }
 
             ResourceItem item = _items[_currentItemIndex];
 

@@ -159,5 +159,38 @@ namespace Babylon.Tests
 				dlg.Close();
 			}
 		}
+
+		[Fact]
+		public void ReviewDlgApproveAndNextClearsTheShownError()
+		{
+			LocaleItem hallo = Item(_solution, "Hello").GetLocaleItem("de");
+			hallo.QualityStatus = QualityStatus.Error;
+			hallo.Error = "Wrong word";
+			using (var dlg = new ReviewDlg())
+			{
+				dlg.Show();
+				Assert.Equal("Wrong word", Find<MemoEdit>(dlg, "locale1ErrorMemoEdit").Text);
+				Find<SimpleButton>(dlg, "approveNextButton").PerformClick();
+				dlg.Close();
+			}
+			Assert.Equal(QualityStatus.Approved, hallo.QualityStatus);
+			Assert.Equal("", hallo.Error);
+		}
+
+		[Fact]
+		public void ReviewDlgLeavesTheLastItemWhenTheChosenLocaleHasNoneToReview()
+		{
+			_solution.AddLocale("fr");
+			LocaleItem hallo = Item(_solution, "Hello").GetLocaleItem("de");
+			using (var dlg = new ReviewDlg())
+			{
+				dlg.Show();
+				Find<ComboBoxEdit>(dlg, "locale1ComboBoxEdit").SelectedIndex = 0;
+				Assert.False(Find<SimpleButton>(dlg, "approveNextButton").Enabled);
+				Find<SimpleButton>(dlg, "locale1ApprovedButton").PerformClick();
+				dlg.Close();
+			}
+			Assert.NotEqual(QualityStatus.Approved, hallo.QualityStatus);
+		}
 	}
 }
