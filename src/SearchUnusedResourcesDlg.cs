@@ -87,6 +87,8 @@ namespace Babylon
 			selectNoneSimpleButton.Enabled = !_searching;
 			deleteSimpleButton.Enabled = !_searching && (gridView.SelectedRowsCount > 0);
 			cancelButton.Enabled = !_searching;
+			filterImageComboBoxEdit.Enabled = !_searching;
+			resourceFilesComboBoxEdit.Enabled = !_searching;
 		}
 		#endregion
 
@@ -103,6 +105,9 @@ namespace Babylon
 
 		private void resourceFilesComboBoxEdit_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			_unusedItems.Clear();
+			gridControl.RefreshDataSource();
+
 			UpdateControls();
 		}
 

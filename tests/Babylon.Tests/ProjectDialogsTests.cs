@@ -177,6 +177,29 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void UnusedStringsAreDeletedFromTheSearchedFileOnly()
+		{
+			string other = _files.Write("App/Other.resx", TestFiles.Resx("Hello", "Other hello"));
+			_solution.SynchronizeAsync(null, null).Wait();
+			using (var dlg = new SearchUnusedResourcesDlg())
+			using (var timer = new Timer { Interval = 200 })
+			{
+				IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => All(k).Prepend(k));
+				// answers the warning, the search result and "delete?" with OK
+				timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != dlg).SelectMany(All).OfType<Button>().FirstOrDefault(b => b.Text == "OK")?.PerformClick();
+				timer.Start();
+				dlg.Show();
+				var files = (ComboBoxEdit)dlg.Controls.Find("resourceFilesComboBoxEdit", true).Single();
+				files.SelectedIndex = files.Properties.Items.IndexOf("Strings.resx");
+				((Button)dlg.Controls.Find("searchButton", true).Single()).PerformClick();
+				files.SelectedIndex = files.Properties.Items.IndexOf("Other.resx");
+				((Button)dlg.Controls.Find("selectAllSimpleButton", true).Single()).PerformClick();
+				((Button)dlg.Controls.Find("deleteSimpleButton", true).Single()).PerformClick();
+			}
+			Assert.Contains("Other hello", File.ReadAllText(other));
+		}
+
+		[Fact]
 		public void GenericProjectDialogOffersTheShippedProviderAndEditsTheProject()
 		{
 			var project = new GenericLocalizationProject();
