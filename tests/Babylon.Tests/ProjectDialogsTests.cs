@@ -96,6 +96,51 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void NewSolutionWizardRefusesTheSameProjectFileTwiceAndRemovesOnlyASelectedProject()
+		{
+			using (var dlg = new NewSolutionDlg())
+			using (var timer = new Timer { Interval = 200 })
+			{
+				bool refused = false;
+				IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => All(k).Prepend(k));
+				// Answers the file dialog with the project file (its folder first where the dialog keeps a typed name), message
+				// boxes with OK, and the file dialog with Cancel once the duplicate was refused.
+				timer.Tick += (s, e) =>
+				{
+					var buttons = Application.OpenForms.Cast<Form>().Where(f => f != dlg).SelectMany(All).OfType<Button>().Where(b => b.Visible && b.Enabled).ToList();
+					Button button = buttons.FirstOrDefault(b => b.Text == "OK") ?? buttons.FirstOrDefault(b => b.Text == (refused ? "Cancel" : "Open"));
+					if (button?.Text == "OK")
+						refused |= button.FindForm().Text == Properties.Resources.txt_Error;
+					if (button?.Text == "Open")
+					{
+						ComboBox name = All(button.FindForm()).OfType<ComboBox>().First(b => b.DropDownStyle == ComboBoxStyle.DropDown);
+						name.Text = name.Text == _project ? Path.GetDirectoryName(_project) : _project;
+					}
+					button?.BeginInvoke(new System.Action(button.PerformClick));
+				};
+				dlg.Show();
+				timer.Start();
+				var wizard = (DevExpress.XtraWizard.WizardControl)dlg.Controls.Find("wizardControl", true).Single();
+				Button next = wizard.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Next >");
+				next.PerformClick();
+				dlg.Controls.Find("nameTextEdit", true).Single().Text = "Shop";
+				((ComboBoxEdit)dlg.Controls.Find("invariantLanguageComboBoxEdit", true).Single()).SelectedIndex = 0;
+				next.PerformClick();
+				var add = (DevExpress.XtraBars.PopupMenu)((DropDownButton)dlg.Controls.Find("addDropDownButton", true).Single()).DropDownControl;
+				DevExpress.XtraBars.BarItem addVSProject = add.ItemLinks.Select(l => l.Item).Single(i => i.Name == "addVSProjectBarButtonItem");
+
+				addVSProject.PerformClick();
+				Assert.Equal(-1, ((ListBox)dlg.Controls.Find("projectsListBoxControl", true).Single()).SelectedIndex);
+				((Button)dlg.Controls.Find("removeButton", true).Single()).PerformClick();
+				addVSProject.PerformClick();
+
+				Assert.True(refused);
+				Assert.Equal(_project, dlg.ProjectParams.Single().StorageLocation);
+				dlg.Close();
+			}
+		}
+
+		[Fact]
 		public void UpdateRunsTheSCMCommandForEachWrittenFile()
 		{
 			string log = Path.Combine(_files.Folder, "scm.log");
