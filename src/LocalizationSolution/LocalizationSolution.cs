@@ -423,7 +423,7 @@ namespace Babylon.LocalizationSolution
 
 		public bool IsProjectAlreadyInSolution( LocalizationProject project )
 		{
-            return _projects.Exists( p => p.Name.ToLower() == project.Name.ToLower() );
+            return _projects.Exists( p => p.Filename.ToLower() == project.Filename.ToLower() );
 		}
 
         public bool IsProjectWithSameNameAlreadyInSolution(string name)
@@ -676,6 +676,7 @@ namespace Babylon.LocalizationSolution
         /// <param name="currentDefaultLocales"></param>
         private void SaveDefaultLocales(List<string> localesToSave, StringCollection currentDefaultLocales)
         {
+            localesToSave = new List<string>(localesToSave);
             localesToSave.Insert(0, Name);
             for (int i = 0; i < currentDefaultLocales.Count; i++)
             {
@@ -1091,6 +1092,10 @@ namespace Babylon.LocalizationSolution
                         resultItem.StorageLocation = fe.Filename;
 
                         resultDelegate(resultItem);
+                    }
+                    else
+                    {
+                        throw;
                     }
                 }
                 catch (Exception ex)
