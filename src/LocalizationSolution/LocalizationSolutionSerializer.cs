@@ -17,6 +17,8 @@ namespace Babylon.LocalizationSolution
     {
         public static string TranslationPackageExtension = ".btp";
         public static event EventHandler<PreviewDataErrorEventArgs> PreviewDataErrorOccured;
+        // made once: a serializer with extra types builds an assembly that is never unloaded
+        private static XmlSerializer _serializer;
 
         /// <summary>
         /// Serializes the solution file.
@@ -33,7 +35,7 @@ namespace Babylon.LocalizationSolution
                     //when the base class (LocalizationProjectBase) is
                     //serialized. Otherwise the object type will not be
                     //serialized.
-                    var serializer = new XmlSerializer(typeof(LocalizationSolution),
+                    var serializer = _serializer ?? (_serializer = new XmlSerializer(typeof(LocalizationSolution),
                         new Type[]
                         {
                             typeof(VSLocalizationProject),
@@ -41,7 +43,7 @@ namespace Babylon.LocalizationSolution
                             typeof (GenericLocalizationProject),
                             typeof (AngularLocalizationProject),
                             typeof(VSResxwLocalizationProject)
-                        });
+                        }));
 
                     //Serialize the solution.
                     serializer.Serialize(fs, solution);
@@ -86,7 +88,7 @@ namespace Babylon.LocalizationSolution
             {
                 using (var fs = new FileStream(solutionFilename, FileMode.Open, FileAccess.Read))
                 {
-                    var serializer = new XmlSerializer(typeof(LocalizationSolution),
+                    var serializer = _serializer ?? (_serializer = new XmlSerializer(typeof(LocalizationSolution),
                         new Type[]
                         {
                             typeof(VSLocalizationProject),
@@ -94,7 +96,7 @@ namespace Babylon.LocalizationSolution
                             typeof (GenericLocalizationProject),
                             typeof (AngularLocalizationProject),
                             typeof(VSResxwLocalizationProject)
-                        });
+                        }));
 
                     //Deserialize the solution.
                     solution = (LocalizationSolution)serializer.Deserialize(fs);
