@@ -143,6 +143,8 @@ namespace Babylon.ImportExport
                     }
                     catch (Exception ex)
                     {
+                        _fileImporter = null;
+                        localesCheckedListBoxControl.Items.Clear();
                         XtraMessageBox.Show(string.Format(Resources.txt_ErrorReadingFile, selectFileButtonEdit.Text, ex.Message),
                                      Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -170,6 +172,8 @@ namespace Babylon.ImportExport
                     }
                     catch (Exception ex)
                     {
+                        _fileImporter = null;
+                        localesCheckedListBoxControl.Items.Clear();
                         XtraMessageBox.Show(string.Format(Resources.txt_ErrorReadingFile, selectFileButtonEdit.Text, ex.Message),
                                      Resources.txt_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }

@@ -201,6 +201,40 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
+		public void AFileThatFailsToLoadLeavesNothingToImport()
+		{
+			string good = ExportExcel(), bad = _files.Write("bad.xlsx", "not a workbook"), file = good;
+			using (var dlg = new ImportFromFileDlg(ImportExportFileType.Excel))
+			using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control c) => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(k => All(k).Prepend(k));
+				// Answers the open file dialog with the file (with the test's folder first where the dialog keeps the name) and the error message with OK.
+				timer.Tick += (s, e) =>
+				{
+					var button = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != dlg).SelectMany(All)
+						.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Visible && b.Enabled && (b.Text == "Open" || b.Text == "OK"));
+					if (button?.Text == "Open")
+					{
+						var name = All(button.FindForm()).OfType<System.Windows.Forms.ComboBox>().First(b => b.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown);
+						name.Text = name.Text == file ? _files.Folder : file;
+					}
+					button?.BeginInvoke(new System.Action(button.PerformClick));
+				};
+				dlg.Show();
+				timer.Start();
+				var select = dlg.Controls.Find("selectFileButtonEdit", true).Single().Controls.OfType<System.Windows.Forms.Button>().Single();
+				var import = dlg.Controls.Find("importButton", true).Single();
+				select.PerformClick();
+				Assert.True(import.Enabled);
+
+				file = bad;
+				select.PerformClick();
+				Assert.Equal(bad, dlg.Controls.Find("selectFileButtonEdit", true).Single().Text);
+				Assert.False(import.Enabled);
+			}
+		}
+
+		[Fact]
 		public void ExchangeDialogsOpenWithTheSolutionsScopes()
 		{
 			using (var import = new ImportFromFileDlg(ImportExportFileType.Excel))
