@@ -164,7 +164,7 @@ namespace Babylon.Translation
                 handler.Proxy = new WebProxy(Settings.Default.ProxyHost, Convert.ToInt32(Settings.Default.ProxyPort));
                 if (Settings.Default.ProxyUseDefaultCredentials)
                 {
-                    handler.UseDefaultCredentials = true;
+                    handler.Proxy.Credentials = CredentialCache.DefaultCredentials;
                 }
                 else
                 {

@@ -143,7 +143,7 @@ namespace Babylon.Translation
                 handler.Proxy = new WebProxy(Settings.Default.ProxyHost, Convert.ToInt32(Settings.Default.ProxyPort));
                 if (Settings.Default.ProxyUseDefaultCredentials)
                 {
-                    handler.UseDefaultCredentials = true;
+                    handler.Proxy.Credentials = CredentialCache.DefaultCredentials;
                 }
                 else
                 {
@@ -163,13 +163,18 @@ namespace Babylon.Translation
                 string supportedLanguages = Settings.Default.GoogleTranslatorAddress + "language/translate/v2/languages?key=" + _apiKey;
 
                 // Encoding is set to UTF-8 so DownloadString decodes the language list as UTF-8.
-                WebClient wc = new WebClient() { Encoding = Encoding.UTF8 };
-                // Unlike translation, this request does not use SetupHandler.
-                JObject response = JObject.Parse(wc.DownloadString(supportedLanguages));
-                JToken languageArray = response["data"]["languages"];
-                // An exact, case-sensitive match on each entry's language code: "de" matches, but
-                // "DE" does not.
-                return languageArray.ToList().Exists(x => x["language"].ToString() == language);
+                using (WebClient wc = new WebClient() { Encoding = Encoding.UTF8 })
+                {
+                    // Like translation, this request goes through the proxy that SetupHandler sets up.
+                    HttpClientHandler handler = SetupHandler();
+                    if (handler.Proxy != null)
+                        wc.Proxy = handler.Proxy;
+                    JObject response = JObject.Parse(wc.DownloadString(supportedLanguages));
+                    JToken languageArray = response["data"]["languages"];
+                    // An exact, case-sensitive match on each entry's language code: "de" matches, but
+                    // "DE" does not.
+                    return languageArray.ToList().Exists(x => x["language"].ToString() == language);
+                }
             }
             catch (Exception e)
             {

@@ -132,8 +132,8 @@ namespace Babylon.Translation
 
         /// <summary>
         /// Returns a plain handler when ProxyHost is blank or whitespace. With default credentials,
-        /// the handler's own Credentials are also set to the logged-on user's; otherwise the proxy
-        /// gets the stored user name, decrypted password and domain.
+        /// the proxy and the handler's own Credentials are set to the logged-on user's; otherwise the
+        /// proxy gets the stored user name, decrypted password and domain.
         /// </summary>
         private static HttpClientHandler SetupHandler()
         {
@@ -143,7 +143,7 @@ namespace Babylon.Translation
                 handler.Proxy = new WebProxy(Settings.Default.ProxyHost, Convert.ToInt32(Settings.Default.ProxyPort));
                 if (Settings.Default.ProxyUseDefaultCredentials)
                 {
-                    handler.UseDefaultCredentials = true;
+                    handler.Proxy.Credentials = CredentialCache.DefaultCredentials;
                     handler.Credentials = CredentialCache.DefaultCredentials;
                 }
                 else
