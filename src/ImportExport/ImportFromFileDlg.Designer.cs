@@ -221,7 +221,7 @@ namespace Babylon.ImportExport
             this.filterImageCollection.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("filterImageCollection.ImageStream")));
             this.filterImageCollection.Images.SetKeyName(0, "node.png");
             this.filterImageCollection.Images.SetKeyName(1, "folder2_blue.png");
-            this.filterImageCollection.Images.SetKeyName(3, "folder2_red.png");
+            this.filterImageCollection.Images.SetKeyName(2, "folder2_red.png");
             // 
             // labelControl7
             // 

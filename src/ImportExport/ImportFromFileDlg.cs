@@ -66,7 +66,7 @@ namespace Babylon.ImportExport
             {
                 if (project is VSLocalizationProject)
                 {
-                    item = new ImageComboBoxItem(project, 3);
+                    item = new ImageComboBoxItem(project, 2);
                 }
                 else
                 {
