@@ -250,7 +250,10 @@ namespace Babylon.ImportExport
                                 newResourceItem.Notes = resourceItem.Notes;
                             }
                         }
-                        newResourceItem.TranslationNotes = resourceItem.TranslationNotes;
+                        if (resourceItem.TranslationNotes != null)
+                        {
+                            newResourceItem.TranslationNotes = resourceItem.TranslationNotes;
+                        }
                         var localesToImport = GetLocales();
                         foreach (var locale in localesToImport)
                         {

@@ -112,7 +112,7 @@ namespace Babylon.Outsourcing
             saveFileDialog.Filter = Resources.txt_TranslationPackageSaveFileFilter;
             saveFileDialog.Title = Resources.txt_SaveTranslationPackage;
             saveFileDialog.DefaultExt = Resources.txt_TranslationPackageSaveDefaultExtension;
-            saveFileDialog.FileName = Path.ChangeExtension(CodeFileTools.MakeValidFileName(_job.JobName), LocalizationSolutionSerializer.TranslationPackageExtension);//we want the hidden extension so user can not remove it
+            saveFileDialog.FileName = CodeFileTools.MakeValidFileName(_job.JobName) + LocalizationSolutionSerializer.TranslationPackageExtension;//we want the hidden extension so user can not remove it
             string jobFilesDir = _solution.GetDefaultJobDirectory();
             if (!string.IsNullOrWhiteSpace(jobFilesDir))
                 saveFileDialog.InitialDirectory = jobFilesDir;

@@ -390,11 +390,15 @@ namespace Babylon.TranslationMemory
     private void checkAllToolStripMenuItem_Click(object sender, EventArgs e)
     {
       this.exportLocalesCheckedListBoxControl.CheckAll();
+
+      UpdateControls();
     }
 
     private void uncheckAllToolStripMenuItem_Click(object sender, EventArgs e)
     {
       this.exportLocalesCheckedListBoxControl.UnCheckAll();
+
+      UpdateControls();
     }
 
     private void selectAllSimpleButton_Click(object sender, EventArgs e)

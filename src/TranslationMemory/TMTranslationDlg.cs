@@ -224,7 +224,7 @@ namespace Babylon.TranslationMemory
 
 			// Now start the translation
 			toBeTranslatedLabelControl.Text = itemsToBeTranslated.Count.ToString();
-			translationsCountLabelControl.Text = itemsToBeTranslated.Count.ToString();
+			translationsCountLabelControl.Text = "0";
 			progressBarControl.Properties.Minimum = 0;
 			progressBarControl.Properties.Maximum = itemsToBeTranslated.Count;
 			progressBarControl.Position = 0;
