@@ -49,9 +49,9 @@ namespace Babylon.Preview
                 {
                     throw new FileNotFoundException(dnfe.Message, designerFile);
                 }
-                catch (System.Runtime.Serialization.SerializationException se)
+                catch (IOException ioe)
                 {
-                    throw new FileReadException(se.Message, designerFile);
+                    throw new FileReadException(ioe.Message, designerFile);
                 }
                 SyntaxTree syntaxTree = CSharpSyntaxTree.ParseText(content, null, "", null, _ct);
                 LoadDesignerControls(syntaxTree);
@@ -81,10 +81,9 @@ namespace Babylon.Preview
             {
                 var syntax = (AssignmentExpressionSyntax)node;
 
+                _ct.ThrowIfCancellationRequested();
                 try
                 {
-                    _ct.ThrowIfCancellationRequested();
-
                     object value = null;
                     List<string> propertyPath = null;
 
@@ -125,15 +124,14 @@ namespace Babylon.Preview
             nodes = nodes.OfType<MemberAccessExpressionSyntax>().Where(n => n.Name.Identifier.ValueText == "Add");
             foreach (MemberAccessExpressionSyntax node in nodes)
             {
+                _ct.ThrowIfCancellationRequested();
                 try
                 {
-                    _ct.ThrowIfCancellationRequested();
-
                     var argument = GetFirstArgument(node.Parent as InvocationExpressionSyntax);
                     IComponent objectToAdd = GetComponentByKey(argument);
-                    IComponent comp = GetComponentByKey(FindComponentKey(node.ToString().Split('.').ToList()));
+                    IComponent comp = GetComponentByKey(FindComponentKey(GetMethodPath(node)));
                     if (comp != null && objectToAdd != null)
-                        ExecuteMethodByPath(comp, node.ToString().Split('.').ToList(), new object[] { objectToAdd });
+                        ExecuteMethodByPath(comp, GetMethodPath(node), new object[] { objectToAdd });
                 }
                 catch (Exception ex)
                 {
@@ -151,14 +149,13 @@ namespace Babylon.Preview
             nodes = nodes.OfType<MemberAccessExpressionSyntax>().Where(n => n.Name.Identifier.ValueText == "AddRange");
             foreach (MemberAccessExpressionSyntax node in nodes)
             {
+                _ct.ThrowIfCancellationRequested();
                 try
                 {
-                    _ct.ThrowIfCancellationRequested();
-
                     var array = CreateArray(node.Parent as InvocationExpressionSyntax);
-                    IComponent comp = GetComponentByKey(FindComponentKey(node.ToString().Split('.').ToList()));
+                    IComponent comp = GetComponentByKey(FindComponentKey(GetMethodPath(node)));
                     if (comp != null && array != null)
-                        ExecuteMethodByPath(comp, node.ToString().Split('.').ToList(), new object[] { array });
+                        ExecuteMethodByPath(comp, GetMethodPath(node), new object[] { array });
                 }
                 catch (Exception ex)
                 {
@@ -311,6 +308,15 @@ namespace Babylon.Preview
                 }
             }
             return null;
+        }
+
+        private static List<string> GetMethodPath(MemberAccessExpressionSyntax syntax)
+        {
+            // a call on the form's own collection ("this.Controls.Add") names no component: "this" is the form, "$this" in the resx
+            var path = syntax.ToString().Split('.').ToList();
+            if (path.Count > 2 && path[0] == "this" && GetComponentByKey(path[1]) == null)
+                path[0] = "$this";
+            return path;
         }
 
         private static string FindComponentKey(List<string> propertyPath)

@@ -236,7 +236,8 @@ namespace Babylon.Preview
             {
                 return;
             }
-            previewResultControl.Add(e);
+            // raised on the builder's thread: the list is changed on the UI thread
+            Task.Factory.StartNew(() => previewResultControl.Add(e), CancellationToken.None, TaskCreationOptions.None, _uiScheduler);
         }
 
         private void localeComboBoxEdit_SelectedIndexChanged(object sender, EventArgs e)

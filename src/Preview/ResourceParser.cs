@@ -71,7 +71,8 @@ namespace Babylon.Preview
 					if (entry.Key.ToString().EndsWith(".Type"))
 					{
 						Type type = PreviewUtilities.GetType(entry.Value.ToString());
-						var attr = type.Assembly.GetCustomAttributes(typeof(AssemblyProductAttribute), false)[0] as AssemblyProductAttribute;
+						// a type that is not found, or an assembly without a product, is left out
+						var attr = type?.Assembly.GetCustomAttributes(typeof(AssemblyProductAttribute), false).FirstOrDefault() as AssemblyProductAttribute;
 
 						if (attr != null && attr.Product != "Microsoft® .NET Framework" && !assemblies.Contains(type.Assembly.Location))
 						{
@@ -87,10 +88,9 @@ namespace Babylon.Preview
 		{
 			foreach (DictionaryEntry entry in reader)
 			{
+				_ct.ThrowIfCancellationRequested();
 				try
 				{
-					_ct.ThrowIfCancellationRequested();
-
 					if (entry.Key.ToString().EndsWith(".Type"))
 					{
 						Type type = PreviewUtilities.GetType(entry.Value.ToString());

@@ -75,7 +75,7 @@ namespace Babylon.Preview
                 {
                     throw new Babylon.FileNotFoundException(ex.Message, designerFile);
                 }
-                catch (SerializationException ex)
+                catch (IOException ex)
                 {
                     throw new FileReadException(ex.Message, designerFile);
                 }
@@ -110,9 +110,9 @@ namespace Babylon.Preview
             var nodesToParse = nodes.Where(n => n.IsKind(SyntaxKind.SimpleAssignmentStatement));
             foreach (AssignmentStatementSyntax node in nodesToParse)
             {
+                _ct.ThrowIfCancellationRequested();
                 try
                 {
-                    _ct.ThrowIfCancellationRequested();
                     object value = null;
                     List<string> propertyPath = null;
                     if (!VerifyAssignmentStatementSyntax(node, out propertyPath, out value))
@@ -160,14 +160,14 @@ namespace Babylon.Preview
             nodes = nodes.OfType<MemberAccessExpressionSyntax>().Where(n => n.Name.Identifier.ValueText == "Add");
             foreach (MemberAccessExpressionSyntax node in nodes)
             {
+                _ct.ThrowIfCancellationRequested();
                 try
                 {
-                    _ct.ThrowIfCancellationRequested();
                     IComponent arg = GetComponentByKey(GetFirstArgument(node.Parent as InvocationExpressionSyntax));
-                    IComponent control = GetComponentByKey(FindComponentKey(node.ToString().Split('.').ToList()));
+                    IComponent control = GetComponentByKey(FindComponentKey(GetMethodPath(node)));
                     if (control != null && arg != null)
                     {
-                        ExecuteMethodByPath(control, node.ToString().Split('.').ToList(), new object[] { arg });
+                        ExecuteMethodByPath(control, GetMethodPath(node), new object[] { arg });
                     }
                 }
                 catch (Exception ex)
@@ -186,14 +186,14 @@ namespace Babylon.Preview
             nodes = nodes.OfType<MemberAccessExpressionSyntax>().Where(n => n.Name.Identifier.ValueText == "AddRange");
             foreach (MemberAccessExpressionSyntax node in nodes)
             {
+                _ct.ThrowIfCancellationRequested();
                 try
                 {
-                    _ct.ThrowIfCancellationRequested();
                     Array arg = CreateArray(node.Parent as InvocationExpressionSyntax);
-                    IComponent control = GetComponentByKey(FindComponentKey(node.ToString().Split('.').ToList()));
+                    IComponent control = GetComponentByKey(FindComponentKey(GetMethodPath(node)));
                     if (control != null && arg != null)
                     {
-                        ExecuteMethodByPath(control, node.ToString().Split('.').ToList(), new object[] { arg });
+                        ExecuteMethodByPath(control, GetMethodPath(node), new object[] { arg });
                     }
                 }
                 catch (Exception ex)
@@ -375,6 +375,22 @@ namespace Babylon.Preview
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// Splits the target of an Add or AddRange call into its path. "Me.Controls.Add" is a call
+        /// on the form's own collection, and its second segment names no component: "Me" is then
+        /// replaced by "$this", the form's name in the resource file, so the path is ["$this",
+        /// "Controls", "Add"].
+        /// </summary>
+        private static List<string> GetMethodPath(MemberAccessExpressionSyntax syntax)
+        {
+            List<string> path = syntax.ToString().Split('.').ToList();
+            if (path.Count > 2 && path[0] == "Me" && GetComponentByKey(path[1]) == null)
+            {
+                path[0] = "$this";
+            }
+            return path;
         }
 
         /// <summary>

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -22,15 +24,21 @@ namespace Babylon.Tests
 			_files.Dispose();
 		}
 
-		// a Localizable form: the controls' types, parents and texts in the resx, the rest in the designer file
-		private string FormResx()
+		private string WriteResx(string name, params string[] nameValuePairs)
 		{
 			// ResXResourceReader wants the reader and writer headers
 			string headers = "<resheader name=\"reader\"><value>System.Resources.ResXResourceReader" + Forms + "</value></resheader>" +
 				"<resheader name=\"writer\"><value>System.Resources.ResXResourceWriter" + Forms + "</value></resheader>";
-			return _files.Write("Form1.resx", TestFiles.Resx(">>$this.Type", "System.Windows.Forms.Form" + Forms,
+			return _files.Write(name, TestFiles.Resx(nameValuePairs).Replace("<root>", "<root>" + headers));
+		}
+
+		// a Localizable form: the controls' types, parents and texts in the resx, the rest in the designer file; panel1 has no parent there
+		private string FormResx()
+		{
+			return WriteResx("Form1.resx", ">>$this.Type", "System.Windows.Forms.Form" + Forms,
 				">>button1.Type", "System.Windows.Forms.Button" + Forms, ">>button1.Parent", "$this", "button1.Text", "Hello",
-				">>label1.Type", "System.Windows.Forms.Label" + Forms, ">>label1.Parent", "$this", "label1.Text", "Label").Replace("<root>", "<root>" + headers));
+				">>label1.Type", "System.Windows.Forms.Label" + Forms, ">>label1.Parent", "$this", "label1.Text", "Label",
+				">>panel1.Type", "System.Windows.Forms.Panel" + Forms);
 		}
 
 		private static Control Find(Control root, string name)
@@ -63,10 +71,17 @@ namespace Babylon.Tests
 				var preview = new PreviewControl(handler => focusLocale = handler) { Dock = DockStyle.Fill };
 				host.Controls.Add(preview);
 				host.Show();
+				// the builder's messages (no assembly folder is given) are added to the hidden error list on the UI thread
+				var addingThreads = new List<int>();
+				object results = typeof(PreviewControl).GetField("previewResultControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(preview);
+				((BindingSource)typeof(PreviewResultControl).GetField("errorsBindingSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(results)).ListChanged +=
+					(s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded) addingThreads.Add(Thread.CurrentThread.ManagedThreadId); };
 				// the view passes "X.designer.cs"; Visual Studio's file is "X.Designer.cs"
 				preview.UpdatePreview(new List<string> { "", "de", "fr" }, resx, Path.ChangeExtension(resx, "designer.cs"), null, items);
 				Control button = WaitFor(preview, "Hello");
 				Assert.Equal(System.Drawing.Color.Red, button.BackColor);
+				Assert.NotEmpty(addingThreads);
+				Assert.All(addingThreads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id));
 
 				focusLocale(null, new FocusedLocaleItemChangedEventArgs(items[0], "de"));
 				WaitFor(preview, "Hallo");
@@ -98,7 +113,7 @@ namespace Babylon.Tests
 			return button;
 		}
 
-		private List<ErrorEventArgs> Build(string designerFile, string designer, out Form form)
+		private List<ErrorEventArgs> Build(string designerFile, string designer, out Form form, CancellationToken ct = default(CancellationToken))
 		{
 			var messages = new List<ErrorEventArgs>();
 			EventHandler<ErrorEventArgs> collect = (s, e) => messages.Add(e);
@@ -106,7 +121,7 @@ namespace Babylon.Tests
 			try
 			{
 				using (var resx = new MemoryStream(Encoding.UTF8.GetBytes(File.ReadAllText(FormResx()))))
-					form = PreviewFormBuilder.Build(resx, _files.Write(designerFile, designer), _files.Folder, CancellationToken.None);
+					form = PreviewFormBuilder.Build(resx, _files.Write(designerFile, designer), _files.Folder, ct);
 			}
 			finally
 			{
@@ -140,6 +155,51 @@ namespace Babylon.Tests
 				Assert.NotNull(((Button)Find(form, "button1")).Image);
 				Assert.DoesNotContain(messages, m => m.Level == ErrorLevel.Error);
 			}
+		}
+
+		[Theory]
+		[InlineData("Form1.Designer.vb", "Partial Class Form1\nPrivate Sub InitializeComponent()\nMe.panel1.Name = \"panel1\"\nMe.Controls.Add(Me.panel1)\nEnd Sub\nEnd Class")]
+		[InlineData("Form1.Designer.vb", "Partial Class Form1\nPrivate Sub InitializeComponent()\nMe.panel1.Name = \"panel1\"\n" +
+			"Me.Controls.AddRange(New System.Windows.Forms.Control() {Me.panel1})\nEnd Sub\nEnd Class")]
+		[InlineData("Form1.Designer.cs", "partial class Form1 { void InitializeComponent() {\nthis.panel1.Name = \"panel1\";\nthis.Controls.Add(this.panel1);\n} }")]
+		public void TheDesignerFileAddsControlsToTheFormsOwnCollection(string designerFile, string designer)
+		{
+			Form form;
+			Build(designerFile, designer, out form);
+			using (form)
+				Assert.Same(form, Find(form, "panel1")?.Parent);
+		}
+
+		[Theory]
+		[InlineData("Form1.Designer.vb", "Partial Class Form1\nPrivate Sub InitializeComponent()\nMe.Unknown = 1\nMe.button1.Name = \"button1\"\n" +
+			"Me.Controls.Add(Me.button1)\nMe.Controls.AddRange(New System.Windows.Forms.Control() {Me.label1})\nEnd Sub\nEnd Class")]
+		[InlineData("Form1.Designer.cs", "partial class Form1 { void InitializeComponent() {\nthis.Unknown = 1;\nthis.button1.Name = \"button1\";\n" +
+			"this.Controls.Add(this.button1);\nthis.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1 });\n} }")]
+		public void ACancelledBuildStopsAtTheNextStatementWithoutErrors(string designerFile, string designer)
+		{
+			// cancelled by the message on Unknown, as when another locale is chosen while the designer file is read
+			var cts = new CancellationTokenSource();
+			EventHandler<ErrorEventArgs> cancel = (s, e) => cts.Cancel();
+			PreviewFormBuilder.ParsingErrorOccurred += cancel;
+			try
+			{
+				Form form;
+				var messages = Build(designerFile, designer, out form, cts.Token);
+				Assert.Null(form);
+				Assert.Equal(ErrorLevel.Debug, messages.Single().Level);
+			}
+			finally
+			{
+				PreviewFormBuilder.ParsingErrorOccurred -= cancel;
+			}
+		}
+
+		[Fact]
+		public void TheAssemblyScanGoesOnPastATypeItCannotFind()
+		{
+			// a control of the application's own assembly, which no folder holds, then one of another assembly
+			string resx = WriteResx("Form2.resx", ">>gauge1.Type", "App.Gauge, App", ">>results1.Type", typeof(PreviewResultControl).AssemblyQualifiedName);
+			Assert.Contains(typeof(PreviewResultControl).Assembly.Location, ResourceParser.GetRequiredAssemblies(new[] { new PreviewDataItem { PhysicalPath = resx } }));
 		}
 	}
 }
