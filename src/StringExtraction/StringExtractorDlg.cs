@@ -561,10 +561,12 @@ namespace Babylon.StringExtraction
 
     private void resxFileLocationButtonEdit_ButtonClick(object sender, ButtonPressedEventArgs e)
     {
-      var folderBrowserDialog = new FolderBrowserDialog();
-      folderBrowserDialog.Description = Properties.Resources.txt_SelectResxDestinationFolder;
-      if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
-        resxFileLocationButtonEdit.Text = folderBrowserDialog.SelectedPath;
+      using (var folderBrowserDialog = new FolderBrowserDialog())
+      {
+        folderBrowserDialog.Description = Properties.Resources.txt_SelectResxDestinationFolder;
+        if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+          resxFileLocationButtonEdit.Text = folderBrowserDialog.SelectedPath;
+      }
     }
 
     private void literalsGridView_CellValueChanged(object sender, CellValueChangedEventArgs e)

@@ -57,13 +57,15 @@ namespace Babylon.Tests
 		[Fact]
 		public void VisualBasicExtractorFindsTheLiteralsByCategory()
 		{
-			// a Module's literals get its name; a call with fewer arguments than String.Format or Regex.Match take loses nothing
+			// a Module's literals get its name; a call with fewer arguments than String.Format or Regex.Match take loses nothing,
+			// nor does a New of a namespace-qualified generic type
 			string source = "Namespace App\r\nModule Greeter\r\nSub Main()\r\nDim greeting = \"Hello world\"\r\n" +
 				"Console.WriteLine(String.Format(\"{0}!\", greeting) & String.Format(Greet(\"Hi\")))\r\n" +
-				"Dim m = Regex.Match(Greet(\"x y\"))\r\nThrow New Exception(\"Failed\")\r\nEnd Sub\r\nEnd Module\r\nEnd Namespace\r\n";
+				"Dim m = Regex.Match(Greet(\"x y\"))\r\nDim names = New System.Collections.Generic.List(Of String)({\"Ann\"})\r\n" +
+				"Throw New Exception(\"Failed\")\r\nEnd Sub\r\nEnd Module\r\nEnd Namespace\r\n";
 			var literals = Parse(new VBStringExtractor(LiteralCategory.None), "Greeter.vb", source);
 
-			Assert.Equal("Hello world:Other {0}!:StringFormat Hi:Other x y:Other Failed:ExceptionArgument", Categories(literals));
+			Assert.Equal("Hello world:Other {0}!:StringFormat Hi:Other x y:Other Ann:Other Failed:ExceptionArgument", Categories(literals));
 			Assert.Equal(new[] { "Greeter", "App", "Greeter_greeting", "\"Hello world\"" },
 				new[] { literals[0].ClassName, literals[0].Namespace, literals[0].ResourceName, source.Substring(literals[0].SpanStart, literals[0].Lenght) });
 		}
