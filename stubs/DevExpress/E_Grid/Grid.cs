@@ -38,7 +38,19 @@ namespace DevExpress.XtraGrid
 
         public GridControl() { Controls.Add(Grid); }
 
-        public object DataSource { get => dataSource; set { dataSource = value; RefreshDataSource(); } }
+        // A list that reports its changes (BindingSource, BindingList) shows them at once
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (dataSource is IBindingList old) old.ListChanged -= OnListChanged;
+                dataSource = value;
+                if (value is IBindingList list) list.ListChanged += OnListChanged;
+                RefreshDataSource();
+            }
+        }
+        void OnListChanged(object sender, ListChangedEventArgs e) => RefreshDataSource();
         public DxCollection<BaseView> ViewCollection { get; } = new DxCollection<BaseView>();
         public IList<BaseView> Views => ViewCollection;
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
