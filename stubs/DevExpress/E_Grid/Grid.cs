@@ -221,6 +221,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (grid == null) return;
             reloading = true;
+            int selected = grid.SelectedRows.Count;
             var source = DataSource;
             list = source as IList ?? (source as IListSource)?.GetList() ?? new object[0];
             order = Enumerable.Range(0, list.Count).ToArray();
@@ -237,6 +238,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Invalidate();
             reloading = false;
             NotifyFocus();
+            // the rows selected with the focused one, or dropped with the old rows, are a selection change
+            if (grid.SelectedRows.Count != selected) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle));
         }
 
         void BuildColumns()
