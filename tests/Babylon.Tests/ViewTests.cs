@@ -93,30 +93,10 @@ namespace Babylon.Tests
 		}
 
 		[Fact]
-		public void TheEditPanelKeepsAnApprovedTextOfAPackageWhoseJobForbidsEditingIt()
+		public void TheEditPanelKeepsAPackagesApprovedTextsAndItsInvariantThoughItsSettingAllowsEditingIt()
 		{
 			LS solution = CreateSolution();
 			solution.Items.Single(i => i.Name == "Hello").GetLocaleItem("de").QualityStatus = QualityStatus.Approved;
-			solution.AddTranslationJob(new TranslationJob { JobName = "Job", TargetLocales = new List<string> { "de" } });
-			string file = Path.Combine(_files.Folder, "Job.btp");
-			LocalizationSolutionSerializer.SerializeSolution(file, solution.CreateTranslationPackage(solution.TranslationJobs[0], true));
-			using (MainForm form = OpenInMainWindow(file))
-			{
-				LocalizationControl grid = Descendants(form).OfType<LocalizationControl>().Single();
-				grid._gridView.FocusedRowHandle = Row(grid, "Hello");
-				Descendants(form).OfType<ResourceItemEditControl>().Single()._localeTextBox.Text = "Servus";
-				grid._gridView.FocusedRowHandle = Row(grid, "Bye");
-
-				Assert.Equal("Hallo", SolutionManager.Instance.ActiveSolution.Items.Single(i => i.Name == "Hello").GetLocaleItem("de").Text);
-				SolutionManager.Instance.ActiveSolution.ClearChanged();
-				form.Close();
-			}
-		}
-
-		[Fact]
-		public void APackageKeepsItsInvariantTextsReadOnlyThoughItsSettingAllowsEditingThem()
-		{
-			LS solution = CreateSolution();
 			solution.AddTranslationJob(new TranslationJob { JobName = "Job", TargetLocales = new List<string> { "de" } });
 			LS package = solution.CreateTranslationPackage(solution.TranslationJobs[0], true);
 			package.AllowEditingInvariant = true;
@@ -126,10 +106,13 @@ namespace Babylon.Tests
 			{
 				LocalizationControl grid = Descendants(form).OfType<LocalizationControl>().Single();
 				grid._gridView.FocusedRowHandle = Row(grid, "Hello");
-				Descendants(form).OfType<ResourceItemEditControl>().Single()._invariantTextBox.Text = "Hi";
+				ResourceItemEditControl panel = Descendants(form).OfType<ResourceItemEditControl>().Single();
+				panel._localeTextBox.Text = "Servus";
+				panel._invariantTextBox.Text = "Hi";
 				grid._gridView.FocusedRowHandle = Row(grid, "Bye");
 
-				Assert.Equal("Hello", SolutionManager.Instance.ActiveSolution.Items.Single(i => i.Name == "Hello").GetLocaleItem("").Text);
+				ResourceItem hello = SolutionManager.Instance.ActiveSolution.Items.Single(i => i.Name == "Hello");
+				Assert.Equal(new[] { "Hallo", "Hello" }, new[] { hello.GetLocaleItem("de").Text, hello.GetLocaleItem("").Text });
 				SolutionManager.Instance.ActiveSolution.ClearChanged();
 				form.Close();
 			}
