@@ -83,12 +83,9 @@ namespace Babylon
         {
             foreach (ResourceItem item in collection)
             {
-                item.ItemChanging += new EventHandler<ItemChangingEventArgs>(item_ItemChanging);
-                item.ItemChanged += new EventHandler<ItemChangingEventArgs>(item_ItemChanged);
-                item.TextChanged += new EventHandler<ItemChangingEventArgs>(Item_TextChanged);
+                Add(item);
             }
 
-            base.AddRange(collection);
             _undoManager.Clear();
         }
 

@@ -200,7 +200,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.IsCurrentCellDirty) ColumnAt(grid.CurrentCell.ColumnIndex)?.ColumnEdit?.RaiseEditValueChanged(grid); };
             grid.CellContentClick += CheckBoxClick;
             grid.CurrentCellChanged += (s, e) => { if (!reloading) NotifyFocus(); };
-            grid.SelectionChanged += (s, e) => { if (!reloading) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle)); };
+            grid.SelectionChanged += (s, e) => { if (!reloading) NotifySelection(); };
             grid.CellFormatting += CellFormatting;
             grid.CellPainting += CellPainting;
             grid.DoubleClick += (s, e) => OnDoubleClick(e);
@@ -239,8 +239,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             reloading = false;
             NotifyFocus();
             // the rows selected with the focused one, or dropped with the old rows, are a selection change
-            if (grid.SelectedRows.Count != selected) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle));
+            if (grid.SelectedRows.Count != selected) NotifySelection();
         }
+
+        void NotifySelection() => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle));
 
         void BuildColumns()
         {
