@@ -106,15 +106,15 @@ namespace Babylon.Preview
 			Type type = component.GetType();
 
 
-			IList<PropertyInfo> propInfo2 = type.GetProperties().Where(p => p.Name == propertyName).ToList();
-			if (propInfo2.Count == 1)
+			IList<PropertyInfo> properties = type.GetProperties().Where(p => p.Name == propertyName).ToList();
+			if (properties.Count == 1)
 			{
-				return propInfo2[0];
+				return properties[0];
 			}
 			else
 			{
 				// Search first non InteritedProperty
-				foreach (PropertyInfo p in propInfo2)
+				foreach (PropertyInfo p in properties)
 				{
 					if (p.DeclaringType == type)
 					{
