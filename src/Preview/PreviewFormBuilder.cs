@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using ResourcesProvider;
 
 namespace Babylon.Preview
 {

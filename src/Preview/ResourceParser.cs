@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using ResourcesProvider;
 
 namespace Babylon.Preview
 {
