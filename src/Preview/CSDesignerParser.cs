@@ -218,8 +218,7 @@ namespace Babylon.Preview
         {
             if (syntax != null && syntax.Expression is MemberAccessExpressionSyntax)
             {
-                var previous = ((MemberAccessExpressionSyntax)syntax.Expression).Name.Identifier.ValueText;
-                return previous;
+                return ((MemberAccessExpressionSyntax)syntax.Expression).Name.Identifier.ValueText;
             }
             return null;
         }
@@ -228,8 +227,6 @@ namespace Babylon.Preview
         {
             if (syntax != null && syntax.ArgumentList != null)
             {
-                var arguments = syntax.ArgumentList.Arguments;
-
                 if (syntax.ArgumentList.Arguments.Count == 1)
                 {
                     if (syntax.ArgumentList.Arguments.First().Expression != null)
@@ -250,8 +247,6 @@ namespace Babylon.Preview
         {
             if (syntax != null && syntax.ArgumentList != null)
             {
-                var arguments = syntax.ArgumentList.Arguments;
-
                 if (syntax.ArgumentList.Arguments.Count == 1)
                 {
                     if (syntax.ArgumentList.Arguments.First().Expression != null)
@@ -271,10 +266,10 @@ namespace Babylon.Preview
                                     for (int i = 0; i < arrayCreation.Initializer.Expressions.Count; i++)
                                     {
                                         // Objects
-                                        var expr = listOfExpressions[i] as ObjectCreationExpressionSyntax;
-                                        if (expr != null)
+                                        var createExp = listOfExpressions[i] as ObjectCreationExpressionSyntax;
+                                        if (createExp != null)
                                         {
-                                            Type type = PreviewUtilities.GetType(expr.Type.ToFullString());
+                                            Type type = PreviewUtilities.GetType(createExp.Type.ToFullString());
                                             if (type != null)
                                             {
                                                 arr.SetValue(Activator.CreateInstance(type), i);
@@ -283,13 +278,13 @@ namespace Babylon.Preview
                                         }
 
                                         // Control or property
-                                        var expr2 = listOfExpressions[i] as MemberAccessExpressionSyntax;
-                                        if (expr2 != null)
+                                        var refExp = listOfExpressions[i] as MemberAccessExpressionSyntax;
+                                        if (refExp != null)
                                         {
-                                            IComponent comp = GetComponentByKey(FindComponentKey(expr2.ToString().Split('.').ToList()));
+                                            IComponent comp = GetComponentByKey(FindComponentKey(refExp.ToString().Split('.').ToList()));
                                             if (comp != null)
                                             {
-                                                var result = GetObjectByPath(comp, expr2.ToString().Split('.').ToList());
+                                                var result = GetObjectByPath(comp, refExp.ToString().Split('.').ToList());
                                                 if (result != null)
                                                 {
                                                     arr.SetValue(result, i);
