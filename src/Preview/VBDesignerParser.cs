@@ -121,8 +121,8 @@ namespace Babylon.Preview
                     }
                     // For "Me.Button1.Text = ..." the path is ["Me", "Button1", "Text"] and the
                     // key is "Button1".
-                    string controlMame = FindComponentKey(propertyPath);
-                    IComponent component = GetComponentByKey(controlMame);
+                    string componentKey = FindComponentKey(propertyPath);
+                    IComponent component = GetComponentByKey(componentKey);
                     if (component != null)
                     {
                         // "Me" is dropped only on this branch; the form branch below keeps it, so
@@ -330,16 +330,16 @@ namespace Babylon.Preview
                     {
                         if (syntax.ArgumentList.Arguments.First().GetExpression() is ArrayCreationExpressionSyntax)
                         {
-                            ArrayCreationExpressionSyntax array = (ArrayCreationExpressionSyntax)syntax.ArgumentList.Arguments.First().GetExpression();
-                            Type arrayType = PreviewUtilities.GetType(array.Type.ToFullString());
-                            if (arrayType != null && array.Initializer != null)
+                            ArrayCreationExpressionSyntax arrayCreation = (ArrayCreationExpressionSyntax)syntax.ArgumentList.Arguments.First().GetExpression();
+                            Type arrayType = PreviewUtilities.GetType(arrayCreation.Type.ToFullString());
+                            if (arrayType != null && arrayCreation.Initializer != null)
                             {
-                                if (array.Initializer.Initializers.Count > 0)
+                                if (arrayCreation.Initializer.Initializers.Count > 0)
                                 {
-                                    Array result = Array.CreateInstance(arrayType, array.Initializer.Initializers.Count);
-                                    for (int i = 0; i < array.Initializer.Initializers.Count; i++)
+                                    Array result = Array.CreateInstance(arrayType, arrayCreation.Initializer.Initializers.Count);
+                                    for (int i = 0; i < arrayCreation.Initializer.Initializers.Count; i++)
                                     {
-                                        ObjectCreationExpressionSyntax createExp = array.Initializer.Initializers[i] as ObjectCreationExpressionSyntax;
+                                        ObjectCreationExpressionSyntax createExp = arrayCreation.Initializer.Initializers[i] as ObjectCreationExpressionSyntax;
                                         if (createExp != null)
                                         {
                                             Type type = PreviewUtilities.GetType(createExp.Type.ToFullString());
@@ -349,7 +349,7 @@ namespace Babylon.Preview
                                                 continue;
                                             }
                                         }
-                                        MemberAccessExpressionSyntax refExp = array.Initializer.Initializers[i] as MemberAccessExpressionSyntax;
+                                        MemberAccessExpressionSyntax refExp = arrayCreation.Initializer.Initializers[i] as MemberAccessExpressionSyntax;
                                         if (refExp != null)
                                         {
                                             IComponent refExpComponent = GetComponentByKey(FindComponentKey(refExp.ToString().Split('.').ToList()));
@@ -369,7 +369,7 @@ namespace Babylon.Preview
                             // Reached when the element type cannot be resolved, the initializer is
                             // missing, or the initializer is empty; null is then returned and the
                             // AddRange is skipped.
-                            FireParsingErrorOccurred(ErrorLevel.Warning, string.Format("The type \"{0}\" could not be created.", array.Type.ToFullString()));
+                            FireParsingErrorOccurred(ErrorLevel.Warning, string.Format("The type \"{0}\" could not be created.", arrayCreation.Type.ToFullString()));
                         }
                     }
                 }
@@ -498,14 +498,14 @@ namespace Babylon.Preview
         {
             if (syntax.Expression is MeExpressionSyntax)
             {
-                string system = syntax.Name.Identifier.ValueText;
-                if (_controls.ContainsKey(system))
+                string key = syntax.Name.Identifier.ValueText;
+                if (_controls.ContainsKey(key))
                 {
-                    return _controls[system];
+                    return _controls[key];
                 }
-                if (_components.ContainsKey(system))
+                if (_components.ContainsKey(key))
                 {
-                    return _components[system];
+                    return _components[key];
                 }
                 return null;
             }
@@ -516,8 +516,7 @@ namespace Babylon.Preview
                 {
                     type = PreviewUtilities.GetType(syntax.Expression.GetText().ToString());
                     if (type == null) { return null; }
-                    object value = Enum.Parse(type, syntax.Name.Identifier.ValueText);
-                    return value;
+                    return Enum.Parse(type, syntax.Name.Identifier.ValueText);
                 }
                 catch (Exception) { }
                 // Reached when Enum.Parse throws, for example because the type is not an enum. The
