@@ -301,7 +301,7 @@ namespace Babylon.StringExtraction
 
     #region Literal scanning
 
-    public List<string> GetCheckedRecourceFiles()
+    public List<string> GetCheckedSourceFiles()
     {
       List<string> resources = new List<string>();
 
@@ -393,7 +393,7 @@ namespace Babylon.StringExtraction
       if (filesToScan != null)
         fileList.AddRange(filesToScan);
       else
-        fileList.AddRange(GetCheckedRecourceFiles());
+        fileList.AddRange(GetCheckedSourceFiles());
 
       // a rescan after an extraction replaces only the literals of the files it reads
       if (filesToScan != null)
