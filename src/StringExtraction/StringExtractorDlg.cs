@@ -519,8 +519,8 @@ namespace Babylon.StringExtraction
 
     private void extractToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      var checkedRows = this.literalsGridView.GetSelectedRows();
-      foreach (var row in checkedRows)
+      var selectedRows = this.literalsGridView.GetSelectedRows();
+      foreach (var row in selectedRows)
       {
         this._literals[this.literalsGridView.GetDataSourceRowIndex(row)].Extract = !this._literals[this.literalsGridView.GetDataSourceRowIndex(row)].Extract;
         this.literalsGridView.RefreshRow(row);
