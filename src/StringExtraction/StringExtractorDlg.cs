@@ -687,14 +687,14 @@ namespace Babylon.StringExtraction
               namingLabelControl.Text = Properties.Resources.txt_ResXNamingMulti;
               resxNamingTextEdit.Text = DefaultResxNamingMulti;
               resxFileLocationButtonEdit.Text = "";
-              codeTextEdit.Text = "<resourceFilename>_Resources.<resourceName>";
+              codeTextEdit.Text = DefaultReadResxCodeSnippetCSharpMulti;
             }
             else
             {
               namingLabelControl.Text = Properties.Resources.txt_ResXNamingSingle;
               resxNamingTextEdit.Text = DefaultResxNamingSingle;
               resxFileLocationButtonEdit.Text = Path.GetDirectoryName(this.Solution.Filename);
-              codeTextEdit.Text = "<resourceFilename>.<resourceName>";
+              codeTextEdit.Text = DefaultReadResxCodeSnippetCSharpSingle;
             }
             break;
           }
@@ -705,14 +705,14 @@ namespace Babylon.StringExtraction
               namingLabelControl.Text = Properties.Resources.txt_ResXNamingMulti;
               resxNamingTextEdit.Text = DefaultResxNamingMulti;
               resxFileLocationButtonEdit.Text = "";
-              codeTextEdit.Text = "<resourceFilename>_Resources.<resourceName>";
+              codeTextEdit.Text = DefaultReadResxCodeSnippetVBMulti;
             }
             else
             {
               namingLabelControl.Text = Properties.Resources.txt_ResXNamingSingle;
               resxNamingTextEdit.Text = DefaultResxNamingSingle;
               resxFileLocationButtonEdit.Text = Path.GetDirectoryName(this.Solution.Filename);
-              codeTextEdit.Text = "<resourceFilename>.<resourceName>";
+              codeTextEdit.Text = DefaultReadResxCodeSnippetVBSingle;
             }
             break;
           }
