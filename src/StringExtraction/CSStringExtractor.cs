@@ -111,12 +111,12 @@ namespace Babylon.StringExtraction
         {
             if ((node.Parent is EqualsValueClauseSyntax) && (node.Parent.Parent is VariableDeclaratorSyntax))
             {
-                string consider = (node.Parent.Parent as VariableDeclaratorSyntax).Identifier.ValueText;
-                if (_literals.Exists(l => l.ResourceName.EndsWith(consider)))
+                string name = (node.Parent.Parent as VariableDeclaratorSyntax).Identifier.ValueText;
+                if (_literals.Exists(l => l.ResourceName.EndsWith(name)))
                 {
-                    consider = consider + String.Format("_{0:D3}", counter);
+                    name = name + String.Format("_{0:D3}", counter);
                 }
-                return consider;
+                return name;
             }
             return String.Format("R{0:000}", counter);
         }

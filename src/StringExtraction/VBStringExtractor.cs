@@ -153,12 +153,12 @@ namespace Babylon.StringExtraction
         {
             if ((node.Parent is EqualsValueSyntax) && (node.Parent.Parent is VariableDeclaratorSyntax))
             {
-                string consider = (node.Parent.Parent as VariableDeclaratorSyntax).Names[0].ToString();
-                if (_literals.Exists(l => l.ResourceName.EndsWith(consider)))
+                string name = (node.Parent.Parent as VariableDeclaratorSyntax).Names[0].ToString();
+                if (_literals.Exists(l => l.ResourceName.EndsWith(name)))
                 {
-                    consider = consider + String.Format("_{0:D3}", counter);
+                    name = name + String.Format("_{0:D3}", counter);
                 }
-                return consider;
+                return name;
             }
             else
             {
