@@ -71,7 +71,7 @@ namespace Babylon.ICUMessageFormat
                     value = Regex.Replace(value, Regex.Escape(SelectExcludeRegex.Match(value).Value), @"}{");
             }
 
-            foreach (Match m in InsideCurlyBrackets?.Matches(value))
+            foreach (Match m in InsideCurlyBrackets.Matches(value))
             {
                     translatableParts.Add(m.Value);
             }
