@@ -9,7 +9,6 @@ using Babylon.TranslationMemory;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
-using DevExpress.XtraTabbedMdi;
 using Babylon.Common_UI;
 using Babylon.Common;
 using Babylon.Helper_Classes;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Babylon.Properties;
 using Babylon.VSProject;
-using DevExpress.Utils.Drawing;
 using System.IO;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;

@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Controls;
 using Babylon.Preview;
 using Babylon.Properties;
 using Babylon.LocalizationSolution;
-using DevExpress.Utils.Localization;
 
 namespace Babylon.Outsourcing
 {

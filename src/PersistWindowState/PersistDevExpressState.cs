@@ -7,7 +7,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraBars.Controls;
 using System.IO;
 using DevExpress.XtraTreeList;
 using System.ComponentModel;

@@ -6,7 +6,6 @@
  * each checked source, one tu element per row with non-blank source text, and finally reports how
  * many tu elements were written or the error message.
  */
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;

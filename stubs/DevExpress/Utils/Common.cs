@@ -1,5 +1,5 @@
-// Stand-in for the shared DevExpress WinForms helpers (DevExpress.Utils appearance/enums, DevExpress.LookAndFeel,
-// and the namespaces the program imports without using a type), built on plain Windows Forms, written for this program.
+// Stand-in for the shared DevExpress WinForms helpers (DevExpress.Utils appearance/enums, DevExpress.LookAndFeel),
+// built on plain Windows Forms, written for this program.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -63,12 +63,3 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get; set; }
     }
 }
-
-// Namespaces the program imports without using any of their types.
-namespace DevExpress.XtraSpellChecker.Native { internal static class NamespacePlaceholder { } }
-namespace DevExpress.XtraTabbedMdi { internal static class NamespacePlaceholder { } }
-namespace DevExpress.XtraEditors.DXErrorProvider { internal static class NamespacePlaceholder { } }
-namespace DevExpress.Data.Filtering { internal static class NamespacePlaceholder { } }
-namespace DevExpress.Utils.Drawing { internal static class NamespacePlaceholder { } }
-namespace DevExpress.Utils.Localization { internal static class NamespacePlaceholder { } }
-namespace DevExpress.XtraBars.Controls { internal static class NamespacePlaceholder { } }
