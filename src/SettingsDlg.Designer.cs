@@ -416,7 +416,7 @@ namespace Babylon
             this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SettingsDlg_FormClosing);
-            this.Load += new System.EventHandler(this.SelectLocaleDlg_Load);
+            this.Load += new System.EventHandler(this.SettingsDlg_Load);
             ((System.ComponentModel.ISupportInitialize)(this.NextRowOnEntercheckEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.spellcheckingCheckEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.showTooltipsCheckEdit.Properties)).EndInit();

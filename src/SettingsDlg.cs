@@ -77,7 +77,7 @@ namespace Babylon
             proxyDomainTextEdit.Enabled = !proxyDefaultCredentialsCheckEdit.Checked;
         }
 
-        private void SelectLocaleDlg_Load(object sender, EventArgs e)
+        private void SettingsDlg_Load(object sender, EventArgs e)
         {
             SetupForm();
         }

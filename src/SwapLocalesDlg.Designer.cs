@@ -121,8 +121,8 @@ namespace Babylon {
             this.Name = "SwapLocalesDlg";
             this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
-            this.Load += new System.EventHandler(this.SelectLocaleDlg_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UpdateResxDlg_FormClosing);
+            this.Load += new System.EventHandler(this.SwapLocalesDlg_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SwapLocalesDlg_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.progressBarControl.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.locale1ComboBoxEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.locale2ComboBoxEdit.Properties)).EndInit();

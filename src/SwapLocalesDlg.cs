@@ -115,7 +115,7 @@ namespace Babylon
             swapButton.Enabled = locale1ComboBoxEdit.SelectedIndex >= 0 && locale2ComboBoxEdit.SelectedIndex >= 0 && locale1ComboBoxEdit.SelectedIndex != locale2ComboBoxEdit.SelectedIndex && !_swapping && (!invariantRequired || invariantComboBoxEdit.SelectedIndex >= 0);
         }
 
-        private void SelectLocaleDlg_Load(object sender, EventArgs e) {
+        private void SwapLocalesDlg_Load(object sender, EventArgs e) {
             SetupForm();
         }
 
@@ -156,7 +156,7 @@ namespace Babylon
             }
         }
 
-        private void UpdateResxDlg_FormClosing(object sender, FormClosingEventArgs e) {
+        private void SwapLocalesDlg_FormClosing(object sender, FormClosingEventArgs e) {
             // Cancels any close request while a swap runs, because the message pumping in the
             // progress callback could otherwise dispatch one.
             if (_swapping) {
