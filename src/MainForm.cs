@@ -840,7 +840,7 @@ namespace Babylon
 		private void AddLocale()
 		{
 			SelectLocaleDlg dlg = new SelectLocaleDlg();
-			dlg.LocalsToExclude = SolutionManager.Instance.ActiveSolution.Locales;
+			dlg.LocalesToExclude = SolutionManager.Instance.ActiveSolution.Locales;
 
 			if (dlg.ShowDialog() != DialogResult.OK)
 				return;
@@ -863,7 +863,7 @@ namespace Babylon
 		private void RemoveLocale()
 		{
 			SelectLocaleDlg dlg = new SelectLocaleDlg();
-			dlg.LocalsToDisplay = SolutionManager.Instance.ActiveSolution.Locales;
+			dlg.LocalesToDisplay = SolutionManager.Instance.ActiveSolution.Locales;
 
 			if (dlg.ShowDialog() != DialogResult.OK)
 				return;

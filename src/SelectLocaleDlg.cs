@@ -1,6 +1,6 @@
 /*
  * Shows a modal list of locales, lets the user pick one, and returns it through SelectedLocale
- * after the dialog closes. Callers set LocalsToDisplay and LocalsToExclude before showing it,
+ * after the dialog closes. Callers set LocalesToDisplay and LocalesToExclude before showing it,
  * because the Load handler calls SetupForm, which reads both lists once to fill the list box with
  * LocaleItem entries. An empty display list is replaced by every name GlobalizationTools reports.
  * OK stays disabled until an item is selected.
@@ -22,8 +22,8 @@ namespace Babylon
         /// Both lists start empty and their setters reject null, so SetupForm reads them without
         /// null checks.
         /// </summary>
-        List<string> _localsToExclude = new List<string>();
-        List<string> _localsToDisplay = new List<string>();
+        List<string> _localesToExclude = new List<string>();
+        List<string> _localesToDisplay = new List<string>();
         
         public SelectLocaleDlg()
         {
@@ -33,32 +33,32 @@ namespace Babylon
         #region Public Interface
 
         /// <summary>Gets / sets a list of locales that should never appear in the locales list.</summary>
-        public List<string> LocalsToExclude
+        public List<string> LocalesToExclude
         {
-            get { return _localsToExclude; }
+            get { return _localesToExclude; }
             set
             {
                 if (value == null)
                 {
                     throw new ArgumentNullException("value");
                 }
-                _localsToExclude = value;
+                _localesToExclude = value;
             }
         }
 
         /// <summary>Gets / sets a list of locales that should appear in the locales list.</summary>
         /// <remarks>If this list is empty, all locales accessible from <see cref='GlobalizationTools'/> 
-        /// will appear (less any locales that appear in LocalsToExclude).</remarks>
-        public List<string> LocalsToDisplay
+        /// will appear (less any locales that appear in LocalesToExclude).</remarks>
+        public List<string> LocalesToDisplay
         {
-            get { return _localsToDisplay; }
+            get { return _localesToDisplay; }
             set
             {
                 if (value == null)
                 {
                     throw new ArgumentNullException("value");
                 }
-                _localsToDisplay = value;
+                _localesToDisplay = value;
             }
         }
 
@@ -107,21 +107,21 @@ namespace Babylon
         
         private void SetupForm()
         {
-            if (_localsToDisplay.Count == 0)
+            if (_localesToDisplay.Count == 0)
             {
                 // This adds to the same list object the caller assigned, so once the dialog loads,
                 // the caller's list holds all the names.
-                _localsToDisplay.AddRange(GlobalizationTools.Instance.GetAllLocaleNames());
+                _localesToDisplay.AddRange(GlobalizationTools.Instance.GetAllLocaleNames());
             }
 
             this.localesListBoxControl.BeginUpdate();
-            foreach (string localName in _localsToDisplay)
+            foreach (string localeName in _localesToDisplay)
             {
                 // Empty names are dropped. Exclusion is an exact, case-sensitive match against
-                // LocalsToExclude.
-                if (localName == "") continue;
-                if (_localsToExclude.Contains(localName)) continue; // skip locales that we want to exclude
-                this.localesListBoxControl.Items.Add(new LocaleItem(localName));
+                // LocalesToExclude.
+                if (localeName == "") continue;
+                if (_localesToExclude.Contains(localeName)) continue; // skip locales that we want to exclude
+                this.localesListBoxControl.Items.Add(new LocaleItem(localeName));
             }
             this.localesListBoxControl.EndUpdate();
 

@@ -101,7 +101,7 @@ namespace Babylon.Tests
 		[Fact]
 		public void SelectLocaleDlgLeavesOutTheExcludedLocales()
 		{
-			using (var dlg = new SelectLocaleDlg { LocalsToExclude = _solution.Locales })
+			using (var dlg = new SelectLocaleDlg { LocalesToExclude = _solution.Locales })
 			{
 				dlg.Show();
 				var names = Find<ListBoxControl>(dlg, "localesListBoxControl").Items.Cast<object>().Select(i => i.ToString()).ToList();
