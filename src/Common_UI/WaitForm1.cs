@@ -52,12 +52,12 @@ namespace Babylon.Common_UI
         public override void ProcessCommand(Enum cmd, object arg)
         {
             base.ProcessCommand(cmd, arg);
-            WaitFormCommand waitFormCommand = (WaitFormCommand)(object)cmd;
+            WaitFormCommand waitFormCommand = (WaitFormCommand)cmd;
             switch (waitFormCommand)
             {
             case WaitFormCommand.SetProgressBar:
                 // arg must be a boxed int here, or the unboxing cast throws InvalidCastException.
-                SetuptProgressBar((int)arg);
+                SetupProgressBar((int)arg);
                 break;
             case WaitFormCommand.Progress:
                 Progress();
@@ -65,7 +65,7 @@ namespace Babylon.Common_UI
             }
         }
 
-        private void SetuptProgressBar(int max)
+        private void SetupProgressBar(int max)
         {
             progressBarControl.Visible = true;
             progressBarControl.Properties.Step = 1;
