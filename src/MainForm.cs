@@ -408,9 +408,9 @@ namespace Babylon
 
 			if (solutionOpen)
 			{
-				ProjectAndFilePath sel_object = _view.GetSelectedProjectAndResourceName();
-				projectSelected = sel_object.Project != null && sel_object.Filepath == null;
-				solutionSelected = sel_object.Project == null && sel_object.Filepath == null;
+				ProjectAndFilePath selection = _view.GetSelectedProjectAndResourceName();
+				projectSelected = selection.Project != null && selection.Filepath == null;
+				solutionSelected = selection.Project == null && selection.Filepath == null;
 			}
 
 			bool translatorEdition = LicenseManager.Instance.IsTranslatorEdition();
@@ -485,7 +485,7 @@ namespace Babylon
 			// Spell checking
 			spellCheckingCheckItem.Enabled = solutionOpen;
 
-			// Stieistik
+			// Statistics
 			statisticsBarButtonItem.Enabled = solutionOpen;
 
 			createTranslationJobBarButtonItem.Enabled = solutionOpen && !isPackage && !translatorEdition;
