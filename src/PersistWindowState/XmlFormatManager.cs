@@ -176,8 +176,7 @@ namespace Babylon.PersistWindowState
 		{
 			foreach (XmlNode node in xml.SelectNodes(string.Format("//{0}/*", WINDOW)))
 			{
-				string nname = node.Name;
-				switch (nname)
+				switch (node.Name)
 				{
 					case LEFT:
 						_info.Form.Location = new Point(int.Parse(node.InnerText), _info.Form.Location.Y);
