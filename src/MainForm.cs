@@ -9,7 +9,6 @@ using Babylon.TranslationMemory;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
-using DevExpress.XtraTabbedMdi;
 using Babylon.Common_UI;
 using Babylon.Common;
 using Babylon.Helper_Classes;
@@ -409,9 +408,9 @@ namespace Babylon
 
 			if (solutionOpen)
 			{
-				ProjectAndFilePath sel_object = _view.GetSelectedProjectAndResourceName();
-				projectSelected = sel_object.Project != null && sel_object.Filepath == null;
-				solutionSelected = sel_object.Project == null && sel_object.Filepath == null;
+				ProjectAndFilePath selection = _view.GetSelectedProjectAndResourceName();
+				projectSelected = selection.Project != null && selection.Filepath == null;
+				solutionSelected = selection.Project == null && selection.Filepath == null;
 			}
 
 			bool translatorEdition = LicenseManager.Instance.IsTranslatorEdition();
@@ -486,7 +485,7 @@ namespace Babylon
 			// Spell checking
 			spellCheckingCheckItem.Enabled = solutionOpen;
 
-			// Stieistik
+			// Statistics
 			statisticsBarButtonItem.Enabled = solutionOpen;
 
 			createTranslationJobBarButtonItem.Enabled = solutionOpen && !isPackage && !translatorEdition;
@@ -841,7 +840,7 @@ namespace Babylon
 		private void AddLocale()
 		{
 			SelectLocaleDlg dlg = new SelectLocaleDlg();
-			dlg.LocalsToExclude = SolutionManager.Instance.ActiveSolution.Locales;
+			dlg.LocalesToExclude = SolutionManager.Instance.ActiveSolution.Locales;
 
 			if (dlg.ShowDialog() != DialogResult.OK)
 				return;
@@ -864,7 +863,7 @@ namespace Babylon
 		private void RemoveLocale()
 		{
 			SelectLocaleDlg dlg = new SelectLocaleDlg();
-			dlg.LocalsToDisplay = SolutionManager.Instance.ActiveSolution.Locales;
+			dlg.LocalesToDisplay = SolutionManager.Instance.ActiveSolution.Locales;
 
 			if (dlg.ShowDialog() != DialogResult.OK)
 				return;
