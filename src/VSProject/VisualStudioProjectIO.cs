@@ -49,8 +49,8 @@ namespace Babylon.VSProject
 			// Check for SDK-style project format
 			if (projectNodes.Count > 0)
 			{
-				string msBuildNamespace = projectNodes[0].Attributes.GetNamedItem("Sdk")?.Value ?? "";
-				if (msBuildNamespace.StartsWith("Microsoft.NET"))
+				string sdk = projectNodes[0].Attributes.GetNamedItem("Sdk")?.Value ?? "";
+				if (sdk.StartsWith("Microsoft.NET"))
 				{
 					// An SDK-style project targeting .Net: search the project folders for .resx files.
 					var targetFrameworkNode = document.SelectSingleNode("Project/PropertyGroup/TargetFramework")
