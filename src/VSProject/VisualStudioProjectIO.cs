@@ -91,9 +91,9 @@ namespace Babylon.VSProject
 				// then use the namespace of the project and a classname of ''.
 				if (!string.IsNullOrEmpty(resxFile.DependentUpon))
 				{
-					string prefix = Path.GetExtension(resxFile.DependentUpon);
+					string extension = Path.GetExtension(resxFile.DependentUpon);
 					string designerCodeFilename = Path.GetFileNameWithoutExtension(
-						resxFile.DependentUpon) + ".designer" + prefix;
+						resxFile.DependentUpon) + ".designer" + extension;
 
 					// Look in the current directory for a code designer file
 					if (File.Exists(Path.Combine(resxFileSubDir, designerCodeFilename)))
@@ -110,10 +110,10 @@ namespace Babylon.VSProject
 							resxNamespace = VisualStudioProjectIO.GetRootNamespace(
 								projectFilename);
 
-							string temp = CodeFileTools.GetNamespace(
+							string codeNamespace = CodeFileTools.GetNamespace(
 								Path.Combine(resxFileSubDir, resxFile.DependentUpon));
 
-							if (temp != null && temp.Trim().Length > 0)
+							if (codeNamespace != null && codeNamespace.Trim().Length > 0)
 							{
 								if (resxNamespace.Length > 0) resxNamespace += ".";
 								resxNamespace += CodeFileTools.GetNamespace(
@@ -226,9 +226,9 @@ namespace Babylon.VSProject
 				// then use the namespace of the project and a classname of ''.
 				if (!string.IsNullOrEmpty(resxFile.DependentUpon))
 				{
-					string prefix = Path.GetExtension(resxFile.DependentUpon);
+					string extension = Path.GetExtension(resxFile.DependentUpon);
 					string designerCodeFilename = Path.GetFileNameWithoutExtension(
-						resxFile.DependentUpon) + ".designer" + prefix;
+						resxFile.DependentUpon) + ".designer" + extension;
 
 					// Look in the current directory for a code designer file
 					if (File.Exists(Path.Combine(resxFileSubDir, designerCodeFilename)))
@@ -245,10 +245,10 @@ namespace Babylon.VSProject
 							resxNamespace = VisualStudioProjectIO.GetRootNamespace(
 								projectFilename);
 
-							string temp = CodeFileTools.GetNamespace(
+							string codeNamespace = CodeFileTools.GetNamespace(
 								Path.Combine(resxFileSubDir, resxFile.DependentUpon));
 
-							if (temp != null && temp.Trim().Length > 0)
+							if (codeNamespace != null && codeNamespace.Trim().Length > 0)
 							{
 								if (resxNamespace.Length > 0) resxNamespace += ".";
 								resxNamespace += CodeFileTools.GetNamespace(
