@@ -541,10 +541,10 @@ namespace Babylon.VSProject
 
 					if (autoGenNode == null || autoGenNode.InnerText != bool.TrueString)
 					{
-						var dependentUpwonNode = node.SelectSingleNode("pr:DependentUpon", namespaceManager);
+						var dependentUponNode = node.SelectSingleNode("pr:DependentUpon", namespaceManager);
 
 						// Dependent files are skipped, except .xaml.cs code-behind files
-						if (dependentUpwonNode == null || Path.GetExtension(dependentUpwonNode.InnerText).ToLower() == ".xaml")
+						if (dependentUponNode == null || Path.GetExtension(dependentUponNode.InnerText).ToLower() == ".xaml")
 						{
 							fileNames.Add(filename);
 						}
