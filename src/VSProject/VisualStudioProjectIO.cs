@@ -374,9 +374,9 @@ namespace Babylon.VSProject
 			string prXpath = "pr:Project/pr:ItemGroup/pr:EmbeddedResource | pr:Project/pr:ItemGroup/pr:Resource | pr:Project/pr:ItemGroup/pr:Content";
 			var namespaceManager = new XmlNamespaceManager(document.NameTable);
 			namespaceManager.AddNamespace("pr", GetMsBuildNamespace(document));
-			var nodes1 = document.SelectNodes(prXpath, namespaceManager);
+			var nodes = document.SelectNodes(prXpath, namespaceManager);
 			
-			foreach (XmlNode node in nodes1)
+			foreach (XmlNode node in nodes)
 			{
 				string filename = node.Attributes.GetNamedItem("Include")?.Value;
 				string nodeName = node.Name;
@@ -530,8 +530,8 @@ namespace Babylon.VSProject
 			string prXpath = "pr:Project/pr:ItemGroup/pr:Compile";
 			var namespaceManager = new XmlNamespaceManager(document.NameTable);
 			namespaceManager.AddNamespace("pr", GetMsBuildNamespace(document));
-			var nodes1 = document.SelectNodes(prXpath, namespaceManager);
-			foreach (XmlNode node in nodes1)
+			var nodes = document.SelectNodes(prXpath, namespaceManager);
+			foreach (XmlNode node in nodes)
 			{
 				string filename = node.Attributes.GetNamedItem("Include")?.Value;
 
@@ -573,17 +573,17 @@ namespace Babylon.VSProject
 			string prXpath = "pr:Project/pr:PropertyGroup/pr:AssemblyName";
 			var namespaceManager = new XmlNamespaceManager(document.NameTable);
 			namespaceManager.AddNamespace("pr", GetMsBuildNamespace(document));
-			var nodes1 = document.SelectNodes(prXpath, namespaceManager);
-			if (nodes1.Count == 1)
+			var nodes = document.SelectNodes(prXpath, namespaceManager);
+			if (nodes.Count == 1)
 			{
-				return nodes1[0].InnerXml;
+				return nodes[0].InnerXml;
 			}
 			else
 			{
-				var nodes2 = document.SelectNodes(prXpath.Replace("pr:", ""), namespaceManager);
-				if (nodes2.Count == 1)
+				var nodesWithoutNamespace = document.SelectNodes(prXpath.Replace("pr:", ""), namespaceManager);
+				if (nodesWithoutNamespace.Count == 1)
 				{
-					return nodes2[0].InnerXml;
+					return nodesWithoutNamespace[0].InnerXml;
 				}
 			}
 
@@ -618,10 +618,10 @@ namespace Babylon.VSProject
 			string prXpath = "pr:Project/pr:PropertyGroup/pr:OutputType";
 			var namespaceManager = new XmlNamespaceManager(document.NameTable);
 			namespaceManager.AddNamespace("pr", GetMsBuildNamespace(document));
-			var nodes1 = document.SelectNodes(prXpath, namespaceManager);
-			if (nodes1.Count >= 1)
+			var nodes = document.SelectNodes(prXpath, namespaceManager);
+			if (nodes.Count >= 1)
 			{
-				if (nodes1[0].InnerXml.EndsWith("Exe"))
+				if (nodes[0].InnerXml.EndsWith("Exe"))
 				{
 					return AssemblyType.Exe;
 				}
@@ -633,10 +633,10 @@ namespace Babylon.VSProject
 			else
 			{
 				string prXpath2 = "//*[local-name()='OutputType']";
-				nodes1 = document.SelectNodes(prXpath2);
-				if (nodes1.Count >= 1)
+				nodes = document.SelectNodes(prXpath2);
+				if (nodes.Count >= 1)
 				{
-					if (nodes1[0].InnerXml.EndsWith("Exe"))
+					if (nodes[0].InnerXml.EndsWith("Exe"))
 					{
 						return AssemblyType.Exe;
 					}
@@ -710,23 +710,23 @@ namespace Babylon.VSProject
 			string prXpath = "pr:Project/pr:PropertyGroup/pr:ProjectTypeGuids";
 			var namespaceManager = new XmlNamespaceManager(document.NameTable);
 			namespaceManager.AddNamespace("pr", GetMsBuildNamespace(document));
-			var nodes1 = document.SelectNodes(prXpath, namespaceManager);
+			var nodes = document.SelectNodes(prXpath, namespaceManager);
 			var assemblyType = GetAssemblyType(projectFilename);
-			if (nodes1.Count == 0 && assemblyType == AssemblyType.Exe)
+			if (nodes.Count == 0 && assemblyType == AssemblyType.Exe)
 			{
 				return ProjectType.WinForms;
 			}
-			else if (nodes1.Count == 0 && assemblyType == AssemblyType.Dll)
+			else if (nodes.Count == 0 && assemblyType == AssemblyType.Dll)
 			{
 				return ProjectType.ClassLibrary;
 			}
-			else if(nodes1.Count == 1)
+			else if(nodes.Count == 1)
 			{
-				if (nodes1[0].InnerXml.ToUpper().Contains("{60DC8134-EBA5-43B8-BCC9-BB4BC16C2548}"))
+				if (nodes[0].InnerXml.ToUpper().Contains("{60DC8134-EBA5-43B8-BCC9-BB4BC16C2548}"))
 				{
 					return ProjectType.WindowsPresentationFoundation;
 				}
-				else if (nodes1[0].InnerXml.ToUpper().Contains("{349C5851-65DF-11DA-9384-00065B846F21}"))
+				else if (nodes[0].InnerXml.ToUpper().Contains("{349C5851-65DF-11DA-9384-00065B846F21}"))
 				{
 					return ProjectType.WebApplication;
 				}
@@ -757,25 +757,25 @@ namespace Babylon.VSProject
 			string prXpath = "pr:Project/pr:PropertyGroup/pr:RootNamespace";
 			var namespaceManager = new XmlNamespaceManager(document.NameTable);
 			namespaceManager.AddNamespace("pr", GetMsBuildNamespace(document));
-			var nodes1 = document.SelectNodes(prXpath, namespaceManager);
-			if (nodes1.Count == 1)
+			var nodes = document.SelectNodes(prXpath, namespaceManager);
+			if (nodes.Count == 1)
 			{
-				return nodes1[0].InnerXml;
+				return nodes[0].InnerXml;
 			}
 
-			if (nodes1.Count == 0)
+			if (nodes.Count == 0)
 			{
-				nodes1 = document.SelectNodes("//Project/PropertyGroup/RootNamespace");
+				nodes = document.SelectNodes("//Project/PropertyGroup/RootNamespace");
 			}
 
-			if (nodes1.Count == 0)
+			if (nodes.Count == 0)
 			{
-				nodes1 = document.SelectNodes("//*[local-name()='RootNamespace']");
+				nodes = document.SelectNodes("//*[local-name()='RootNamespace']");
 			}
 
-			if (nodes1.Count > 0)
+			if (nodes.Count > 0)
 			{
-				string retValue = nodes1[0].InnerText.Trim();
+				string retValue = nodes[0].InnerText.Trim();
 				if (!string.IsNullOrEmpty(retValue))
 				{
 					return retValue;
