@@ -865,7 +865,6 @@ namespace Babylon.VSProject
 			string prXpath = "Project/PropertyGroup/TargetFramework";
 
 			XmlNode frameworkNode = document.SelectSingleNode(prXpath);
-			frameworkNode = document.SelectSingleNode(prXpath);
 			if (frameworkNode != null)
 			{
 				return frameworkNode.InnerText;
