@@ -274,7 +274,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
                         try
                         {
                             string localeFileName = Path.Combine(fullPath, ResourceFileIO.GetLocaleResXFileName(items[0].ResourceName, locale));
-                            bool checkIn = false;
+                            bool newFile = false;
 
                             // do not check-in empty resource files
                             if (!items.IsEmptyLocale(locale))
@@ -285,13 +285,13 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
                                 }
                                 else
                                 {
-                                    checkIn = true;
+                                    newFile = true;
                                 }
                             }
 
                             ResourceFileIO.UpdateResourceFile(localeFileName, fullPath, items);
 
-                            if (checkIn)
+                            if (newFile)
                             {
                                 scmInterface.Create(Filename, localeFileName);
                             }
