@@ -42,7 +42,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
             InitializeComponent();
         }
 
-        private void VSDotNetCoreProjectPropertiesDlg_Load(object sender, EventArgs e)
+        private void VSAspDotNetCoreProjectPropertiesDlg_Load(object sender, EventArgs e)
         {
             SetupForm();
         }
@@ -86,7 +86,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
             }
         }
 
-        private void VSProjectPropertiesDlg_FormClosing(object sender, FormClosingEventArgs e)
+        private void VSAspDotNetCoreProjectPropertiesDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (DialogResult == DialogResult.OK)
             {
@@ -283,8 +283,8 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "ASP .Net Core Localization Project";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.VSProjectPropertiesDlg_FormClosing);
-            this.Load += new System.EventHandler(this.VSDotNetCoreProjectPropertiesDlg_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.VSAspDotNetCoreProjectPropertiesDlg_FormClosing);
+            this.Load += new System.EventHandler(this.VSAspDotNetCoreProjectPropertiesDlg_Load);
             ((System.ComponentModel.ISupportInitialize)(this.nameTextEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.projectFileButtonEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.resourcesFolderNameTextEdit.Properties)).EndInit();
