@@ -111,8 +111,8 @@ namespace Babylon.AngularProject
             this.Name = "AngularLocalizationProjectPropertiesDlg";
             this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CreateAngularLocalizationProjectDlg_FormClosing);
-            this.Load += new System.EventHandler(this.CreateAngularLocalizationProjectDlg_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AngularLocalizationProjectPropertiesDlg_FormClosing);
+            this.Load += new System.EventHandler(this.AngularLocalizationProjectPropertiesDlg_Load);
             ((System.ComponentModel.ISupportInitialize)(this.baseDirectoryButtonEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.projectNameTextEdit.Properties)).EndInit();
             this.ResumeLayout(false);

@@ -22,7 +22,7 @@ namespace Babylon.AngularProject
         public string ProjectName { get; set; }
         public string BaseDirectory { get; set; }
 
-        private void CreateAngularLocalizationProjectDlg_Load(object sender, EventArgs e)
+        private void AngularLocalizationProjectPropertiesDlg_Load(object sender, EventArgs e)
         {
             SetupForm();
         }
@@ -48,7 +48,7 @@ namespace Babylon.AngularProject
             }
         }
 
-        private void CreateAngularLocalizationProjectDlg_FormClosing(object sender, FormClosingEventArgs e)
+        private void AngularLocalizationProjectPropertiesDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
             if(DialogResult == DialogResult.OK && !SaveData())
             {
