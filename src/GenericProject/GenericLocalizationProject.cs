@@ -285,7 +285,7 @@ namespace Babylon.GenericProject
                 }
             }
 
-            List<StringResource> jsonFile = new List<StringResource>();
+            List<StringResource> resourceStrings = new List<StringResource>();
             // Create export structure
             foreach (ResourceItem item in this._items)
             {
@@ -298,7 +298,7 @@ namespace Babylon.GenericProject
                     {
                         sr.SetLocaleText(locItem.Locale, locItem.Text);
                     }
-                    jsonFile.Add(sr);
+                    resourceStrings.Add(sr);
                 }
             }
 
@@ -306,7 +306,7 @@ namespace Babylon.GenericProject
             {
                 provider.SolutionPath = Path.GetDirectoryName(SolutionManager.Instance.SolutionFilename);
                 provider.StorageLocation = this._storageLocation;
-                provider.ExportResourceStrings(this.Name, InvariantLocale, locales, jsonFile, resultDelegate);
+                provider.ExportResourceStrings(this.Name, InvariantLocale, locales, resourceStrings, resultDelegate);
             }
             catch (Exception ex)
             {
