@@ -421,9 +421,9 @@ namespace Babylon.VSProject
                 return;
             }
 
-            var itemsGroupedByFIlename = ResourceItemListTools.GetAllResourceItemsGroupedByFilename(_items);
+            var itemsGroupedByFilename = ResourceItemListTools.GetAllResourceItemsGroupedByFilename(_items);
 
-            foreach (ResourceItemList items in itemsGroupedByFIlename)
+            foreach (ResourceItemList items in itemsGroupedByFilename)
             {
                 string location;
                 if (destionationPath != null)
