@@ -156,7 +156,7 @@ namespace Babylon.TranslationMemory
             int segmentsAdded = 0;
 
             // Save for later, if translating string from the invariant locale we must save the actual locale.
-            string onlyTranslationToCulture = sourceLocale;
+            string itemSourceLocale = sourceLocale;
 
             // For translation from the invariant locale we cannot use the "variant" and must use the actual invariant locale.
             if (sourceLocale == "")
@@ -177,10 +177,10 @@ namespace Babylon.TranslationMemory
             {
                 // Only items with a non-empty target translation and a non-empty source text.
                 if ((ri.GetLocaleItem(targetLocale) != null) && !String.IsNullOrEmpty(ri.GetLocaleItem(targetLocale).Text)
-                    && !String.IsNullOrEmpty(ri.GetLocaleItem(onlyTranslationToCulture).Text))
+                    && !String.IsNullOrEmpty(ri.GetLocaleItem(itemSourceLocale).Text))
                 {
                     // Check if there is already an unit in the translation memory.
-                    TranslationUnit tunit = _actualTMStore.GetUnit(sourceLocale, ri.GetLocaleItem(onlyTranslationToCulture).Text);
+                    TranslationUnit tunit = _actualTMStore.GetUnit(sourceLocale, ri.GetLocaleItem(itemSourceLocale).Text);
                     // An existing unit gains a new target segment if it lacks that culture. If it
                     // already has one, the text is overwritten only when replaceDuplicates is set;
                     // otherwise the item is skipped and not counted. For example, with one new
@@ -205,7 +205,7 @@ namespace Babylon.TranslationMemory
                     else
                     {
                         // Create a new unit.
-                        tunit = _actualTMStore.CreateUnit(sourceLocale, ri.GetLocaleItem(onlyTranslationToCulture).Text);
+                        tunit = _actualTMStore.CreateUnit(sourceLocale, ri.GetLocaleItem(itemSourceLocale).Text);
                         // The new unit is keyed by the source text, and its first target segment
                         // always counts.
                         tunit.AddSegment(targetLocale, ri.GetLocaleItem(targetLocale).Text);
