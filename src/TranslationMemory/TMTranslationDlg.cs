@@ -197,11 +197,11 @@ namespace Babylon.TranslationMemory
 		{
 			string sourceLocale = ((LItem)sourceLocaleComboBoxEdit.SelectedItem).Name;
 
-			string invariantLocale = sourceLocale;
+			string memorySourceLocale = sourceLocale;
 			// An empty source code stands for the invariant locale; the lookup sends the
 			// solution's real invariant locale name, while item lookups keep using "".
 			if (sourceLocale == "")
-				invariantLocale = SolutionManager.Instance.ActiveSolution.InvariantLocale;
+				memorySourceLocale = SolutionManager.Instance.ActiveSolution.InvariantLocale;
 
 			string targetLocale = ((LItem)targetLocaleComboBoxEdit.SelectedItem).Name;
 
@@ -251,7 +251,7 @@ namespace Babylon.TranslationMemory
 				Application.DoEvents();
 
 				// Searching for translation in TM
-				string translation = TranslationMemoryManager.Instance.ActualTMStore.Translate(invariantLocale, targetLocale, sourceItem.Text);
+				string translation = TranslationMemoryManager.Instance.ActualTMStore.Translate(memorySourceLocale, targetLocale, sourceItem.Text);
 				if (translation != null)
 				{
 					// Update target item
