@@ -181,7 +181,7 @@ namespace Babylon.TranslationMemory
             this.Name = "TMXExportDlg";
             this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
-            this.Load += new System.EventHandler(this.ExportDlg_Load);
+            this.Load += new System.EventHandler(this.TMXExportDlg_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();

@@ -32,7 +32,7 @@ namespace Babylon.TranslationMemory
             InitializeComponent();
         }
 
-        private void ExportDlg_Load(object sender, EventArgs e)
+        private void TMXExportDlg_Load(object sender, EventArgs e)
         {
             _solution = SolutionManager.Instance.ActiveSolution;
             Setup();
