@@ -160,7 +160,7 @@ namespace Babylon.Translation
         {
             try
             {
-                string supportedLanguages = Settings.Default.GoogleTranslatorAddress + "language/translate/v2/languages?key=" + _apiKey;
+                string supportedLanguagesAddress = Settings.Default.GoogleTranslatorAddress + "language/translate/v2/languages?key=" + _apiKey;
 
                 // Encoding is set to UTF-8 so DownloadString decodes the language list as UTF-8.
                 using (WebClient wc = new WebClient() { Encoding = Encoding.UTF8 })
@@ -169,7 +169,7 @@ namespace Babylon.Translation
                     HttpClientHandler handler = SetupHandler();
                     if (handler.Proxy != null)
                         wc.Proxy = handler.Proxy;
-                    JObject response = JObject.Parse(wc.DownloadString(supportedLanguages));
+                    JObject response = JObject.Parse(wc.DownloadString(supportedLanguagesAddress));
                     JToken languageArray = response["data"]["languages"];
                     // An exact, case-sensitive match on each entry's language code: "de" matches, but
                     // "DE" does not.
