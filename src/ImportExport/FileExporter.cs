@@ -220,7 +220,7 @@ namespace Babylon.ImportExport
             return status;
         }
 
-        private void WriteHeader(ExcelWorksheet ws, ExportDefinition _def)
+        private void WriteHeader(ExcelWorksheet ws, ExportDefinition definition)
         {
             int columnIndex = 5;
             ws.Columns[0].Cells[0].Value = ProjectFilenameColumnHeader;
@@ -252,7 +252,7 @@ namespace Babylon.ImportExport
             }
 
             int localeIndex = 0;
-            foreach (string locale in _def.LocalesToExport)
+            foreach (string locale in definition.LocalesToExport)
             {
                 if (locale != "")
                 {
