@@ -227,7 +227,7 @@ namespace Babylon.ImportExport
                         ImportQualityStatus = (QualityStatus)qualityStatusImageComboBoxEdit.EditValue
                     };
 
-                    var project = (LocalizationProject) null;
+                    LocalizationProject project = null;
                     if (!_fileImporter.ProjectInformationAvailable())
                     {
                         var filterItem = filterImageComboBoxEdit.Properties.Items[filterImageComboBoxEdit.SelectedIndex];

@@ -267,7 +267,7 @@ namespace Babylon.TranslationMemory
 
       // The scope item's Value decides the data set: the solution gives a null project, meaning
       // all solution items, and a project restricts export to its items.
-      object value = ((ImageComboBoxItem)(filterImageComboBoxEdit.Properties.Items[filterImageComboBoxEdit.SelectedIndex])).Value;
+      object value = filterImageComboBoxEdit.Properties.Items[filterImageComboBoxEdit.SelectedIndex].Value;
       LocalizationProject project;
       if (value is Solution)
       {
