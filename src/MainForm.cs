@@ -11,8 +11,6 @@ using System.Linq;
 using System.Collections;
 using DevExpress.XtraTabbedMdi;
 using Babylon.Common_UI;
-using Babylon.Common;
-using Babylon.Helper_Classes;
 
 namespace Babylon
 {

@@ -155,11 +155,4 @@ namespace Babylon
     }
 }
 
-namespace Babylon.DumbTester { }
-namespace Babylon.InvariantImport { }
-namespace Babylon.LocalizationSolution.Tools { }
-namespace Babylon.Common { }
-namespace Babylon.Helper_Classes { }
-namespace Babylon.Toolbox { }
-namespace Babylon.ToolBase { }
 namespace ResourcesProvider { }

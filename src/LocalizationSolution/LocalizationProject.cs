@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Babylon.SCMIntegration;
-using Babylon.DumbTester;
 using Babylon.CopyToLocale;
 using Babylon.ResourcesProvider;
 using System.Threading.Tasks;

@@ -13,8 +13,6 @@ using System.IO;
 using System.Threading.Tasks;
 using Babylon.CopyToLocale;
 using Babylon.GenericProject;
-using Babylon.InvariantImport;
-using Babylon.LocalizationSolution.Tools;
 using Babylon.Outsourcing;
 using Babylon.SCMIntegration;
 using Babylon.VSProject;

@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Babylon.LocalizationSolution;
-using Babylon.ToolBase;
 using Babylon.Properties;
 
 using DevExpress.XtraGrid.Views.Grid;

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
-using Babylon.Toolbox;
 using Babylon.LocalizationSolution;
 using Babylon.ResourcesProvider;
 using Babylon.SCMIntegration;
