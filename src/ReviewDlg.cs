@@ -377,7 +377,7 @@ namespace Babylon
 
             ResourceItem item = _items[_currentItemIndex];
 
-            invariantMemoEdit.Text = item.GetLocaleItem("nn-nn").Text;
+            invariantMemoEdit.Text = item.GetLocaleItem(ResourceItem.InvariantLocaleName).Text;
             notesMemoEdit.Text = item.Notes;
             translatorNotesMemoEdit.Text = item.TranslationNotes;
 
@@ -412,7 +412,7 @@ namespace Babylon
             {
                 ResourceItem item = _items[_currentItemIndex];
 
-                item.GetLocaleItem("nn-nn").Text = invariantMemoEdit.Text;
+                item.GetLocaleItem(ResourceItem.InvariantLocaleName).Text = invariantMemoEdit.Text;
                 item.Notes = notesMemoEdit.Text;
                 item.TranslationNotes = translatorNotesMemoEdit.Text;
             }

@@ -303,13 +303,13 @@ namespace Babylon.LocalizationSolution
 			string l2 = locale2;
 			if (locale1 == "")
 			{
-				l1 = "nn-nn";
+				l1 = ResourceItem.InvariantLocaleName;
 				_locales[_locales.IndexOf(l2)] = invariantLocale;
 			}
 
 			if (locale2 == "")
 			{
-				l2 = "nn-nn";
+				l2 = ResourceItem.InvariantLocaleName;
 				_locales[_locales.IndexOf(l1)] = invariantLocale;
 			}
 
@@ -324,17 +324,17 @@ namespace Babylon.LocalizationSolution
 				{
 					progressDelegate(Convert.ToInt32(++counter / (_items.Count / 100.0)));
 
-					if (item.DoNotTranslate && (l1 == "nn-nn" || l2 == "nn-nn"))
+					if (item.DoNotTranslate && (l1 == ResourceItem.InvariantLocaleName || l2 == ResourceItem.InvariantLocaleName))
 					{
 						continue;
 					}
 
-					if (l1 == "nn-nn" && (item.GetLocaleItem(l2) == null || item.GetLocaleItem(l2).Text == null || item.GetLocaleItem(l2).Text.Trim().Length == 0))
+					if (l1 == ResourceItem.InvariantLocaleName && (item.GetLocaleItem(l2) == null || item.GetLocaleItem(l2).Text == null || item.GetLocaleItem(l2).Text.Trim().Length == 0))
 					{
 						continue;
 					}
 
-					if (l2 == "nn-nn" && (item.GetLocaleItem(l1) == null || item.GetLocaleItem(l1).Text == null || item.GetLocaleItem(l1).Text.Trim().Length == 0))
+					if (l2 == ResourceItem.InvariantLocaleName && (item.GetLocaleItem(l1) == null || item.GetLocaleItem(l1).Text == null || item.GetLocaleItem(l1).Text.Trim().Length == 0))
 					{
 						continue;
 					}

@@ -691,7 +691,7 @@ namespace Babylon.LocalizationSolution
 
 		private void _localizationControl_LocaleDataChanged(object sender, LocaleDataChangedEventArgs e)
 		{
-			if (e.Locale != "nn-nn")
+			if (e.Locale != ResourceItem.InvariantLocaleName)
 				AutoTranslateDuplicateStrings(e.ResourceItem, e.Locale, e.NewValue);
 		}
 
@@ -1140,8 +1140,8 @@ namespace Babylon.LocalizationSolution
             if (!Properties.Settings.Default.AutoTranslateDuplicates)
                 return;
 
-            List<ResourceItem> matches = _solution.Items.FindAll(i => i.GetLocaleItem("nn-nn") != null &&
-                i.GetLocaleItem("nn-nn").Text == item.GetLocaleItem("nn-nn").Text &&
+            List<ResourceItem> matches = _solution.Items.FindAll(i => i.GetLocaleItem(ResourceItem.InvariantLocaleName) != null &&
+                i.GetLocaleItem(ResourceItem.InvariantLocaleName).Text == item.GetLocaleItem(ResourceItem.InvariantLocaleName).Text &&
                     i.Fullname != item.Fullname );
 
             bool reviewToBeSet = Properties.Settings.Default.AutoTranslateDuplicatesSetToReview;
