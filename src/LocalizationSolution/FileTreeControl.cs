@@ -18,7 +18,7 @@ namespace Babylon.LocalizationSolution
 		private TreeNode _focusedNode;
 
 		public event EventHandler<FocusedNodeChangedEventArgs> FocusedNodeChanged;
-		public event EventHandler VSProjectAddSelected, VSProjectAddRswxSelected, GenericProjectAddSelected, AngularProjectAddSelected,
+		public event EventHandler VSProjectAddSelected, VSProjectAddReswSelected, GenericProjectAddSelected, AngularProjectAddSelected,
 			AspDotNetVisualStudioProjectSelected, ProjectRemoveSelected, NodePropertiesSelected;
 
 		public FileTreeControl()
@@ -26,7 +26,7 @@ namespace Babylon.LocalizationSolution
 			_addItems = new ToolStripItem[]
 			{
 				_menu.Items.Add("Add Visual Studio project...", null, (s, e) => VSProjectAddSelected?.Invoke(this, e)),
-				_menu.Items.Add("Add Visual Studio .resw project...", null, (s, e) => VSProjectAddRswxSelected?.Invoke(this, e)),
+				_menu.Items.Add("Add Visual Studio .resw project...", null, (s, e) => VSProjectAddReswSelected?.Invoke(this, e)),
 				_menu.Items.Add("Add ASP.NET Core project...", null, (s, e) => AspDotNetVisualStudioProjectSelected?.Invoke(this, e)),
 				_menu.Items.Add("Add Angular project...", null, (s, e) => AngularProjectAddSelected?.Invoke(this, e)),
 				_menu.Items.Add("Add generic project...", null, (s, e) => GenericProjectAddSelected?.Invoke(this, e)),

@@ -115,7 +115,7 @@ namespace Babylon.LocalizationSolution
 			_fileTreeControl.Dock = DockStyle.Fill;
 			_fileTreeControl.FocusedNodeChanged += new EventHandler<FocusedNodeChangedEventArgs>(_fileTreeControl_FocusedNodeChanged);
 			_fileTreeControl.VSProjectAddSelected += new EventHandler(_fileTreeControl_VSProjectAddSelected);
-			_fileTreeControl.VSProjectAddRswxSelected += new EventHandler(_fileTreeControl_VSProjectReswAddSelected);
+			_fileTreeControl.VSProjectAddReswSelected += new EventHandler(_fileTreeControl_VSProjectReswAddSelected);
 			_fileTreeControl.GenericProjectAddSelected += new EventHandler(_fileTreeControl_GenericProjectAddSelected);
 			_fileTreeControl.AngularProjectAddSelected += new EventHandler(_fileTreeControl_AngularProjectAddSelected);
 			_fileTreeControl.AspDotNetVisualStudioProjectSelected += new EventHandler(_fileTreeControl_AspDotNetVisualStudioProjectSelected);
