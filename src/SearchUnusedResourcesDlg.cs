@@ -115,11 +115,11 @@ namespace Babylon
 		{
 			if (e.IsGetData)
 			{
-				ResourceItemList li = (sender as DevExpress.XtraGrid.Views.Grid.GridView).DataSource as ResourceItemList;
+				ResourceItemList items = (sender as DevExpress.XtraGrid.Views.Grid.GridView).DataSource as ResourceItemList;
 
-				LocaleItem x = li[e.ListSourceRowIndex].GetLocaleItem(e.Column.FieldName);
-				if (x != null)
-					e.Value = x.Text;
+				LocaleItem localeItem = items[e.ListSourceRowIndex].GetLocaleItem(e.Column.FieldName);
+				if (localeItem != null)
+					e.Value = localeItem.Text;
 				else
 					e.Value = null;
 			}
