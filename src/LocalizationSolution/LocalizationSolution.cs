@@ -1078,8 +1078,7 @@ namespace Babylon.LocalizationSolution
                     await project.SynchronizeAsync();                                        
                     InitializeProject(project);
 
-                    var del = resultDelegate;
-                    del?.Invoke(resultItem);
+                    resultDelegate?.Invoke(resultItem);
                 }
                 catch (FileException fe)
                 {

@@ -426,9 +426,7 @@ namespace Babylon.LocalizationSolution
 
         public ProjectAndFilePath GetSelectedProjectAndResourceName()
         {
-            ProjectAndFilePath result = _fileTreeControl.GetSelectedProjectAndFilePath();
-            string focusedResourceItem = _localizationControl.GetFocusedResourceName();
-            return result;
+            return _fileTreeControl.GetSelectedProjectAndFilePath();
         }
 
         public void OpenPropertiesDlg()
@@ -1019,7 +1017,6 @@ namespace Babylon.LocalizationSolution
 
 		private DockPanel GetDockPanelByID(Guid id)
 		{
-			DockPanel result = null;
 			foreach (DockPanel panel in _dockManager.Panels)
 			{
 				if (panel.ID == id)
@@ -1027,7 +1024,7 @@ namespace Babylon.LocalizationSolution
 					return panel;
 				}
 			}
-			return result;
+			return null;
 		}
 
 		public void SaveLayout()
