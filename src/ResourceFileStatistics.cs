@@ -412,9 +412,9 @@ namespace Babylon
             if (filename == null)
                 throw new ArgumentNullException("filename");
 
-            string temp = Path.GetExtension(Path.GetFileNameWithoutExtension(filename));
-            if (GlobalizationTools.Instance.IsValidLocale(temp))
-                return temp;
+            string extension = Path.GetExtension(Path.GetFileNameWithoutExtension(filename));
+            if (GlobalizationTools.Instance.IsValidLocale(extension))
+                return extension;
             return "";
         }
 
