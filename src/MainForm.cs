@@ -10,8 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
 using Babylon.Common_UI;
-using Babylon.Common;
-using Babylon.Helper_Classes;
 
 namespace Babylon
 {

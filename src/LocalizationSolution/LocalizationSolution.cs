@@ -13,8 +13,6 @@ using System.IO;
 using System.Threading.Tasks;
 using Babylon.CopyToLocale;
 using Babylon.GenericProject;
-using Babylon.InvariantImport;
-using Babylon.LocalizationSolution.Tools;
 using Babylon.Outsourcing;
 using Babylon.SCMIntegration;
 using Babylon.VSProject;
@@ -1080,8 +1078,7 @@ namespace Babylon.LocalizationSolution
                     await project.SynchronizeAsync();                                        
                     InitializeProject(project);
 
-                    var del = resultDelegate;
-                    del?.Invoke(resultItem);
+                    resultDelegate?.Invoke(resultItem);
                 }
                 catch (FileException fe)
                 {

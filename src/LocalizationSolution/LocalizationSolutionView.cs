@@ -115,7 +115,7 @@ namespace Babylon.LocalizationSolution
 			_fileTreeControl.Dock = DockStyle.Fill;
 			_fileTreeControl.FocusedNodeChanged += new EventHandler<FocusedNodeChangedEventArgs>(_fileTreeControl_FocusedNodeChanged);
 			_fileTreeControl.VSProjectAddSelected += new EventHandler(_fileTreeControl_VSProjectAddSelected);
-			_fileTreeControl.VSProjectAddRswxSelected += new EventHandler(_fileTreeControl_VSProjectReswAddSelected);
+			_fileTreeControl.VSProjectAddReswSelected += new EventHandler(_fileTreeControl_VSProjectReswAddSelected);
 			_fileTreeControl.GenericProjectAddSelected += new EventHandler(_fileTreeControl_GenericProjectAddSelected);
 			_fileTreeControl.AngularProjectAddSelected += new EventHandler(_fileTreeControl_AngularProjectAddSelected);
 			_fileTreeControl.AspDotNetVisualStudioProjectSelected += new EventHandler(_fileTreeControl_AspDotNetVisualStudioProjectSelected);
@@ -426,9 +426,7 @@ namespace Babylon.LocalizationSolution
 
         public ProjectAndFilePath GetSelectedProjectAndResourceName()
         {
-            ProjectAndFilePath result = _fileTreeControl.GetSelectedProjectAndFilePath();
-            string focusedResourceItem = _localizationControl.GetFocusedResourceName();
-            return result;
+            return _fileTreeControl.GetSelectedProjectAndFilePath();
         }
 
         public void OpenPropertiesDlg()
@@ -691,7 +689,7 @@ namespace Babylon.LocalizationSolution
 
 		private void _localizationControl_LocaleDataChanged(object sender, LocaleDataChangedEventArgs e)
 		{
-			if (e.Locale != "nn-nn")
+			if (e.Locale != ResourceItem.InvariantLocaleName)
 				AutoTranslateDuplicateStrings(e.ResourceItem, e.Locale, e.NewValue);
 		}
 
@@ -1019,7 +1017,6 @@ namespace Babylon.LocalizationSolution
 
 		private DockPanel GetDockPanelByID(Guid id)
 		{
-			DockPanel result = null;
 			foreach (DockPanel panel in _dockManager.Panels)
 			{
 				if (panel.ID == id)
@@ -1027,7 +1024,7 @@ namespace Babylon.LocalizationSolution
 					return panel;
 				}
 			}
-			return result;
+			return null;
 		}
 
 		public void SaveLayout()
@@ -1140,8 +1137,8 @@ namespace Babylon.LocalizationSolution
             if (!Properties.Settings.Default.AutoTranslateDuplicates)
                 return;
 
-            List<ResourceItem> matches = _solution.Items.FindAll(i => i.GetLocaleItem("nn-nn") != null &&
-                i.GetLocaleItem("nn-nn").Text == item.GetLocaleItem("nn-nn").Text &&
+            List<ResourceItem> matches = _solution.Items.FindAll(i => i.GetLocaleItem(ResourceItem.InvariantLocaleName) != null &&
+                i.GetLocaleItem(ResourceItem.InvariantLocaleName).Text == item.GetLocaleItem(ResourceItem.InvariantLocaleName).Text &&
                     i.Fullname != item.Fullname );
 
             bool reviewToBeSet = Properties.Settings.Default.AutoTranslateDuplicatesSetToReview;
