@@ -154,5 +154,3 @@ namespace Babylon
         public string Name { get; set; }
     }
 }
-
-namespace ResourcesProvider { }
