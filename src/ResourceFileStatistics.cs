@@ -52,7 +52,7 @@ namespace Babylon
             if (baseDir == null)
                 throw new ArgumentNullException("baseDir");
 
-            string locale = ResourceFile.GetLocalNameFromResXFilename(filename);
+            string locale = ResourceFile.GetLocaleNameFromResXFilename(filename);
 
             XmlDocument document = new XmlDocument();
             document.Load(Path.Combine(baseDir, filename));
@@ -66,7 +66,7 @@ namespace Babylon
                     continue;
                 
                 ResourceItem dummyItem = new ResourceItem(
-                    ResourceFile.GetNeutralLangaugeNameFromResXFilename(filename),
+                    ResourceFile.GetNeutralLanguageNameFromResXFilename(filename),
                     name,
                     false);
 
@@ -102,7 +102,7 @@ namespace Babylon
                 }
             }
             
-            ReadControlSizes(items, document, ResourceFile.GetNeutralLangaugeNameFromResXFilename(filename));
+            ReadControlSizes(items, document, ResourceFile.GetNeutralLanguageNameFromResXFilename(filename));
         }
         
         public static void ReadResourceFileResw(ResourceItemList items, string filename,
@@ -119,7 +119,7 @@ namespace Babylon
             if (baseDir == null)
                 throw new ArgumentNullException("baseDir");
 
-            string locale = ResourceFile.GetLocalNameFromResWFilename(Path.Combine(folderPart, filename), invariantLocale);
+            string locale = ResourceFile.GetLocaleNameFromResWFilename(Path.Combine(folderPart, filename), invariantLocale);
 
             XmlDocument document = new XmlDocument();
             document.Load(Path.Combine(baseDir, folderPart, filename));
@@ -133,7 +133,7 @@ namespace Babylon
                     continue;
                 
                 ResourceItem dummyItem = new ResourceItem(
-                    ResourceFile.GetNeutralLangaugeNameFromResXFilename(filename),
+                    ResourceFile.GetNeutralLanguageNameFromResXFilename(filename),
                     name,
                     false);
 
@@ -171,7 +171,7 @@ namespace Babylon
                 }
             }
             
-            ReadControlSizes(items, document, ResourceFile.GetNeutralLangaugeNameFromResXFilename(filename));
+            ReadControlSizes(items, document, ResourceFile.GetNeutralLanguageNameFromResXFilename(filename));
         }
 
         private static string GetComment(XmlNode node)
@@ -230,7 +230,7 @@ namespace Babylon
             if (items.Count < 1)
                 return;
 
-            string localeName = ResourceFile.GetLocalNameFromResXFilename(filename);
+            string localeName = ResourceFile.GetLocaleNameFromResXFilename(filename);
             if (items.IsEmptyLocale(localeName))
                 return;
 

@@ -157,7 +157,7 @@ namespace Babylon
         /// <summary>
         /// "Form1.de-DE.resx" gives "de-DE"; a file without a locale part gives "".
         /// </summary>
-        public static string GetLocalNameFromResXFilename(string path)
+        public static string GetLocaleNameFromResXFilename(string path)
         {
             string inner = Path.GetExtension(Path.GetFileNameWithoutExtension(path));
             if (inner.Length > 1 && GlobalizationTools.Instance.IsValidLocale(inner.Substring(1)))
@@ -171,9 +171,9 @@ namespace Babylon
         /// <summary>
         /// "Sub\Form1.de-DE.resx" gives "Sub\Form1.resx".
         /// </summary>
-        public static string GetNeutralLangaugeNameFromResXFilename(string path)
+        public static string GetNeutralLanguageNameFromResXFilename(string path)
         {
-            string locale = GetLocalNameFromResXFilename(path);
+            string locale = GetLocaleNameFromResXFilename(path);
             if (locale == "")
             {
                 return path;
@@ -187,7 +187,7 @@ namespace Babylon
         /// <summary>
         /// The locale of a .resw file is the name of its folder; the invariant locale's folder gives "".
         /// </summary>
-        public static string GetLocalNameFromResWFilename(string path, string invariantLocale)
+        public static string GetLocaleNameFromResWFilename(string path, string invariantLocale)
         {
             string folder = Path.GetFileName(Path.GetDirectoryName(path.Replace('\\', Path.DirectorySeparatorChar)));
             return string.Equals(folder, invariantLocale, StringComparison.OrdinalIgnoreCase) ? "" : folder;

@@ -23,7 +23,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
 				{
 					var filename = Path.GetFileName(file);
 					files.Add(new ResourceFile(filename, "", "", // LastGenOutput
-						ResourceFile.GetLocalNameFromResXFilename(filename),
+						ResourceFile.GetLocaleNameFromResXFilename(filename),
 						"",						// resxGenerator 
 						"",						// resxClassname 
 						"",						// resxLanguage 

@@ -732,7 +732,7 @@ namespace Babylon.VSProject
             {
                 throw new ArgumentNullException(nameof(unusedItems));
             }
-            if (ResourceFile.GetLocalNameFromResXFilename(resourceFilename) != String.Empty)
+            if (ResourceFile.GetLocaleNameFromResXFilename(resourceFilename) != String.Empty)
             {
                 throw new Exception("Unused items can be searched only in the invariant locale");
             }

@@ -347,7 +347,7 @@ namespace Babylon.VSProject
 						filename,
 						"",								// resxNamespace 
 						lastGenOutput,
-						ResourceFile.GetLocalNameFromResXFilename(filename),
+						ResourceFile.GetLocaleNameFromResXFilename(filename),
 						generator,						// resxGenerator 
 						"",			// resxClassname 
 						"",								// resxLanguage 
@@ -398,7 +398,7 @@ namespace Babylon.VSProject
 						filename,
 						dependentUponFilename,
 						lastGenOutput,
-						ResourceFile.GetLocalNameFromResXFilename(filename),
+						ResourceFile.GetLocaleNameFromResXFilename(filename),
 						generator,					// resxGenerator 
 						"",	// resxClassname 
 						"",							// resxLanguage 
@@ -442,8 +442,8 @@ namespace Babylon.VSProject
 				}
 				files.Add(new ResourceFile(fileName, "", "",			// LastGenOutput
 									(resourceFileType == VsResourceFileType.Resx) ?
-									ResourceFile.GetLocalNameFromResXFilename(resource) :
-									ResourceFile.GetLocalNameFromResWFilename(Path.Combine(subDir ?? string.Empty, resource), invariantLocale),
+									ResourceFile.GetLocaleNameFromResXFilename(resource) :
+									ResourceFile.GetLocaleNameFromResWFilename(Path.Combine(subDir ?? string.Empty, resource), invariantLocale),
 									"",						// resxGenerator 
 									"",						// resxClassname 
 									"",						// resxLanguage 
