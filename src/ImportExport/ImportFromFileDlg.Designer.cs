@@ -371,7 +371,7 @@ namespace Babylon.ImportExport
             this.Name = "ImportFromFileDlg";
             this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
-            this.Load += new System.EventHandler(this.ImportDlg_Load);
+            this.Load += new System.EventHandler(this.ImportFromFileDlg_Load);
             ((System.ComponentModel.ISupportInitialize)(this.progressBarControl.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.selectFileButtonEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.localesCheckedListBoxControl)).EndInit();

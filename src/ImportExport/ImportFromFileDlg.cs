@@ -118,7 +118,7 @@ namespace Babylon.ImportExport
             exportResultsButton.Enabled = gridControl.DefaultView.DataRowCount>0;
         }
 
-        private void ImportDlg_Load(object sender, EventArgs e)
+        private void ImportFromFileDlg_Load(object sender, EventArgs e)
         {
             SetupForm();
         }

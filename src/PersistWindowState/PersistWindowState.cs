@@ -68,15 +68,15 @@ namespace Babylon.PersistWindowState
 			{
 				if (_info.Form != null)
 				{
-					_info.Form.FormClosed -= value_FormClosed;
-					_info.Form.Load -= value_Load;
+					_info.Form.FormClosed -= newForm_FormClosed;
+					_info.Form.Load -= newForm_Load;
 					_info.Form.LocationChanged -= newForm_LocationChanged;
 					_info.Form.SizeChanged -= newForm_SizeChanged;
 				}
 				if (value != null)
 				{
-					value.FormClosed += value_FormClosed;
-					value.Load += value_Load;
+					value.FormClosed += newForm_FormClosed;
+					value.Load += newForm_Load;
 					value.LocationChanged += newForm_LocationChanged;
 					value.SizeChanged += newForm_SizeChanged;
 				}
@@ -84,7 +84,7 @@ namespace Babylon.PersistWindowState
 			}
 		}
 
-		private void value_FormClosed(object sender, FormClosedEventArgs e)
+		private void newForm_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			if (_autoSave)
 			{
@@ -108,7 +108,7 @@ namespace Babylon.PersistWindowState
 				_info.Location = _info.Form.Location;
 			}
 		}
-		private void value_Load(object sender, EventArgs e)
+		private void newForm_Load(object sender, EventArgs e)
 		{
 			if (_autoRestore)
 			{
