@@ -634,7 +634,7 @@ namespace Babylon
 				var dlg = new SynchronizeDlg()
 				{
 					Solution = SolutionManager.Instance.ActiveSolution,
-					PerformSynchWithouInput = true,
+					PerformSynchWithoutInput = true,
 					Project = project
 				};
 				dlg.ShowDialog();

@@ -11,7 +11,7 @@ namespace Babylon.LocalizationSolution
 {
     /// <summary>
     /// Re-reads the resources of one project or of all projects of the solution and lists the result per project.
-    /// With PerformSynchWithouInput it starts when shown and closes when done, unless a project failed.
+    /// With PerformSynchWithoutInput it starts when shown and closes when done, unless a project failed.
     /// </summary>
     public class SynchronizeDlg : XtraForm
     {
@@ -25,7 +25,7 @@ namespace Babylon.LocalizationSolution
 
         public LocalizationSolution Solution { get; set; }
         public Project Project { get; set; }
-        public bool PerformSynchWithouInput { get; set; }
+        public bool PerformSynchWithoutInput { get; set; }
         public bool SolutionChanged { get { return _solutionChanged; } }
 
         public SynchronizeDlg()
@@ -51,7 +51,7 @@ namespace Babylon.LocalizationSolution
 
         private async void SynchronizeDlg_Shown(object sender, EventArgs e)
         {
-            if (!PerformSynchWithouInput)
+            if (!PerformSynchWithoutInput)
                 return;
 
             await SynchronizeAsync();

@@ -209,7 +209,7 @@ namespace Babylon.Tests
 		public void SynchronizeWithoutInputReadsTheFilesAndCloses()
 		{
 			_files.Write("App/Strings.resx", TestFiles.Resx("Hello", "Hello", "Bye", "Bye", "New", "New"));
-			var dlg = new SynchronizeDlg { Solution = _solution, PerformSynchWithouInput = true };
+			var dlg = new SynchronizeDlg { Solution = _solution, PerformSynchWithoutInput = true };
 			dlg.Show();
 			Pump(() => !dlg.Visible);
 
@@ -224,7 +224,7 @@ namespace Babylon.Tests
 		{
 			File.Delete(Path.Combine(Path.GetDirectoryName(_project), "Strings.resx"));
 			File.Delete(_project);
-			using (var dlg = new SynchronizeDlg { Solution = _solution, PerformSynchWithouInput = true })
+			using (var dlg = new SynchronizeDlg { Solution = _solution, PerformSynchWithoutInput = true })
 			{
 				dlg.Show();
 				ListView list = dlg.Controls.OfType<ListView>().Single();
