@@ -18,7 +18,7 @@ namespace Babylon
         internal class XliffImporter : IImporter
         {
             private string _sourceFile;
-            private int _projetColShift;
+            private int _projectColShift;
             private int _processedCount;
             private int _errorCount;
             private int _transUnitCount;

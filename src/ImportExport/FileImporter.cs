@@ -12,7 +12,7 @@ namespace Babylon.ImportExport
     {
         private ExcelFile _file = new ExcelFile();
         private string _sourceFile;
-        int _projetColShift = 0;
+        int _projectColShift = 0;
         private int _processedCount;
         private int _errorCount;
 
@@ -66,12 +66,12 @@ namespace Babylon.ImportExport
                 throw new Exception("Unknown file format!");
             }
 
-            _projetColShift = Convert.ToInt32(ContainsProjectInformation());
+            _projectColShift = Convert.ToInt32(ContainsProjectInformation());
         }
 
         public bool ProjectInformationAvailable()
         {
-            return _projetColShift == 1;
+            return _projectColShift == 1;
         }
 
         private bool ContainsProjectInformation()
@@ -89,8 +89,8 @@ namespace Babylon.ImportExport
             var locales = new List<string>();
             var worksheet = _file.Worksheets[0];
             var regEx = new Regex(@"\[[\w-]*\]", RegexOptions.IgnoreCase);
-            String s = worksheet.Columns[_projetColShift].Cells[0].Value as string;
-            String s2 = worksheet.Columns[1 + _projetColShift].Cells[0].Value as string;
+            String s = worksheet.Columns[_projectColShift].Cells[0].Value as string;
+            String s2 = worksheet.Columns[1 + _projectColShift].Cells[0].Value as string;
             if ((s == null) || (s != "File"))
             {
                 throw new Exception(Properties.Resources.txt_InvalidExcelFile);
@@ -99,7 +99,7 @@ namespace Babylon.ImportExport
             {
                 throw new Exception(Properties.Resources.txt_InvalidExcelFile);
             }
-            for (int column = 3 + _projetColShift; column < worksheet.Columns.Count; column++)
+            for (int column = 3 + _projectColShift; column < worksheet.Columns.Count; column++)
             {
                 var currentColumn = worksheet.Columns[column];
                 if ((currentColumn.Cells[0].Value != null) && (currentColumn.Cells[0].Value.ToString().Trim().Length > 0))
@@ -169,13 +169,13 @@ namespace Babylon.ImportExport
                             projectFilename = worksheet.Rows[row].Cells[0].Value.ToString();
                         }
                     }
-                    if (worksheet.Rows[row].Cells[_projetColShift].Value != null)
+                    if (worksheet.Rows[row].Cells[_projectColShift].Value != null)
                     {
-                        filename = worksheet.Rows[row].Cells[_projetColShift].Value.ToString();
+                        filename = worksheet.Rows[row].Cells[_projectColShift].Value.ToString();
                     }
-                    if (worksheet.Rows[row].Cells[1 + _projetColShift].Value != null)
+                    if (worksheet.Rows[row].Cells[1 + _projectColShift].Value != null)
                     {
-                        resourceName = worksheet.Rows[row].Cells[1 + _projetColShift].Value.ToString();
+                        resourceName = worksheet.Rows[row].Cells[1 + _projectColShift].Value.ToString();
                     }
 
                     var importResult = new ImportResultItem(resourceName);
@@ -218,14 +218,14 @@ namespace Babylon.ImportExport
                     }
 
                     // Checks the notes
-                    if (worksheet.Rows[row].Cells[2 + _projetColShift].Value != null)
+                    if (worksheet.Rows[row].Cells[2 + _projectColShift].Value != null)
                     {
-                        string notes = worksheet.Rows[row].Cells[2 + _projetColShift].Value.ToString();
+                        string notes = worksheet.Rows[row].Cells[2 + _projectColShift].Value.ToString();
                         resourceItem.Notes = notes;
                     }
-                    if (worksheet.Rows[row].Cells[3 + _projetColShift].Value != null)
+                    if (worksheet.Rows[row].Cells[3 + _projectColShift].Value != null)
                     {
-                        string transNotes = worksheet.Rows[row].Cells[3 + _projetColShift].Value.ToString();
+                        string transNotes = worksheet.Rows[row].Cells[3 + _projectColShift].Value.ToString();
                         resourceItem.TranslationNotes = transNotes;
                     }
 
