@@ -44,7 +44,7 @@ namespace Babylon.LocalizationSolution
 			if (_baseControl == null)
 				return;
 
-			_dockManager = new DockManager((Form)(_baseControl.Parent as DevExpress.XtraBars.Ribbon.RibbonForm));
+			_dockManager = new DockManager(_baseControl.Parent as DevExpress.XtraBars.Ribbon.RibbonForm);
 			_dockManager.StartSizing += new StartSizingEventHandler(_dockManager_StartSizing);
 
 			_dockManager.BeginUpdate();
