@@ -262,7 +262,7 @@ namespace Babylon.AngularProject
         /// <summary>
         /// Write formatted localization XML data into the xliff files.
         /// </summary>
-        public override void UpdateResourceFiles(List<string> locales, string solutionFilename, List<string> updateFileList, string destionationPath, ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface)
+        public override void UpdateResourceFiles(List<string> locales, string solutionFilename, List<string> updateFileList, string destinationPath, ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface)
         {
             var unpackedResourceStrings = new List<StringResource>();
 

@@ -265,7 +265,7 @@ namespace Babylon.GenericProject
             }
         }
 
-        public override void UpdateResourceFiles(List<string> locales, string solutionFilename, List<string> updateFileList, string destionationPath, ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface)
+        public override void UpdateResourceFiles(List<string> locales, string solutionFilename, List<string> updateFileList, string destinationPath, ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface)
         {
             var provider = ResourcesProviderManager.GetProviderByName(this._resourcesProviderName);
             if (provider == null)

@@ -129,7 +129,7 @@ namespace Babylon.ICUMessageFormat
 
         public List<string> ExtractTranslatablePartsFromInterpolation(string value)
         {
-            var translatableparts = new List<string>();
+            var translatableParts = new List<string>();
 
             var idx = value.IndexOf(InterpolationRegexExclude.Match(value).Value);
             var len = InterpolationRegexExclude.Match(value).Value.Length;
@@ -141,14 +141,14 @@ namespace Babylon.ICUMessageFormat
 
                 if (IsICUInterpolation(p) && p != value)
                 {
-                    translatableparts.AddRange(ExtractTranslatablePartsFromInterpolation(p));
+                    translatableParts.AddRange(ExtractTranslatablePartsFromInterpolation(p));
                 }
                 else
-                    translatableparts.Add(p);
+                    translatableParts.Add(p);
 
 
             }
-            return translatableparts;
+            return translatableParts;
         }
 
 

@@ -23,13 +23,13 @@ namespace Babylon.ICUMessageFormat
         public static void ProcessICUMessage(RichTextBox richTextBox, string icuMessage, bool readOnly = false)
         {
             var tool = new ICUMessageFormatTool();
-            var translatbleParts = new List<string>();
+            var translatableParts = new List<string>();
             if (tool.IsI18nPlural(icuMessage) || tool.IsI18nSelect(icuMessage))
-                translatbleParts = tool.ExtractTranslatableParts(icuMessage);
+                translatableParts = tool.ExtractTranslatableParts(icuMessage);
             else if (tool.IsICU(icuMessage))
-                translatbleParts = tool.ExtractTranslatablePartsFromICU(icuMessage);
+                translatableParts = tool.ExtractTranslatablePartsFromICU(icuMessage);
             else if (tool.IsICUInterpolation(icuMessage))
-                translatbleParts = tool.ExtractTranslatablePartsFromInterpolation(icuMessage);
+                translatableParts = tool.ExtractTranslatablePartsFromInterpolation(icuMessage);
 
             if (!tool.IsI18nPlural(icuMessage) && !tool.IsI18nSelect(icuMessage) &&
                 !tool.IsICU(icuMessage) && !tool.IsICUInterpolation(icuMessage))
@@ -41,7 +41,7 @@ namespace Babylon.ICUMessageFormat
 
             richTextBox.Text = icuMessage;
 
-            var positions = GetPositions(translatbleParts, icuMessage);
+            var positions = GetPositions(translatableParts, icuMessage);
 
             richTextBox.SelectAll();
             richTextBox.SelectionFont = LockedFont;
@@ -69,10 +69,10 @@ namespace Babylon.ICUMessageFormat
 
        
 
-        private static List<TextPosition> GetPositions(List<string> translatbleParts, string value)
+        private static List<TextPosition> GetPositions(List<string> translatableParts, string value)
         {
             var positions = new List<TextPosition>();
-            foreach (string part in translatbleParts)
+            foreach (string part in translatableParts)
             {
                 string source = part;
                 if (part.StartsWith("{") && part.EndsWith("}"))

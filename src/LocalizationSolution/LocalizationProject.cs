@@ -25,7 +25,7 @@ namespace Babylon.LocalizationSolution
 
 		public abstract Task SynchronizeAsync();
 
-		public abstract void UpdateResourceFiles(List<string> locales, string solutionFilename, List<string> updateFileList, string destionationPath, ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface);
+		public abstract void UpdateResourceFiles(List<string> locales, string solutionFilename, List<string> updateFileList, string destinationPath, ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface);
 
 		[XmlArray("items"), XmlArrayItem("it")]
 		public ResourceItemList Items

@@ -909,7 +909,7 @@ namespace Babylon.LocalizationSolution
         /// <param name="locales">A list of locales to update.  This is most often accessed via the <see cref="UserSettings.DefaultExportLocales"/> property</param>
         /// <remarks>Some LocalizationProject types may choose to ignore the <see cref="UserSettings.DefaultExportLocales"/> property.  This is by design as the project type may need to mavericate
         /// to maintain a consistent integration to the underlying file format.</remarks>
-        public void UpdateResourceFiles(LocalizationProject project, List<string> locales, string destionationPath, ResourcesProvider.ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface)
+        public void UpdateResourceFiles(LocalizationProject project, List<string> locales, string destinationPath, ResourcesProvider.ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface)
         {
             if (locales == null)
             {
@@ -923,7 +923,7 @@ namespace Babylon.LocalizationSolution
 
             if (project != null)
             {
-                project.UpdateResourceFiles(locales, Filename, null, destionationPath, resultDelegate, scmInterface);
+                project.UpdateResourceFiles(locales, Filename, null, destinationPath, resultDelegate, scmInterface);
             }
             else
             {
@@ -932,7 +932,7 @@ namespace Babylon.LocalizationSolution
                     if (p is LocalizationProject)
                     {
                         LocalizationProject lp = (LocalizationProject)p;
-                        UpdateResourceFiles(lp, locales, destionationPath, resultDelegate, scmInterface);
+                        UpdateResourceFiles(lp, locales, destinationPath, resultDelegate, scmInterface);
                     }
                     else
                     {
@@ -1281,7 +1281,7 @@ namespace Babylon.LocalizationSolution
         /// Create a solution file (offline solution for outsourcing),
         /// that only contains the selected languages. All other languages will be removed.
         /// </summary>
-        public LocalizationSolution CreateTranslationPackage( TranslationJob job, bool generataPreviewData )
+        public LocalizationSolution CreateTranslationPackage( TranslationJob job, bool generatePreviewData )
         {
             if( job == null )
             {
@@ -1310,7 +1310,7 @@ namespace Babylon.LocalizationSolution
             // add custom cultures to generate packadge solution
             tp.CustomCultures.AddRange(CustomCultures);
 
-            if (generataPreviewData)
+            if (generatePreviewData)
             {
                 tp.GeneratePreviewData(Filename);
             }

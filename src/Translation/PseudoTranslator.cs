@@ -30,7 +30,7 @@ namespace Babylon.Translation
         {
             try
             {
-                return PsuedolizeString(text);
+                return PseudolizeString(text);
             }
             catch (Exception e)
             {
@@ -40,7 +40,7 @@ namespace Babylon.Translation
             }
         }
 
-        private string PsuedolizeString(string s)
+        private string PseudolizeString(string s)
         {
             // s is rewritten by ref, so the accents and the length below apply to the
             // placeholder-free text.

@@ -215,7 +215,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
         }
 
         public override void UpdateResourceFiles(List<string> locales, string solutionFilename,
-                                                    List<string> updateFileList, string destionationPath,
+                                                    List<string> updateFileList, string destinationPath,
                                                     ResourceStorageOperationResultDelegate resultDelegate,
                                                     SCMIntegration.ISCMIntegration scmInterface)
         {
@@ -238,7 +238,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
 
                 string fullPath;
 
-                if (destionationPath == null)
+                if (destinationPath == null)
                 {
                     fullPath = (string.IsNullOrWhiteSpace(ResourcesPath)) ? Path.GetDirectoryName(_visualStudioProjectFilename) : Path.Combine(Path.GetDirectoryName(_visualStudioProjectFilename), ResourcesPath);
                     if ((fullPath != null) && (Path.IsPathRooted(fullPath) == false))
@@ -249,7 +249,7 @@ namespace Babylon.VSAspDotNetCoreLocalizationProject
                 }
                 else
                 {
-                    fullPath = destionationPath;
+                    fullPath = destinationPath;
                 }
 
                 if (updateFileList == null || updateFileList.Count(item => item.ToLower() == items[0].ResourceName.ToLower()) >= 1)

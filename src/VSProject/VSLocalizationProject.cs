@@ -410,7 +410,7 @@ namespace Babylon.VSProject
         }
 
         public override void UpdateResourceFiles(List<string> locales, string solutionFilename, List<string> updateFileList, 
-            string destionationPath, Babylon.ResourcesProvider.ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface)
+            string destinationPath, Babylon.ResourcesProvider.ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface)
         {
             if (locales == null)
             {
@@ -426,9 +426,9 @@ namespace Babylon.VSProject
             foreach (ResourceItemList items in itemsGroupedByFilename)
             {
                 string location;
-                if (destionationPath != null)
+                if (destinationPath != null)
                 {
-                    location = destionationPath;
+                    location = destinationPath;
                 }
                 else
                 {
@@ -484,7 +484,7 @@ namespace Babylon.VSProject
                                 scmInterface.Create(Filename, itemLocation);
                                 // A legacy project lists its resource files (with a backslash, as MSBuild writes them): the new one is added to it.
                                 string projectFile = System.IO.Path.Combine(location, System.IO.Path.GetFileName(_visualStudioProjectFilename));
-                                if (destionationPath == null && System.IO.File.ReadAllText(projectFile).Contains("http://schemas.microsoft.com/developer/msbuild/"))
+                                if (destinationPath == null && System.IO.File.ReadAllText(projectFile).Contains("http://schemas.microsoft.com/developer/msbuild/"))
                                 {
                                     VisualStudioProjectIO.UpdateProjectResourceFiles(projectFile, new List<ResourceFile> { new ResourceFile(
                                         ResourceFileIO.GetLocaleResXFileName(items[0].ResourceName, locale).Replace(System.IO.Path.DirectorySeparatorChar, '\\'), null, null, locale, null, null, null, null, null) });

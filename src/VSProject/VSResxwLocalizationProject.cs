@@ -384,7 +384,7 @@ namespace Babylon.VSProject
 			FireHasChanged();
 		}
 
-		public override void UpdateResourceFiles(List<string> locales, string solutionFilename, List<string> updateFileList, string destionationPath, ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface)
+		public override void UpdateResourceFiles(List<string> locales, string solutionFilename, List<string> updateFileList, string destinationPath, ResourceStorageOperationResultDelegate resultDelegate, ISCMIntegration scmInterface)
 		{
 			if (locales == null)
 			{
@@ -399,7 +399,7 @@ namespace Babylon.VSProject
 			{
 				//Set the destination path to locate on the folder node in the project.
 				string destPath;
-				if (destionationPath == null)
+				if (destinationPath == null)
 				{
 					destPath = Path.GetDirectoryName(_visualStudioProjectFilename);
 
@@ -410,7 +410,7 @@ namespace Babylon.VSProject
 				}
 				else
 				{
-					destPath = destionationPath;
+					destPath = destinationPath;
 				}
 				if (updateFileList == null || updateFileList.Count(item => item.ToLower() == resourceItems[0].ResourceName.ToLower()) >= 1)
 				{
