@@ -384,6 +384,7 @@ namespace Babylon.TranslationMemory
       // Changing the scope rebuilds both locale lists, so the source selection and all target
       // checks are cleared.
       this.PopulateLocales();
+      this.UpdateControls();
     }
 
 

@@ -373,6 +373,7 @@ namespace Babylon.TranslationMemory
 		private void filterImageComboBoxEdit_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			PopulateLocales();
+			UpdateControls();
 		}
 	}
 }

@@ -60,6 +60,12 @@ namespace Babylon.Tests
 			using (var dlg = new ExportDlg())
 			{
 				dlg.Show();
+				// A change of scope clears the chosen locales, and with them Export.
+				Find<ComboBoxEdit>(dlg, "sourceLocaleComboBoxEdit").SelectedIndex = 0;
+				Find<SimpleButton>(dlg, "selectAllSimpleButton").PerformClick();
+				Assert.True(Find<SimpleButton>(dlg, "exportButton").Enabled);
+				Find<ImageComboBoxEdit>(dlg, "filterImageComboBoxEdit").SelectedIndex = 1;
+				Assert.False(Find<SimpleButton>(dlg, "exportButton").Enabled);
 				List<ResourceItem> fr = dlg.GetItemsToBeExported(null, "", "fr", false, false);
 				Assert.Equal(new[] { "Bye" }, fr.Select(i => i.Name).ToArray());
 				Assert.Equal(1, Manager.ExportToTranslationMemory(fr, "", "fr", false));
@@ -100,6 +106,9 @@ namespace Babylon.Tests
 				Find<ComboBoxEdit>(dlg, "targetLocaleComboBoxEdit").SelectedIndex = solution.Locales.Where(l => l != "").ToList().IndexOf("fr");
 				Find<SimpleButton>(dlg, "translateButton").PerformClick();
 				Assert.Equal("1", Find<LabelControl>(dlg, "translationsCountLabelControl").Text);
+				// A change of scope clears the chosen locales, and with them Translate.
+				Find<ImageComboBoxEdit>(dlg, "filterImageComboBoxEdit").SelectedIndex = 1;
+				Assert.False(Find<SimpleButton>(dlg, "translateButton").Enabled);
 				dlg.Close();
 			}
 
