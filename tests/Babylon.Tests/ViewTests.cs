@@ -87,6 +87,18 @@ namespace Babylon.Tests
 				grid._gridView.FocusedRowHandle = Row(grid, "Bye");
 
 				Assert.Equal("Servus", SolutionManager.Instance.ActiveSolution.Items.Single(i => i.Name == "Hello").GetLocaleItem("de").Text);
+
+				// Excluding the last row, answered Yes, takes it out of the grid.
+				DataGridView rows = Descendants(grid).OfType<DataGridView>().Single();
+				int last = rows.RowCount - 1, excluded = rows.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Excluded").Index;
+				using (var timer = new Timer { Interval = 200 })
+				{
+					timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().SelectMany(Descendants).OfType<Button>().FirstOrDefault(b => b.Text == "Yes")?.PerformClick();
+					timer.Start();
+					typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Invoke(rows, new object[] { new DataGridViewCellEventArgs(excluded, last) });
+				}
+				Assert.Equal(last, rows.RowCount);
 				SolutionManager.Instance.ActiveSolution.ClearChanged();
 				form.Close();
 			}

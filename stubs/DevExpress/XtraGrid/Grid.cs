@@ -350,7 +350,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var column = ColumnAt(e.ColumnIndex);
             if (!IsValid(e.RowIndex) || !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) || grid.ReadOnly || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
             SetCellValue(e.RowIndex, column, !true.Equals(GetCellValue(e.RowIndex, column)));
-            grid.InvalidateCell(e.ColumnIndex, e.RowIndex);
+            if (IsValid(e.RowIndex)) grid.InvalidateCell(e.ColumnIndex, e.RowIndex);
             column.ColumnEdit?.RaiseEditValueChanged(grid);
         }
 
